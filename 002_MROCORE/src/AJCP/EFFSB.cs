@@ -1,0 +1,45 @@
+using System.Xml;
+using System.Collections.Generic;
+using TALLEDOR.ANDROID;
+using TALLEDOR.DATABASE;
+using TALLEDOR.WRTL;
+
+namespace MRO.CORE.AJCP
+{
+	/// <summary>
+	/// Text-only element allowed only inside EFFECT. Its content is character data and it has no
+	/// child elements.
+	/// </summary>
+	public class EFFSB : AJCP_ELEMENT
+	{
+		#region #----------------| MANUAL  PROPERTIES |----------------#
+		public override string ProcessedBy { get { return "" ; } }
+		public override DevStatusEnum DevStatus { get { return DevStatusEnum.Unknown ; } }
+		public override ItemXmlModeEnum DtdXmlMode { get { return ItemXmlModeEnum.TextOnly ; } }
+		public override List<string> AncestorLayouts { get { List<string> lr = new List<string>() ; lr.Add("AJCPPUB") ; return lr ; } }
+		public override List<string> ParentElements { get { List<string> lr = new List<string>() ; lr.Add("EFFECT") ; return lr ; } }
+		public override List<string> ChildsLists { get { List<string> lr = new List<string>() ; lr.Add("#PCDATA") ; return lr ; } }
+		public override List<string> AttributesList { get { List<string> lr = new List<string>() ; lr.Add("") ; return lr ; } }
+		#endregion
+		#region #----------------| CONSTRUCTORS |----------------#
+		public EFFSB(XmlNode i_Node, AJCP_ELEMENT i_ParentElement) : base(i_Node, i_ParentElement)
+		{
+			// An invalid node returns before anything else is done.
+			if (! p_isValid) { return ; }
+		}
+		#endregion
+		#region #----------------| PDF MANUAL METHODS |----------------#
+		public override int Perform(int i_Top, int i_Left, int i_Width)
+		{
+			// When setup refuses, the caller's top is returned unchanged and nothing is drawn.
+			if (! InitDisplay(i_Top, i_Left, i_Width)) { return i_Top ; }
+			return base.Perform(i_Top, i_Left, i_Width) ;
+		}
+		public override int PDFPerform(int i_Top, int i_Left, int i_Width)
+		{
+			if (! PDFInitDisplay(i_Top, i_Left, i_Width)) { return i_Top ; }
+			return base.PDFPerform(i_Top, i_Left, i_Width) ;
+		}
+		#endregion
+	}
+}

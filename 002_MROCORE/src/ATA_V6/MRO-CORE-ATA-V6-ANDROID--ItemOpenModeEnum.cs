@@ -1,0 +1,3 @@
+namespace MRO.CORE.ATA_V6
+{
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// All-phase procedure container. It sits inside a deferred procedure and holds procedure
+    /// bodies and comments.
+    /// </summary>
+    public class FOPS_allphase_proc : FOPS_ELEMENT
+    {
+        public FOPS_allphase_proc(XmlNode i_Node, FOPS_DU i_DUContext)
+            : base(i_Node, i_DUContext)
+        {
+            if (!p_isValid)
+                return;
+
+            p_RefLayout = "abnormalproc";
+            p_XmlMode = "CONTAINER";
+            p_ParentLayouts = new List<String>() { "abnormalproc" };
+            p_ParentElements = new List<String>() { "deferredproc" };
+            p_ChildsList = new List<String>() { "procbody", "comment" };
+        }
+
+        /// <summary>
+        /// How each element should perform while building the recodset from a source node
+        /// </summary>
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+
+            // When InitDisplay fails, the caller's top is returned unchanged and no rows are
+            // added.
+            if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
+
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+
+        }
+    }
+}

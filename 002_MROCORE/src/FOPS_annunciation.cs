@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Xml;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// Annunciation container holding triggering conditions and annunciations; layout is left to
+    /// the base class.
+    /// </summary>
+    public class FOPS_annunciation : FOPS_ELEMENT
+    {
+        public FOPS_annunciation(XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
+        {
+            // An invalid node returns before any placement rules or child lists are set.
+            if (!p_isValid)
+                return;
+            p_RefLayout = "TRANSVERSE";
+            p_XmlMode = "CONTAINER";
+            p_ParentLayouts = new List<string> { "functionrecoveryproc", "abnormalproc", "emergencyproc" };
+            p_ParentElements = new List<string> { "functionrecoveryproc", "abnormalproc", "emergencyproc" };
+            p_ChildsList = new List<string> { "triggering_conditions", "annunciations" };
+        }
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+            if (!InitDisplay(i_Top, i_Left, i_Width))
+                return i_Top;
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+using System.Xml;
+
+using MRO.SYNCHRO;
+using TALLEDOR.SYNCHRO;
+
+using TALLEDOR.RTL;
+using TALLEDOR.WRTL;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// Column title cell of a performance table entry; text gets font style 2.
+    /// </summary>
+    public class FOPS_col_title : FOPS_ELEMENT 
+    {
+        public FOPS_col_title(XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
+        {
+            p_ProcessedBy = "CR";
+            this.DisplayMode = FOPS_ElementDisplayModes.TEXT_AND_PERFORM;
+            p_isReady = true;
+            if (p_isValid == false)
+                return;
+            p_RefLayout = "performance";
+            p_XmlMode = "STRING";
+            this.p_ParentLayouts = new List<string> { "performance" };
+            this.p_ParentElements = new List<string> { "entry" };
+            this.p_ChildsList =  new List<string> { "#TEXT" };
+
+            // This test uses InnerXml, while the sibling value elements test InnerText.
+            if (p_SourceNode.InnerXml != "")
+            {
+                p_Text = p_SourceNode.InnerText;
+                FOPS_Style w_Style = new FOPS_Style();
+                w_Style.FontStyle = 2;
+                p_Text = FOPS_StylesManager.SetStyleForText(w_Style, p_Text);
+            }
+            // An empty title becomes a single space, so the cell still yields a row instead of
+            // nothing.
+            if (p_Text == "")
+                p_Text = " ";
+        }
+
+        /// <summary>
+        /// When InitDisplay fails, i_Top is returned and no vertical space is consumed.
+        /// </summary>
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+            if (this.InitDisplay(i_Top, i_Left, i_Width) == false)
+                return i_Top;
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+
+using System.Xml;
+
+using MRO.SYNCHRO;
+using TALLEDOR.SYNCHRO;
+
+using TALLEDOR.RTL;
+using TALLEDOR.WRTL;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// Correction type cell of a performance entry; unlike its neighbours, its text is shown
+    /// without a font style.
+    /// </summary>
+    public class FOPS_correction_type : FOPS_ELEMENT
+    {
+        public FOPS_correction_type(XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
+        {
+            p_ProcessedBy = "CR";
+            this.DisplayMode = FOPS_ElementDisplayModes.TEXT_AND_PERFORM;
+            p_isReady = true;
+            if (p_isValid == false)
+                return;
+            p_RefLayout = "performance";
+            p_XmlMode = "STRING";
+            this.p_ParentLayouts = new List<string> { "performance" };
+            this.p_ParentElements = new List<string> { "entry" };
+            this.p_ChildsList =  new List<string> { "#TEXT" };
+
+            if (p_SourceNode.InnerText != "")
+            {
+                p_Text = p_SourceNode.InnerText;
+            }
+            // An empty value becomes one space so the cell is not dropped.
+            if (p_Text == "")
+                p_Text = " ";
+        }
+
+        /// <summary>
+        /// Returns i_Top untouched when InitDisplay fails.
+        /// </summary>
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+            if (this.InitDisplay(i_Top, i_Left, i_Width) == false)
+                return i_Top;
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Xml;
+using TALLEDOR.WRTL;
+using MRO.CORE.Recordsets;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// Container for the dispatch verdict; each child renders itself in order, and the running top
+    /// is passed from one to the next.
+    /// </summary>
+    public class FOPS_dispatch_assessment : FOPS_ELEMENT
+    {
+        public FOPS_dispatch_assessment(XmlNode i_Node, FOPS_DU i_DUContext)
+            : base(i_Node, i_DUContext)
+        {
+            p_ProcessedBy = "CT";
+            p_isReady = true;
+            DisplayMode = FOPS_ElementDisplayModes.PERFORM_ONLY;
+            if (!p_isValid)
+                return;
+
+            p_RefLayout = "malfunctionassessment";
+            p_XmlMode = "CONTAINER";
+            p_ParentLayouts = new List<string>() { "malfunctionassessment" };
+            p_ParentElements = new List<string>() { "assessment" };
+            p_ChildsList = new List<string>() { "dispatchitemref", "no_dispatch", "not_applicable", "dablock", "complementary_actions" };
+        }
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+            if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
+
+            foreach (XmlNode nodec in p_SourceNode.ChildNodes)
+            {
+                p_Top = GetElementFromNode(nodec).Perform(p_Top, p_Left, p_Width);
+            }
+
+            return p_Top;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Xml;
+using System.Collections.Generic;
+using Android.Media;
+namespace MRO.CORE
+{
+    /// <summary>
+    /// ECAM page reference list. It sits under secondary failures or unavailable items and holds
+    /// system page names.
+    /// </summary>
+    public class FOPS_ecampage : FOPS_ELEMENT
+    {
+        public FOPS_ecampage(XmlNode i_Node, FOPS_DU i_DUContext)
+            : base(i_Node, i_DUContext)
+        {
+            if (!p_isValid)
+                return;
+
+            p_RefLayout = "abnormalproc";
+            p_XmlMode = "CONTAINER";
+            p_ParentLayouts = new List<String>() { "abnormalproc" };
+            p_ParentElements = new List<String>() { "secondary_failures", "not_avail" };
+            p_ChildsList = new List<String>() { "ecamsyspage", "comment" };
+        }
+
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+          
+            // When InitDisplay fails, the caller's top is returned unchanged.
+            if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
+
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+
+        }
+    }
+}

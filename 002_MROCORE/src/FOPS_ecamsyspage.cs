@@ -1,0 +1,35 @@
+using System;
+using System.Xml;
+using System.Collections.Generic;
+namespace MRO.CORE
+{
+    /// <summary>
+    /// System page name. Unlike the containers, it is read as a string and accepts only text
+    /// content.
+    /// </summary>
+    public class FOPS_ecamsyspage : FOPS_ELEMENT
+    {
+        public FOPS_ecamsyspage(XmlNode i_Node, FOPS_DU i_DUContext)
+            : base(i_Node, i_DUContext)
+        {
+            if (!p_isValid)
+                return;
+
+            p_RefLayout = "abnormalproc";
+            p_XmlMode = "STRING";
+            p_ParentLayouts = new List<String>() { "abnormalproc" };
+            p_ParentElements = new List<String>() { "ecampage" };
+            p_ChildsList = new List<String>() { "#TEXT" };
+        }
+
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+        {
+         
+            // When InitDisplay fails, the caller's top is returned unchanged.
+            if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
+
+            return base.Perform(i_Top, i_Left, i_Width, i_Style);
+
+        }
+    }
+}

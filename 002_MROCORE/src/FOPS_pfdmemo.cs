@@ -1,0 +1,42 @@
+namespace MRO.CORE
+{
+	using System;
+	using System.Xml;
+	using System.Collections.Generic;
+
+	/// <summary>
+	/// Memo container under memopage, holding plain and conditional memos.
+	/// </summary>
+	public class FOPS_pfdmemo : FOPS_ELEMENT
+	{
+		public FOPS_pfdmemo(XmlNode i_Node, FOPS_DU i_DUContext): base(i_Node, i_DUContext)
+		{
+			// An invalid node returns before setup.
+			if ( !p_isValid ) return;
+			p_RefLayout = "abnormalproc";
+			p_XmlMode = "CONTAINER";
+			var v_Self1 = this;
+			var v_ParentLayouts = new List<String>();
+			v_ParentLayouts.Add("abnormalproc");
+			v_Self1.p_ParentLayouts = v_ParentLayouts;
+			var v_Self2 = this;
+			var v_ParentElements = new List<String>();
+			v_ParentElements.Add("memopage");
+			v_Self2.p_ParentElements = v_ParentElements;
+			var v_Self3 = this;
+			var v_ChildsList = new List<String>();
+			// memo names pfdmemo as one of its parents, so these two lists must stay consistent.
+			v_ChildsList.Add("memo");
+			v_ChildsList.Add("condmemo");
+			v_Self3.p_ChildsList = v_ChildsList;
+		} //End of method FOPS_pfdmemo.New
+
+		public override Int32 Perform(Int32 i_Top, Int32 i_Left, Int32 i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
+		{
+			if ( !InitDisplay(i_Top, i_Left, i_Width) ) return i_Top;
+			return base.Perform(i_Top, i_Left, i_Width, i_Style);
+		} //End of method FOPS_pfdmemo.Perform
+
+	} //End of class FOPS_pfdmemo
+
+} //End of namespace

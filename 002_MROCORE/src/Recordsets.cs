@@ -1,0 +1,798 @@
+using Android.Widget;
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using TALLEDOR.WRTL;
+
+namespace MRO.CORE
+{
+    /// <summary>
+    /// A search entry with six free text fields and the mode it applies to.
+    /// </summary>
+    public class SearchItem
+    {
+        public string Field1 = "";
+        public string Field2 = "";
+        public string Field3 = "";
+        public string Field4 = "";
+        public string Field5 = "";
+        public string Field6 = "";
+
+        public string Mode = "";
+
+    }
+    /// <summary>
+    /// A search mode with its type, its display name and whether it is shown.
+    /// </summary>
+    public class SearchMode
+    {
+        public string Type = "";
+        public string Name = "";
+        public bool IsVisible = true;
+    }
+
+    /// <summary>
+    /// A recordset of job cards. It holds the loaded cards, their screen rows and the attachment
+    /// rows of the selected card, and writes them as XML.
+    /// </summary>
+    public
+    class RS_Jobcards : TalledorRecordset
+    {
+
+        public const string FORMATDATEJOBCARD = "yyyy/MM/dd HH:mm";
+
+        public override string Name
+        {
+            get { return "JOB_CARDS"; }
+        }
+
+        public List<ROW_JobCards> Rows
+        {
+            get { return m_rows; }
+        }
+
+        public List<JobCard> JobCardList = new List<JobCard>();
+
+        private List<ROW_JobCards> m_rows = new List<ROW_JobCards>();
+
+        private List<ROW_Attachment> m_row_attach = new List<ROW_Attachment>();
+
+        public int Current_Jobcard = 0;
+        public int Current_Attachment = 0;
+
+        public bool jobcard_enabled = true;
+
+        public bool  commentTextPad= true;
+        public string commentCaption = "";
+
+
+        public override void Init()
+        {
+            Clean();
+            // If the update manager fails to initialise, the cards stay disabled and no rows or
+            // XML are written.
+            if (!job_UpdateManager.Init(JobCardList, true, false))
+            {
+                jobcard_enabled = false;
+                return;
+            }
+            
+            switch (job_UpdateManager.JobUserType)
+            {
+                // A Supervisor, or an unknown user type, returns before any rows are built, so
+                // nothing is written for the screen.
+                case enumJobUserType.Supervisor:
+                    jobcard_enabled = false;
+                    return;
+                case enumJobUserType.Leader:
+                    jobcard_enabled = true;
+                    break;
+                case enumJobUserType.Mechanic:
+                    jobcard_enabled = true;
+                    break;
+                default:
+                    jobcard_enabled = false;
+                    return;
+            }
+
+            
+
+                    for (int i = 0; i < JobCardList.Count; i++)
+                    {
+                        ROW_JobCards row = new ROW_JobCards();
+                        // A row's ID is its position in JobCardList, and SelectJobCard uses that
+                        // position as the card index.
+                        row.ID = i.ToString();
+                        row.CardName = JobCardList[i].CardName;
+                        row.Subject = JobCardList[i].Subject;
+                        row.StartDate = JobCardList[i].StartDate;
+                        row.Category = JobCardList[i].Category;
+                        row.Workarea = JobCardList[i].Workarea;
+                        row.Skill = JobCardList[i].Skill;
+                        row.NbMen = JobCardList[i].NbMen;
+                        row.Time = JobCardList[i].Time;
+                        row.Statut = JobCardList[i].Statut;
+                        row.Airlines = JobCardList[i].Airlines;
+                        row.Company = JobCardList[i].Company;
+                        row.Worker = JobCardList[i].Worker;
+
+
+                        row.Visible = true;
+
+
+                        m_rows.Add(row);
+
+            }
+
+            // This needs at least one job card, because indexing into an empty list throws here.
+            // The colour string must match the selected value in SelectJobCard.
+            m_rows[Current_Jobcard].BordVisble = true;
+            m_rows[Current_Jobcard].ColorBord = "192100000";
+
+
+
+
+            for (int j = 0; j < JobCardList[Current_Jobcard].AttachList.Count; j++)
+            {
+                ROW_Attachment row = new ROW_Attachment();
+                // Attachment ids start at 101 so they stay clear of the detail row id 100 and of
+                // card row ids 0, 1, 2 and so on. The ids are unique only while there are fewer
+                // than 100 cards.
+                row.ID = (j + 101).ToString();
+                row.TagID = JobCardList[Current_Jobcard].AttachList[j].TagID;
+                row.Title = JobCardList[Current_Jobcard].AttachList[j].Title;
+
+                // An attachment whose Base is the "${AJCP_BASE}" placeholder takes the Base of its
+                // job card; any other value is used as it is.
+                if (JobCardList[Current_Jobcard].AttachList[j].Base == "${AJCP_BASE}")
+                {
+                    row.Base = JobCardList[Current_Jobcard].Base;
+                    row.BaseBC = JobCardList[Current_Jobcard].AttachList[j].BaseBC;   // Added to have an access to the key for barcode scanning
+                }
+                else
+                {
+                    row.Base = JobCardList[Current_Jobcard].AttachList[j].Base;
+                    row.BaseBC = JobCardList[Current_Jobcard].AttachList[j].BaseBC; // Added to have an access to the key for barcode scanning
+                }
+                row.STdate = JobCardList[Current_Jobcard].AttachList[j].StartDate;
+                row.ENDdate = JobCardList[Current_Jobcard].AttachList[j].EndDate;
+                row.Duration = JobCardList[Current_Jobcard].AttachList[j].Duration;
+                row.Doc = JobCardList[Current_Jobcard].AttachList[j].DOC;
+                row.Key = JobCardList[Current_Jobcard].AttachList[j].Key;
+                row.Status = JobCardList[Current_Jobcard].AttachList[j].Statut;
+                row.SubStatus = JobCardList[Current_Jobcard].AttachList[j].SubStatut;
+                row.CurrentStep = JobCardList[Current_Jobcard].AttachList[j].CurrentStep;
+
+
+                row.visible = true;
+                m_row_attach.Add(row);
+
+            }
+
+            this.XMLWrite();
+        }
+
+        public override void Clean()
+        {
+            Clean(true);
+        }
+
+        public void Clean(bool joblist)
+        {
+            m_rows.Clear();
+            m_row_attach.Clear();
+            if (joblist)
+            {
+                JobCardList.Clear();
+            }
+        }
+
+        public void Update()
+        {
+                 
+                // Only the first card's status decides this. When it is closed, the rows are not
+                // rebuilt, but the XML is still rewritten from the old rows.
+                if (JobCardList[0].Statut != enumStatutJobcard.close )
+                {
+                    
+                    // The cards are saved before the rows are cleared. Clean(false) keeps
+                    // JobCardList, because the rows are rebuilt from it.
+                    Job_XMLContoller.toFinalXML(JobCardList, "");
+                    Clean(false);
+
+                    for (int i = 0; i < JobCardList.Count; i++)
+                    {
+                        ROW_JobCards row = new ROW_JobCards();
+                        row.ID = i.ToString();
+                        row.CardName = JobCardList[i].CardName;
+                        row.Subject = JobCardList[i].Subject;
+                        row.StartDate = JobCardList[i].StartDate;
+                        row.Category = JobCardList[i].Category;
+                        row.Workarea = JobCardList[i].Workarea;
+                        row.Skill = JobCardList[i].Skill;
+                        row.NbMen = JobCardList[i].NbMen;
+                        row.Time = JobCardList[i].Time;
+                        row.Statut = JobCardList[i].Statut;
+                        row.Airlines = JobCardList[i].Airlines;
+                        row.Company = JobCardList[i].Company;
+                        row.Worker = JobCardList[i].Worker;
+
+
+                        row.Visible = true;
+
+
+                        m_rows.Add(row);
+
+                    }
+                    m_rows[Current_Jobcard].BordVisble = true;
+                    m_rows[Current_Jobcard].ColorBord = "192100000";
+
+
+
+
+                    for (int j = 0; j < JobCardList[Current_Jobcard].AttachList.Count; j++)
+                    {
+                        ROW_Attachment row = new ROW_Attachment();
+                        row.ID = (j + 101).ToString();
+                        row.TagID = JobCardList[Current_Jobcard].AttachList[j].TagID;
+                        row.Title = JobCardList[Current_Jobcard].AttachList[j].Title;
+
+                        if (JobCardList[Current_Jobcard].AttachList[j].Base == "${AJCP_BASE}")
+                        {
+                            row.Base = JobCardList[Current_Jobcard].Base;
+                            row.BaseBC = JobCardList[Current_Jobcard].AttachList[j].BaseBC;   // Added to have an access to the key for barcode scanning
+                        }
+                        else
+                        {
+                            row.Base = JobCardList[Current_Jobcard].AttachList[j].Base;
+                            row.BaseBC = JobCardList[Current_Jobcard].AttachList[j].BaseBC; // Added to have an access to the key for barcode scanning
+                        }
+                        row.Doc = JobCardList[Current_Jobcard].AttachList[j].DOC;
+                        row.Key = JobCardList[Current_Jobcard].AttachList[j].Key;
+                        row.STdate = JobCardList[Current_Jobcard].AttachList[j].StartDate;
+                        row.ENDdate = JobCardList[Current_Jobcard].AttachList[j].EndDate;
+                        row.Duration = JobCardList[Current_Jobcard].AttachList[j].Duration;
+                        row.Status = JobCardList[Current_Jobcard].AttachList[j].Statut;
+                        row.SubStatus = JobCardList[Current_Jobcard].AttachList[j].SubStatut;
+                        row.CurrentStep = JobCardList[Current_Jobcard].AttachList[j].CurrentStep;
+
+                        row.visible = true;
+                        m_row_attach.Add(row);
+
+                    }
+                }
+                this.XMLWrite();
+                // Only a Mechanic, or a user type not listed here, exports the updates; Leader and
+                // Supervisor changes stay local.
+                switch (job_UpdateManager.JobUserType)
+                {
+                    case enumJobUserType.Leader:
+                        break;
+                    case enumJobUserType.Mechanic:
+                            job_UpdateManager.Export();
+                        break;
+                    case enumJobUserType.Supervisor:
+                        break;
+                    default:
+                        job_UpdateManager.Export();
+                        break;
+                }
+                    
+                     
+        }
+
+        /// <summary>
+        /// Output order is card rows, then the detail row with id 100, then the attachment rows for
+        /// the current card.
+        /// </summary>
+        public override void XMLWrite()
+        {
+            this.BeginWrite();
+
+            foreach (ROW_JobCards row in m_rows)
+            {
+               
+                row.XMLWrite(p_RSWriter);
+               
+            }
+            // Any exception stops the detail row partway through, but the attachment rows after it
+            // are still written.
+            try
+            {
+                p_RSWriter.WriteStartElement("row");
+                p_RSWriter.WriteAttributeString("id", "100");
+                p_RSWriter.WriteAttributeString("bigtitle", JobCardList[Current_Jobcard].CardName + "   ----   " + JobCardList[Current_Jobcard].Subject);
+                p_RSWriter.WriteAttributeString("startdate", JobCardList[Current_Jobcard].StartDate);
+                p_RSWriter.WriteAttributeString("enddate", JobCardList[Current_Jobcard].EndDate);
+                p_RSWriter.WriteAttributeString("revdate", JobCardList[Current_Jobcard].RevDate);
+                p_RSWriter.WriteAttributeString("category", JobCardList[Current_Jobcard].Category);
+                p_RSWriter.WriteAttributeString("type", JobCardList[Current_Jobcard].Type);
+                p_RSWriter.WriteAttributeString("ata", JobCardList[Current_Jobcard].ATA);
+                p_RSWriter.WriteAttributeString("workarea", JobCardList[Current_Jobcard].Workarea);
+
+                string jobnumber ="";
+                string workorder ="";
+
+                // Card names are read as workorder_jobnumber. For "W1_J2", workorder is W1 and
+                // jobnumber is J2. With no underscore, str[1] throws before either is set, so both
+                // stay empty.
+                try
+                {
+                    string[] str = JobCardList[Current_Jobcard].CardName.Split('_');
+                     jobnumber = str[1];
+                     workorder = str[0];
+                }
+                catch (Exception)
+                {
+                   
+                }
+                p_RSWriter.WriteAttributeString("jobnumber", "Job Number : " + jobnumber);
+                p_RSWriter.WriteAttributeString("workorder", "Workorder : " + workorder);
+
+
+                p_RSWriter.WriteAttributeString("Base", "Publication: " + JobCardList[Current_Jobcard].Base);
+                p_RSWriter.WriteAttributeString("category_rep", "Category : " + JobCardList[Current_Jobcard].Category);
+                p_RSWriter.WriteAttributeString("type_rep", "Type : " + JobCardList[Current_Jobcard].Type);
+                p_RSWriter.WriteAttributeString("startdate_rep", "Start Date : " + JobCardList[Current_Jobcard].StartDate);
+                p_RSWriter.WriteAttributeString("enddate_rep", "DeadLine : " + JobCardList[Current_Jobcard].EndDate);
+                p_RSWriter.WriteAttributeString("revdate_rep", "Rev Date : " + JobCardList[Current_Jobcard].RevDate);
+                p_RSWriter.WriteAttributeString("skill", JobCardList[Current_Jobcard].Skill);
+                p_RSWriter.WriteAttributeString("nbmen", JobCardList[Current_Jobcard].NbMen);
+                p_RSWriter.WriteAttributeString("hour", JobCardList[Current_Jobcard].Time);
+                p_RSWriter.WriteAttributeString("frequency", JobCardList[Current_Jobcard].Frequency);
+                p_RSWriter.WriteAttributeString("comments", JobCardList[Current_Jobcard].Comments);
+
+                string sourceformat ="";
+
+                // Each source line ends with the literal two-character marker \n.
+                foreach(string source in JobCardList[Current_Jobcard].Source)
+                {
+                    sourceformat = sourceformat + source + @"\n";
+                }
+                
+                
+
+
+                p_RSWriter.WriteAttributeString("source",  sourceformat);
+
+                string zoneitem = this.writeTabItem(p_RSWriter, "zoneitem");
+                p_RSWriter.WriteAttributeString("zoneitem",  zoneitem);
+
+                string accesitem = this.writeTabItem(p_RSWriter, "accesitem");
+                p_RSWriter.WriteAttributeString("accesitem",  accesitem);
+
+                p_RSWriter.WriteEndElement();
+
+
+
+            }
+            catch (Exception)
+            {
+
+             }
+
+
+            foreach (ROW_Attachment row in m_row_attach)
+            {
+
+                row.XMLWrite(p_RSWriter);
+
+            }
+            this.EndWrite();
+
+        }
+
+        public void StartJobcard()
+        {
+            // A finished card keeps its status; starting it again only saves and refreshes.
+            if (JobCardList[Current_Jobcard].Statut == enumStatutJobcard.finish)
+            {
+                Update();
+            }
+            else
+            {
+                JobCardList[Current_Jobcard].Statut = enumStatutJobcard.pending;
+                Update();
+            }
+        }
+
+        public void PauseJobcard()
+        {
+            // A finished card cannot be paused; its status is left as it is.
+            if (JobCardList[Current_Jobcard].Statut == enumStatutJobcard.finish)
+            {
+                Update();
+            }
+            else
+            {
+                JobCardList[Current_Jobcard].Statut = enumStatutJobcard.pause;
+                Update();
+            }
+        }
+
+        public void FinishJobcard()
+        {
+            // Finishing always overwrites the status and the finish date, even on a card that is
+            // already finished.
+            JobCardList[Current_Jobcard].Statut = enumStatutJobcard.finish;
+            JobCardList[Current_Jobcard].DateFinRealisation = Recordsets.GetJobCardDate(DateTime.Now);
+            Update();
+        }   
+
+        public void ReportJobcard()
+        {
+            // Fields 55 to 57 overwrite the card only when they are not empty, so a blank entry
+            // keeps the earlier value.
+            if (TalledorServiceBuilder.Fields(55) != "")
+            {
+                JobCardList[Current_Jobcard].Airlines = TalledorServiceBuilder.Fields(55);
+            }
+            if (TalledorServiceBuilder.Fields(56) != "")
+            {
+                JobCardList[Current_Jobcard].Company = TalledorServiceBuilder.Fields(56);
+            }
+            if (TalledorServiceBuilder.Fields(57) != "")
+            {
+                JobCardList[Current_Jobcard].Worker = TalledorServiceBuilder.Fields(57);
+            }
+
+            // The report recordset works on the attachment list itself, and Update then saves
+            // whatever it changed.
+            Recordsets.RecordsetJobcardsReport.ReportJobcard(JobCardList[Current_Jobcard].AttachList);
+            Update();
+        }
+
+        public void SelectJobCard(int i_jobcardID)
+        {
+            // An index past the end leaves the selection and borders as they are, but the report
+            // and XML are still refreshed.
+            if (i_jobcardID < m_rows.Count)
+            {
+                for (int i = 0; i < m_rows.Count; i++)
+                {
+                    if (i_jobcardID == i)
+                    {
+                        m_rows[i_jobcardID].BordVisble = true;
+                        m_rows[i_jobcardID].ColorBord = "192100000";
+
+                        Current_Jobcard = i_jobcardID;
+                    }
+                    else
+                    {
+                        m_rows[i].BordVisble = false;
+                        // Every card that is not selected gets the plain border colour, so exactly
+                        // one card shows the selected border.
+                        m_rows[i].ColorBord = "045045045";
+                    }
+                }
+            }
+            Recordsets.RecordsetJobcardsReport.Update();
+
+            this.XMLWrite();
+        }
+
+        public void SelectAttachment(int i_attachmentID)
+        {
+            Current_Attachment = i_attachmentID;
+            // This is a new list built from the text rows, so later changes to that recordset's
+            // row list do not show up in this attachment.
+            JobCardList[Current_Jobcard].AttachList[Current_Attachment].AttachText = new List<ROW_Text>(Recordsets.RecordsetText.Rows);
+            switch (job_UpdateManager.JobUserType)
+            {
+                case enumJobUserType.Leader:
+                    break;
+                case enumJobUserType.Mechanic:
+                    // The start time is stamped only while its year is 42. Once the task has been
+                    // stamped, reopening it keeps the first start time.
+                    if (JobCardList[Current_Jobcard].AttachList[Current_Attachment].StartDate.Year == new DateTime(42, 1, 1).Year)
+                    {
+                        JobCardList[Current_Jobcard].AttachList[Current_Attachment].StartDate= DateTime.Now;
+                    }
+                    break;
+                case enumJobUserType.Supervisor:
+                    break;
+                default:
+                    // Any user type not listed above stamps the start time the same way a Mechanic
+                    // does.
+                    if (JobCardList[Current_Jobcard].AttachList[Current_Attachment].StartDate.Year == new DateTime(42, 1, 1).Year)
+                    {
+                        JobCardList[Current_Jobcard].AttachList[Current_Attachment].StartDate = DateTime.Now;
+                    }
+                    break;
+            }
+            
+            this.Update();
+        }
+
+        private string writeTabItem(XmlWriter i_writer, string i_typeItem)
+        {
+            List<string> ItemList;
+
+            if (i_typeItem == "zoneitem")
+            {
+                ItemList = JobCardList[Current_Jobcard].ZoneItem;
+            }
+            else if (i_typeItem == "accesitem")
+            {
+                ItemList = JobCardList[Current_Jobcard].AccessItem;
+            }
+            else
+            {
+                return "";
+            }
+
+            // The extra slot holds item 0, which always goes first; slots that no item reaches
+            // stay null and add nothing to the text.
+            string[] strTest = new string[ItemList.Count + 1];
+            int Nbligne = 3;
+
+
+            // Items are spread down three lines, so the column count is the item count divided by
+            // three, rounded up. With 5 items, NbColumn is 2.
+            int NbColumn = (int)Math.Ceiling(Convert.ToDouble(ItemList.Count) / Convert.ToDouble(Nbligne));
+
+            Func<int, int> getColumn = (int i) =>
+            {
+                return (int)Math.Ceiling(Convert.ToDouble(i) / Convert.ToDouble(Nbligne));
+            };
+
+            Func<int, int> getLine = (int i) =>
+            {
+                return (i % Nbligne) + 1;
+            };
+
+            Func<int, int> getIndex = (int i) =>
+            {
+                // The slot is the column plus (line - 1) whole lines of NbColumn slots. With 5
+                // items, item 1 lands in slot 3, item 2 in slot 5, item 3 in slot 1 and item 4 in
+                // slot 4.
+                return getColumn(i) + ((getLine(i) - 1) * NbColumn);
+            };
+
+
+            for (int i = 0; i < ItemList.Count; i++)
+            {
+                if (i == 0)
+                {
+                    strTest[0] = ItemList[0];
+                }
+                else
+                {
+                    getIndex(i);
+                    strTest[getIndex(i)] = ItemList[i];
+                }
+            }
+
+            string straccesitem;
+
+            straccesitem = "";
+            int n = 0;
+
+            // Entries are separated by six spaces. Each time n reaches NbColumn, the current entry
+            // closes its line instead of taking spaces.
+            foreach (String buf in strTest)
+            {
+
+                if (n == NbColumn)
+                {
+                    n = 0;
+                    // @"\n" is the two characters backslash and n, not a newline character; the
+                    // screen reads this marker.
+                    straccesitem =straccesitem + buf + @"\n";
+                    
+                }
+                else
+                {
+                    straccesitem += buf;
+                    straccesitem += "      ";
+                    n++;
+                }
+                
+            }
+
+            return straccesitem;            
+        }
+
+        public void JobcardList_Update()
+        { 
+            // The cards are reloaded from the input XML and saved before the rows are built, and
+            // the selection goes back to the first card.
+            JobCardList.Clear();
+
+            Job_XMLContoller.readInputBaseXML(JobCardList,"");
+
+            Job_XMLContoller.toFinalXML(JobCardList,"");
+
+            Current_Jobcard = 0;
+
+            for (int i = 0; i < JobCardList.Count; i++)
+            {
+                ROW_JobCards row = new ROW_JobCards();
+                row.ID = i.ToString();
+                row.CardName = JobCardList[i].CardName;
+                row.Subject = JobCardList[i].Subject;
+                row.StartDate = JobCardList[i].StartDate;
+                row.Category = JobCardList[i].Category;
+                row.Workarea = JobCardList[i].Workarea;
+                row.Skill = JobCardList[i].Skill;
+                row.NbMen = JobCardList[i].NbMen;
+                row.Time = JobCardList[i].Time;
+                row.Statut = JobCardList[i].Statut;
+
+
+
+
+                row.Visible = true;
+
+
+                m_rows.Add(row);
+
+            }
+
+            // This needs at least one card after the reload, because indexing into an empty list
+            // throws here.
+            m_rows[Current_Jobcard].BordVisble = true;
+            m_rows[Current_Jobcard].ColorBord = "192100000";
+
+            this.XMLWrite();
+        }
+
+        public string GetFormattedMessageHTML(string i_MailMessage)
+        {
+            MailBody Body = new MailBody();
+
+
+            Body.Title = this.JobCardList[Current_Jobcard].CardName + " ---- " + this.JobCardList[Current_Jobcard].Subject;
+            Body.StartDate = this.JobCardList[Current_Jobcard].StartDate;
+            Body.EndDate = this.JobCardList[Current_Jobcard].EndDate;
+            Body.RevDate = this.JobCardList[Current_Jobcard].RevDate;
+            Body.Category = this.JobCardList[Current_Jobcard].Category;
+            Body.Type = this.JobCardList[Current_Jobcard].Type;
+            Body.Ata = this.JobCardList[Current_Jobcard].ATA;
+            Body.WorkArea = this.JobCardList[Current_Jobcard].Workarea;
+            Body.Base = this.JobCardList[Current_Jobcard].Base;
+            Body.Skill = this.JobCardList[Current_Jobcard].Skill;
+            Body.Men = this.JobCardList[Current_Jobcard].NbMen;
+            Body.Hour = this.JobCardList[Current_Jobcard].Time;
+            Body.Frequency = this.JobCardList[Current_Jobcard].Frequency;
+            Body.MailMessage = i_MailMessage.Trim();
+
+            // A literal backslash-n in the message becomes an HTML line break; real newline
+            // characters are left as they are.
+            Body.MailMessage = Body.MailMessage.Replace(@"\n", @"<br />");
+
+            List<string> ListRapport = new List<string>();
+
+            //Filling the List
+            if (this.JobCardList[Current_Jobcard].AttachList.Count != 0)
+            {
+                // ListRapport is filled in AttachList order, so entry i below lines up with
+                // List[i].
+                foreach (Job_Attachement Attach in this.JobCardList[Current_Jobcard].AttachList)
+                {
+
+                    string buf = "<p style=\"font-weight: bold;\">" + Attach.Title + "</p>" +
+                        " Doc : " + Attach.DOC + " | BASE : " + Body.Base +
+                        " <br/> TagID : " + Attach.TagID;
+                    ListRapport.Add(buf);
+                }
+            }
+            //End Filling the List
+
+            //Creating Body
+            string s = @"<center>" +
+                "<h3><u>" + Body.Title + "</u></h3>" + @"<br /><br />" +
+                 "<table style=\"width: 700px;\"><caption style=\"border: 1px solid black; background-color: #C0C0C0; \"><b>Jobcards Details</b></caption>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Base</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Base + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Start Date</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.StartDate + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">End Date</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.EndDate + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Revision Date</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.RevDate + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Category</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Category + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Type</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Type + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Ata</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Ata + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">WorkArea</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.WorkArea + @"</td>" +
+                @"</tr>" +
+                @"</table>" +
+                @"<br />" +
+                "<table style=\"width: 700px;\"><caption style=\"border: 1px solid black; background-color: #C0C0C0; \"><b>Requirements</b></caption>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Skill</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Skill + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Men</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Men + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Hour</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Hour + @"</td>" +
+                @"</tr>" +
+                "<tr>" +
+                "<td style=\" width:33%; \">Frequency</td>" +
+                "<td style=\"text-align: center; width:33% \"> : </td>" +
+                "<td style=\"text-align: right; width:33% \">" + Body.Frequency + @"</td>" +
+                @"</tr>" +
+                @"</table>" +
+                @"<br />" + @"<br />" +
+                @"<table>";
+
+            List<Job_Attachement> List = this.JobCardList[Current_Jobcard].AttachList;
+
+            for (int i = 0; i < ListRapport.Count; i++)
+            {
+                s += "<table style=\"width: 1000px;\">" +
+                            "<tr >" +
+                                "<td style=\" width:40%; border:1px solid black; border-collapse:collapse\">" +
+                                    ListRapport[i] +
+                                @"</td>" +
+                                "<td style=\" width:20%; border:1px solid black; text-align: center; border-collapse:collapse\">" +
+                                    "Started : " + Recordsets.GetJobCardDate(List[i].StartDate) + "<br/>" +
+                                    "Ended : " + Recordsets.GetJobCardDate(List[i].EndDate) + "<br/>" +
+                                    "Duration : " + List[i].Duration +
+                                @"</td>" +
+                                "<td style=\" width:30%; border:1px solid black; text-align: center; border-collapse:collapse\">" +
+                                    "Status : <br/>" + List[i].Statut + "<br/>" + List[i].SubStatut +
+                                @"</td>" +
+                            "<td style=\" width:10%; border:1px solid black; text-align: center; border-collapse:collapse\">" +
+                                @"<a href=""mrogen://?BASE=" + this.JobCardList[Current_Jobcard].Base + "%DOC=" + List[i].DOC + "%KEY=" + List[i].Key + @""">" + "Lien MRO" + @"</a>" +
+                            @"</td>" +
+                            @"</tr>" +
+                        @"</table><br />";
+            }
+
+            s += @"</table>" +
+                "<br />" +
+                "<table style=\"width: 700px;\"><caption style=\"border: 1px solid black; background-color: #C0C0C0; \"><b>Additional message</b></caption>" +
+                "<tr>" +
+                "<td style=\"border:1px solid black\"> " + Body.MailMessage + @"</td>" +
+                @"</tr>" +
+                @"</table>" +
+                @"</center>";
+
+            return s;
+        }
+
+        public string JobCardDuration(DateTime i_date_deb, DateTime i_date_fin)
+        {
+            // The result is negative when the end date is before the start date.
+            TimeSpan Duration = i_date_fin.Subtract(i_date_deb);
+
+            // Parts are not zero-padded: 1 day, 2 h, 5 min and 3 s gives "1 Days, 2:5:3".
+            return Duration.Days.ToString() + " Days, " + Duration.Hours.ToString() + ":" + Duration.Minutes.ToString() + ":" + Duration.Seconds.ToString();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Xml;
+
+namespace MRO.CORE
+{
+    public class S1000D_ChangeInline : S1000D_TEXT_ELEMENT
+    {
+        public S1000D_ChangeInline(XmlNode i_Node, S1000D_DM i_DMContext)
+        {
+            // A null node leaves p_Text unset here; InnerText drops markup.
+            if (i_Node == null) return;
+
+            p_Text = i_Node.InnerText;
+        }
+    }
+}

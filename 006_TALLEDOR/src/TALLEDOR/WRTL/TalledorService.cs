@@ -1,0 +1,9 @@
+namespace TALLEDOR.WRTL
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class TalledorService
+    {
+    }
+}

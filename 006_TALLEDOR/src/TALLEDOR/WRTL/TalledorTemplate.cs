@@ -1,0 +1,10 @@
+namespace TALLEDOR.WRTL
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class TalledorTemplate
+    {
+    }
+
+}
