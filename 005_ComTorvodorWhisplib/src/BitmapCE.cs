@@ -580,6 +580,45 @@ public partial class BitmapCE : global::Java.Lang.Object {
 #pragma warning restore 0169
 
 	static IntPtr id_bloc_arrayBarrayIarrayIarrayI;
+	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvodor.whisplib']/class[@name='BitmapCE']/method[@name='bloc' and count(parameter)=4 and parameter[1][@type='byte[]'] and parameter[2][@type='int[]'] and parameter[3][@type='int[]'] and parameter[4][@type='int[]']]"
+	[Register ("bloc", "([B[I[I[I)V", "GetBloc_arrayBarrayIarrayIarrayIHandler")]
+	public virtual unsafe void Bloc (byte[]? p0, int[]? p1, int[]? p2, int[]? p3)
+	{
+		if (id_bloc_arrayBarrayIarrayIarrayI == IntPtr.Zero)
+			id_bloc_arrayBarrayIarrayIarrayI = JNIEnv.GetMethodID (class_ref, "bloc", "([B[I[I[I)V");
+		IntPtr native_p0 = JNIEnv.NewArray (p0);
+		IntPtr native_p1 = JNIEnv.NewArray (p1);
+		IntPtr native_p2 = JNIEnv.NewArray (p2);
+		IntPtr native_p3 = JNIEnv.NewArray (p3);
+		try {
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+			__args [2] = new JValue (native_p2);
+			__args [3] = new JValue (native_p3);
+			if (((object) this).GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_bloc_arrayBarrayIarrayIarrayI, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "bloc", "([B[I[I[I)V"), __args);
+		} finally {
+			if (p0 != null) {
+				JNIEnv.CopyArray (native_p0, p0);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+			if (p1 != null) {
+				JNIEnv.CopyArray (native_p1, p1);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+			if (p2 != null) {
+				JNIEnv.CopyArray (native_p2, p2);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+			if (p3 != null) {
+				JNIEnv.CopyArray (native_p3, p3);
+				JNIEnv.DeleteLocalRef (native_p3);
+			}
+		}
+	}
 
 	static Delegate cb_decomp_bjp_arrayBI;
 #pragma warning disable 0169

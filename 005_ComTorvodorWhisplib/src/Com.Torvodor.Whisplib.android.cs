@@ -1188,7 +1188,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_GetHandler;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_GetHandler (IntPtr jnienv, IntPtr native__this)
 		{
 			// Runs when Java calls GetHandler on an object whose managed type overrides Handler.
@@ -1234,7 +1233,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_GetRemainingObjects;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_GetRemainingObjects (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1271,7 +1269,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_A2T_arrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_A2T_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1334,7 +1331,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_DocumentToString_Lorg_w3c_dom_Document_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_DocumentToString_Lorg_w3c_dom_Document_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1380,7 +1376,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_T2A_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_T2A_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1427,7 +1422,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb__itoa_IarrayBI;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n__itoa_IarrayBI (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1, int p2)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1481,7 +1475,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb__tcscpy_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n__tcscpy_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1531,7 +1524,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_ack_update;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Ack_update (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1565,7 +1557,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_atoi_arrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Atoi_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1617,7 +1608,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_change_data;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Change_data (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1651,7 +1641,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_crclt_off;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Crclt_off (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1685,7 +1674,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_crclt_on;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Crclt_on (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1719,7 +1707,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_delete;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Delete (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1754,7 +1741,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_do_update_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Do_update_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1790,7 +1776,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_download_enable;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Download_enable (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1824,7 +1809,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_download_inprogress;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Download_inprogress (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1858,7 +1842,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_end_reception;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_End_reception (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1892,7 +1875,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_file_download_start;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_File_download_start (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1926,7 +1908,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_address_diff;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_Get_address_diff (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1961,7 +1942,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_crclt_mode;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Get_crclt_mode (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1995,7 +1975,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_debug_mode;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_debug_mode (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2029,7 +2008,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_download_directory_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Get_download_directory_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2071,7 +2049,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_modif_cause;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_modif_cause (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2105,7 +2082,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_msg_error;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_Get_msg_error (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2139,7 +2115,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_nb_pages_max;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_nb_pages_max (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2173,7 +2148,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_num_port;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_num_port (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2207,7 +2181,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_num_service_name_arrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_num_service_name_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2257,7 +2230,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_number_objects;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_number_objects (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2292,7 +2264,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_quota;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_quota (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2326,7 +2297,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_send_id;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_send_id (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2360,7 +2330,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_tt_number_objects;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_tt_number_objects (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2394,7 +2363,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_get_user_id;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Get_user_id (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2428,7 +2396,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_init_reception;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Init_reception (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2462,7 +2429,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_init_serv_ident_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Init_serv_ident_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2505,7 +2471,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_init_site_name_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Init_site_name_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2566,7 +2531,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_is_extern_update;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Is_extern_update (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2601,7 +2565,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_is_update_object_removed;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Is_update_object_removed (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2635,7 +2598,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_is_update_requested;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Is_update_requested (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2669,7 +2631,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_isfile_downloaded;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Isfile_downloaded (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2703,7 +2664,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_itoa_IarrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_Itoa_IarrayB (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2756,7 +2716,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_load_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Load_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2800,7 +2759,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_p_receive_thread_Lcom_torvodor_whisplib_service_diffusion_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_P_receive_thread_Lcom_torvodor_whisplib_service_diffusion_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2841,7 +2799,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_address_diff_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Put_address_diff_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2885,7 +2842,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_debug_mode_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_debug_mode_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2920,7 +2876,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_download_directory_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_download_directory_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -2961,7 +2916,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_msg_error_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_msg_error_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3003,7 +2957,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_num_port_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Put_num_port_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3038,7 +2991,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_quota_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Put_quota_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3073,7 +3025,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_send_id_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_send_id_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3108,7 +3059,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_url_diff_Lcom_torvodor_whisplib_Connexion_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_url_diff_Lcom_torvodor_whisplib_Connexion_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3147,7 +3097,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_put_user_id_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Put_user_id_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3182,7 +3131,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_reset_change_data;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Reset_change_data (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3216,7 +3164,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_reset_extern_update;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Reset_extern_update (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3250,7 +3197,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_reset_msg_error;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Reset_msg_error (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3284,7 +3230,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_resume_connection;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Resume_connection (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3318,7 +3263,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_run;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Run (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3353,7 +3297,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_save_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Save_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3397,7 +3340,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_set_change_data;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Set_change_data (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3431,7 +3373,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_set_extern_update;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Set_extern_update (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3465,7 +3406,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_set_modif_cause_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Set_modif_cause_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3500,7 +3440,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_start_reception_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Start_reception_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3535,7 +3474,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_stop_crclt;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Stop_crclt (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3569,7 +3507,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_stop_reception;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static bool n_Stop_reception (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3603,7 +3540,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_strcmp_arrayBarrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Strcmp_arrayBarrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3664,7 +3600,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_strcpy_arrayBarrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static void n_Strcpy_arrayBarrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3722,7 +3657,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_strlen_arrayB;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Strlen_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3771,7 +3705,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_suspend_connection;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_Suspend_connection (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -3805,7 +3738,6 @@ namespace Com.Torvodor.Whisplib {
 			return cb_wcscpy_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_Wcscpy_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Torvodor.Whisplib.Service_diffusion __this = global::Java.Lang.Object.GetObject<global::Com.Torvodor.Whisplib.Service_diffusion> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

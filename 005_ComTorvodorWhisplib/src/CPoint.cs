@@ -1,0 +1,24 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Torvodor.Whisplib {
+	[global::Android.Runtime.Register ("com/torvodor/whisplib/CPoint", DoNotGenerateAcw=true)]
+	public class CPoint : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/torvodor/whisplib/CPoint", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (CPoint); }
+		}
+
+		protected CPoint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Torvodor.Whisplib {
+	[global::Android.Runtime.Register ("com/torvodor/whisplib/Vwebview", DoNotGenerateAcw=true)]
+	public class Vwebview : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/torvodor/whisplib/Vwebview", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (Vwebview); }
+		}
+
+		protected Vwebview (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
