@@ -197,6 +197,8 @@ namespace MCMV2
 
         public static void DataReady(Object param)
         {
+            MCMDirectory.GetAllPath(param as string);
+            new mcm_notification("MCM", MCMDirectory.NotificationDir, true).DataReady();
         }
         #endregion
 
@@ -232,16 +234,16 @@ namespace MCMV2
         public void StopMCM()
         {   
             // The flag is set first so the polling loops exit on their next check. The supervision
-            // thread is then ended, aborted and joined.
+            // thread is then ended, interrupted and joined.
             StopMcmProcessRequested = true;
 
             if (m_ForeGroundThread != null)
-                m_ForeGroundThread.Abort();
+                m_ForeGroundThread.Interrupt();
 
             if (RequestManager.threadWebClientSupervision != null)
             {
                 RequestManager.endtask = true;
-                RequestManager.threadWebClientSupervision.Abort();
+                RequestManager.threadWebClientSupervision.Interrupt();
                 RequestManager.threadWebClientSupervision.Join();
             }
         }
@@ -328,7 +330,7 @@ namespace MCMV2
                         file = File.ReadAllText(CurrentBuildingFile);
                         File.Delete(file);
                         File.Delete(ControlToBuildFile);
-                        File.Delete(ControlToBuildFile);
+                        File.Delete(CurrentBuildingFile);
                     }
                     else if (!File.Exists(ControlBuildingFile))
                     {
@@ -708,12 +710,12 @@ namespace MCMV2
                         {
                             if (FileNotAvailable || UserDeleted || NoSpaceAvailable)
                             {
-                                // Ending and aborting the supervision thread stops the transfer in
-                                // flight.
+                                // Ending and interrupting the supervision thread stops the transfer
+                                // in flight.
                                 if (RequestManager.threadWebClientSupervision != null)
                                 {
                                     RequestManager.endtask = true;
-                                    RequestManager.threadWebClientSupervision.Abort();
+                                    RequestManager.threadWebClientSupervision.Interrupt();
                                 }
 
                                 break;
@@ -879,7 +881,7 @@ namespace MCMV2
 
                 }
             }
-            catch (ThreadAbortException e)
+            catch (ThreadInterruptedException e)
             {
                 WriteDebugTrace("MCMManagement::Perform ==> " + e.Message ); 
             } 

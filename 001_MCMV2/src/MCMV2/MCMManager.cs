@@ -167,6 +167,15 @@ namespace MCMV2
         public static byte[] T_data_containt_ABORT=new byte[Trames.MAX_LENGTH_TRAME];
         public static int lg_T_ABORT = 0;
         /// <summary>
+        /// Sets who the requests are sent for: the login user (tag 21 of every request form) and
+        /// the terminal type, sent as the User-Agent.
+        /// </summary>
+        public static void init(string i_UUID, string i_UA)
+        {
+            LoginUser = i_UUID ?? "";
+            TerminalType = i_UA ?? "";
+        }
+        /// <summary>
         /// A new id is a Guid in "N" form: 32 hex digits with no dashes. Once the file exists, its
         /// content is returned unchanged on every start.
         /// </summary>
@@ -367,9 +376,9 @@ namespace MCMV2
             }
             // Whatever the source, the chunk size is capped at 50 * 1024 * 1024 = 52428800 bytes.
             MCMManagement.CHUNKSIZE = Math.Min(MCMManagement.CHUNKSIZE, 50 * 1024 * 1024);
-            // A bare number means hours. Otherwise the unit is S, M or H. The default "30M" gives
+            // A bare number means hours. Otherwise the unit is S, M or H. "30M" gives
             // 30 * 60 * 1000 = 1800000 ms, and a bare "2" gives 7200000 ms.
-            l_Value = Param(MCMConfig.PARAM_TIMEOUT_UPDATE_NAME, MCMConfig.PARAM_TIMEOUT_UPDATE_DEFAULT_VALUE).ToUpperInvariant();
+            l_Value = Param(MCMConfig.PARAM_TIMEOUT_CHECK_CONNECTION_NAME, MCMConfig.PARAM_TIMEOUT_CHECK_CONNECTION_VALUE).ToUpperInvariant();
             l_Tmp = WConvert.ToInt(l_Value);
             if (l_Tmp > 0)
                 MCMManagement.MCMTimeoutCheckingConnection = l_Tmp * 60 * 60 * 1000;

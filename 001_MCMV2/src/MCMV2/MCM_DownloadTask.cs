@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 using System.Data;
-using TALLEDOR.TOOLS;
-using TALLEDOR.XML;
 using TALLEDOR.WRTL;
 
 namespace MCMV2

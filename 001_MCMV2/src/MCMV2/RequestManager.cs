@@ -988,7 +988,7 @@ namespace MCMV2
 
                 if ((e != null) && (e.Error == null))
                 {
-                    byte[] data = e.Result;
+                    byte[] data = MCMManagement.Base64DecodeSupport ? base64_decode(e.Result) : e.Result;
                     string taskdescription = (string)e.UserState;
                     switch (updateTask(taskdescription, data))
                     {
@@ -1050,7 +1050,7 @@ namespace MCMV2
                     i--;
                 }
             }
-            catch (System.Threading.ThreadAbortException )
+            catch (System.Threading.ThreadInterruptedException )
             {
                 ((MCMWebClient)sendClient).CancelAsync();
                 WTrace.LOG("WebclientMonitor", "stop thread");

@@ -27,4 +27,14 @@ namespace MCMV2
         CONF_PARAMETERS = 10,
         NO_ERROR = 99999,
     }
+
+    /// <summary>
+    /// Error code that the server puts as one ASCII digit in the data of an MCM_ERROR reply;
+    /// updateTask reads 2 the same way, and 5 for a file that is not available.
+    /// </summary>
+    public enum ERROR_CODE
+    {
+        NOT_AUTHORIZED = 1,
+        USER_DELETED = 2,
+    }
 }

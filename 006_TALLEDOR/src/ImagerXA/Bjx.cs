@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
-using Imager;
+using static ImagerXA.Imager;
 using System.Xml;
 using System.IO;
 namespace ImagerXA

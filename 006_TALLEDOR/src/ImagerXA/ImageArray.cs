@@ -1,4 +1,4 @@
-using Imager;
+using static ImagerXA.Imager;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;

@@ -1,5 +1,4 @@
 using System;
-using Android.Media;
 using System.Collections.Generic;
 namespace ImagerXA
 {

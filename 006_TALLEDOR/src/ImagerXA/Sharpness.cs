@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Imager;
+using static ImagerXA.Imager;
 using TALLEDOR.WRTL;
 
 namespace ImagerXA

@@ -1,13 +1,4 @@
-using TALLEDOR.Tools;
-using TALLEDOR.CTLS;
-using TALLEDOR.CTLS.PRN;
-using TALLEDOR.CTLS.EDIT;
-using TALLEDOR.CTLS.COMPOSITE;
-using TALLEDOR.CTLS.BARCODES;
-using TALLEDOR.WRTL.COMPONENTS;
-using TALLEDOR.CTLS.SETTINGS;
 using Android.OS;
-using TALLEDOR.CLIENT.ANDROID;
 using Xfinium.Pdf;
 using Xfinium.Pdf.Graphics;
 using Xfinium.Pdf.Content;

@@ -48,6 +48,14 @@ namespace TALLEDOR.WRTL
         OffLineScriptWebService = 2,
         OnLineSend = 3,
         OnLineUpdate = 4,
+        // Names of other versions: the local runtime runs the scripts, the server modes send the actions,
+        // connected is the mode that updates from the catalog server.
+        WRTL = OffLineScript,
+        TALLEDOR = OnLineSend,
+        WITV = OnLineSend,
+        Store = OnLineSend,
+        eWEBAPP = OnLineSend,
+        Connected = OnLineUpdate,
     }
 
     /// <summary>
@@ -65,6 +73,8 @@ namespace TALLEDOR.WRTL
         B3 = 4,
         Letter = 5,
         Legal = 6,
+        LETTER = Letter,
+        LEGAL = Legal,
     }
 
     /// <summary>
@@ -74,6 +84,8 @@ namespace TALLEDOR.WRTL
     {
         Portrait = 0,
         Landscape = 1,
+        PORTRAIT = Portrait,
+        LANDSCAPE = Landscape,
     }
 
     /// <summary>
@@ -99,5 +111,8 @@ namespace TALLEDOR.WRTL
         WARNING = 2,
         HISTORY = 3,
         LAST = 4,
+        // WTrace writes LOG messages as history; DEBUG writes every level.
+        LOG = HISTORY,
+        DEBUG = LAST,
     }
 }

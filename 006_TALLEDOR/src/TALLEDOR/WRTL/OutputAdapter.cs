@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
-using TALLEDOR.CLIENT;
 using Android.Runtime;
 using Android.Content;
 using Android.OS;

@@ -78,9 +78,8 @@ namespace TALLEDOR.WRTL
             TalledorServiceBuilder.XmlRecordsetCatalog[m_RecordsetName].LoadXml(m_StringBuilder.ToString());
             if (!TalledorServiceBuilder.MemoryRecordsetsMode)
             {
-                // This uses Name rather than the redirected name, which matters when
-                // RedirectOutputTo was given a different one.
-                TalledorServiceBuilder.XmlRecordsetCatalog[Name].Save(m_RSOutFileName);
+                // The redirected name, the one the document was stored under just above.
+                TalledorServiceBuilder.XmlRecordsetCatalog[m_RecordsetName].Save(m_RSOutFileName);
             }
 
         }

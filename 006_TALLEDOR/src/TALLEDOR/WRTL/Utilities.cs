@@ -4,7 +4,6 @@ using System.Text;
 using System.IO;
 using System.Reflection;
 using Xfinium.Pdf;
-using Android.Util;
 
 namespace TALLEDOR.WRTL
 {

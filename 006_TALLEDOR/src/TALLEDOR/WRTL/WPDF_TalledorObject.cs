@@ -146,14 +146,15 @@ namespace TALLEDOR.WRTL
                             l_CaptionEnd = l_RawStat.LastIndexOf('*', l_CaptionEnd) - 1;
                         }
                         m_Caption = l_RawStat.Substring(l_CaptionStart, l_CaptionEnd - l_CaptionStart + 1);
-                        // A caption starting with \f names an XML file whose first TEXT element
+                        // A caption starting with \f names an XML file (in the working folder, where
+                        // TextSplitter.ProcessBigLabelFile writes it) whose first TEXT element
                         // replaces the caption. If the file is missing or cannot be read, the raw
                         // \f caption is kept unchanged.
                         if (m_Caption.StartsWith(@"\f")) // read from file
                         {
                             try
                             {
-                                string l_FileName = m_Caption.Replace(@"\f", "");
+                                string l_FileName = Path.Combine(TalledorServiceBuilder.WorkingDir, m_Caption.Replace(@"\f", ""));
                                 if (File.Exists(l_FileName))
                                 {
                                     XmlDocument l_CDATALoader = new XmlDocument();
@@ -421,24 +422,24 @@ namespace TALLEDOR.WRTL
             // Pattern
             if ((m_Pattern >= 4096) && (m_Pattern <= 32768))
             {
-                PdfPen l_Pattern = GetPen("000000000", 1, i_PdfDoc);
+                PdfPen l_PatternPen = GetPen("000000000", 1, i_PdfDoc);
                 if ((m_Pattern & 4096) != 0) // dash
                 {
-                    l_Pattern.DashPattern = new double[] { 12, 12 };
+                    l_PatternPen.DashPattern = new double[] { 12, 12 };
                 }
                 else if ((m_Pattern & 8192) != 0) // dot
                 {
-                    l_Pattern.DashPattern = new double[] { 4, 4 };
+                    l_PatternPen.DashPattern = new double[] { 4, 4 };
                 }
                 else if ((m_Pattern & 16384) != 0) // dash dot
                 {
-                    l_Pattern.DashPattern = new double[] { 12, 4 };
+                    l_PatternPen.DashPattern = new double[] { 12, 4 };
                 }
                 else if ((m_Pattern & 32768) != 0) // dash dot dot
                 {
-                    l_Pattern.DashPattern = new double[] { 12, 4, 4 };
+                    l_PatternPen.DashPattern = new double[] { 12, 4, 4 };
                 }
-                i_PdfPage.Graphics.DrawLine(l_Pattern, m_Left, m_Top, m_Left + m_Width, m_Top);
+                i_PdfPage.Graphics.DrawLine(l_PatternPen, m_Left, m_Top, m_Left + m_Width, m_Top);
             }
 
             // Text Related Info

@@ -5,8 +5,6 @@ using Xfinium.Pdf;
 using Xfinium.Pdf.Graphics;
 using Xfinium.Pdf.Graphics.Text;
 using System.Drawing;
-using Xfinium.Pdf.Security;
-using TALLEDOR.CLIENT;
 
 
 namespace TALLEDOR.WRTL
