@@ -1,3 +1,4 @@
+using PELTAFEN.CORE;
 using System.Collections.Generic;
 
 namespace MRO.CORE

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MRO.CORE.ATA_V6;
+using PELTAFEN.CORE;
 using TALLEDOR.WRTL;
 
 namespace MRO.CORE

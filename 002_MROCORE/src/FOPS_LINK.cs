@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.WSYS;
 using System.Security.Cryptography;
 
 namespace MRO.CORE

@@ -1,5 +1,6 @@
 using System.Xml;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

@@ -573,6 +573,11 @@ namespace MRO.CORE
 				FOPS_StyleEnum.ApprovalInformation,
 				new FOPS_Style() { TextAlign = 1 }
 			);
+
+			l_Styles.Add(FOPS_StyleEnum.Black12, new FOPS_Style() { Forecolor = BLACK, FontStyle = 1, FontSizeDef = "12" });
+			l_Styles.Add(FOPS_StyleEnum.Black12Bold, new FOPS_Style() { Forecolor = BLACK, FontStyle = 2, FontSizeDef = "12" });
+			l_Styles.Add(FOPS_StyleEnum.Black14, new FOPS_Style() { Forecolor = BLACK, FontStyle = 2, FontSizeDef = "14" });
+			l_Styles.Add(FOPS_StyleEnum.Black14Regular, new FOPS_Style() { Forecolor = BLACK, FontStyle = 1, FontSizeDef = "14" });
 			
 			m_Styles = l_Styles;
 

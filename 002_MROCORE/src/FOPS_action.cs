@@ -1,5 +1,6 @@
 using TALLEDOR.WRTL;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

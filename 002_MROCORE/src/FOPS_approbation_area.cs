@@ -1,3 +1,4 @@
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using MRO.CORE.Recordsets;
-using MRO.CORE.Tables;
+using static MRO.CORE.Recordsets;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

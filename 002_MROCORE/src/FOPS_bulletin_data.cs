@@ -1,4 +1,5 @@
 using System;
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 
 using System.Xml;
 
-using MRO.SYNCHRO;
-using TALLEDOR.SYNCHRO;
 
-using TALLEDOR.RTL;
 using TALLEDOR.WRTL;
 
 namespace MRO.CORE

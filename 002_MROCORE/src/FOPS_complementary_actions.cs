@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using MRO.CORE.Recordsets;
-using MRO.CORE.Tables;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -1,8 +1,6 @@
 using System.Xml;
 using System.Collections.Generic;
-using Android.Graphics;
-using Android.Database;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

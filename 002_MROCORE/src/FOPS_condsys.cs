@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using Android.Media;
-using TALLEDOR.WHMI;
 namespace MRO.CORE
 {
     /// <summary>

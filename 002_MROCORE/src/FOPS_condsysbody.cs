@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
-using Android.Media;
-using TALLEDOR.WHMI;
 namespace MRO.CORE
 {
     /// <summary>

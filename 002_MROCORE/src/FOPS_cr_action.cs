@@ -1,6 +1,6 @@
 using System.Xml;
 using System.Collections.Generic;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -1,7 +1,8 @@
 using System.Xml;
 using System.Collections.Generic;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
 	/// <summary>

@@ -1,26 +1,9 @@
 using System.Collections.Generic;
 using System.Xml;
 
-using TALLEDOR.XML;
-using TALLEDOR.FILES;
-using TALLEDOR.RTF;
-using TALLEDOR.RTF.DOCUMENT;
-using TALLEDOR.RTF.ELEMENTS;
-using TALLEDOR.RTF.RECORDSETS;
-using TALLEDOR.STRINGS;
-using TALLEDOR.INTERFACE;
-using TALLEDOR.WS;
 
 using Mono.Data.Sqlite;
 
-using Android.App;
-using Android.Content;
-using Android.Database;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
-using Android.Util;
 
 namespace MRO.CORE
 {

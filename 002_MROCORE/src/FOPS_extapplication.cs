@@ -4,8 +4,8 @@ using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
 
-using TALLEDOR.Recordsets;
 
+using static MRO.CORE.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_extapplication : FOPS_ELEMENT

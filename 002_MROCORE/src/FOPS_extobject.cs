@@ -7,9 +7,9 @@ using System.Xml.XPath;
 using System.IO;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
 using Mono.Data.Sqlite;
 
+using static MRO.CORE.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_extobject : FOPS_ELEMENT

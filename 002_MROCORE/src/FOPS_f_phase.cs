@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
 
-using TALLEDOR.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_f_phase : FOPS_ELEMENT

@@ -5,12 +5,9 @@ using System.Xml.XPath;
 using System.IO;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
-using TALLEDOR.Xml;
 
 namespace MRO.CORE
 {
-	public enum FOPS_FileRefTypes {EMPTY, IMAGE, OTHER };
 	public class FOPS_fileref : FOPS_ELEMENT
 	{
 		private FOPS_FileRefTypes m_RefType = FOPS_FileRefTypes.EMPTY;

@@ -3,7 +3,7 @@ using System.Xml;
 using System.Xml.XPath;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
+using static MRO.CORE.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_ftnote : FOPS_ELEMENT

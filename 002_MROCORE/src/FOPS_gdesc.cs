@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.XPath;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_gdesc : FOPS_ELEMENT

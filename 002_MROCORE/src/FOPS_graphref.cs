@@ -3,7 +3,8 @@ using System.Xml;
 using System.Xml.XPath;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
+using PELTAFEN.CORE;
+using static MRO.CORE.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_graphref : FOPS_ELEMENT

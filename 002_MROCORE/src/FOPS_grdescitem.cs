@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
 
-using TALLEDOR.Recordsets;
+using static MRO.CORE.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_grdescitem : FOPS_ELEMENT

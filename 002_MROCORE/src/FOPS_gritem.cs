@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
 
-using TALLEDOR.Xml;
 using TALLEDOR.WRTL;
-using TALLEDOR.Recordsets;
 namespace MRO.CORE
 {
 	public class FOPS_gritem : FOPS_ELEMENT

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Android.App;
-using Android.Util;
-using Android.Widget;
 using TALLEDOR.WRTL;
 using System.Xml;
 namespace MRO.CORE {

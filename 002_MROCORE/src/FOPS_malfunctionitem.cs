@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Xml;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

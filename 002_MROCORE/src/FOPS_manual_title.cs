@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using Android.App;
-using Android.Util;
-using Android.Widget;
 using Mono.Data.Sqlite;
 using System.Xml;
 

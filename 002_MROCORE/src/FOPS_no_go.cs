@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.Xml;
 using TALLEDOR.WRTL;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

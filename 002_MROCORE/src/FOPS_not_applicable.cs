@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using TALLEDOR.WRTL;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

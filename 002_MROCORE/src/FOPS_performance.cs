@@ -3,12 +3,10 @@ using System.Collections.Generic;
 
 using System.Xml;
 
-using MRO.SYNCHRO;
-using TALLEDOR.SYNCHRO;
 
-using TALLEDOR.RTL;
 using TALLEDOR.WRTL;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

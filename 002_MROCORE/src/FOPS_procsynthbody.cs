@@ -12,7 +12,7 @@ namespace MRO.CORE
         public FOPS_procsynthbody(System.Xml.XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
         {
             p_ProcessedBy = "CR";
-            DisplayMode = FOPS_ELEMENT.FOPS_ElementDisplayModes.PERFORM_ONLY;
+            DisplayMode = FOPS_ElementDisplayModes.PERFORM_ONLY;
 
             // Set before the validity check so the element reports ready even when the source node
             // is invalid.
@@ -26,7 +26,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "table" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
 
             // When InitDisplay fails, nothing is drawn and the caller's top is returned unchanged.

@@ -11,7 +11,7 @@ namespace MRO.CORE
         public FOPS_procsynthesis(System.Xml.XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
         {
             p_ProcessedBy = "CR";
-            DisplayMode = FOPS_ELEMENT.FOPS_ElementDisplayModes.PERFORM_ONLY;
+            DisplayMode = FOPS_ElementDisplayModes.PERFORM_ONLY;
             // Readiness is set ahead of the validity check, so an invalid node still counts as
             // ready.
             p_isReady = true;//Default true
@@ -24,7 +24,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "xtitle", "procsynthbody" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
 
             // On a failed InitDisplay the element takes no vertical space and returns i_Top as

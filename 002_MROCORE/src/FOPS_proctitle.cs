@@ -11,7 +11,7 @@ namespace MRO.CORE
         public FOPS_proctitle(System.Xml.XmlNode i_Node, FOPS_DU i_DUContext) : base(i_Node, i_DUContext)
         {
             p_ProcessedBy = "CR";
-            DisplayMode = FOPS_ELEMENT.FOPS_ElementDisplayModes.PERFORM_ONLY;
+            DisplayMode = FOPS_ElementDisplayModes.PERFORM_ONLY;
             // Ready is set before the early return, so it holds even for an invalid node.
             p_isReady = true; //Default true
 
@@ -26,7 +26,7 @@ namespace MRO.CORE
             };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
 
             // Returns the incoming top untouched when display setup fails.

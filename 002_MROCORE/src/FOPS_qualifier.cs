@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using VELTAFEN.CORE;
+using PELTAFEN.CORE;
 
 namespace MRO.CORE
 {

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
-using Android.App;
-using Android.Util;
-using Android.Widget;
 using Mono.Data.Sqlite;
 using System.Xml;
-using Android.InputMethodServices;
 using TALLEDOR.WRTL;
 namespace MRO.CORE
 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using Android.App;
-using Android.Util;
-using Android.Widget;
 using Mono.Data.Sqlite;
 using System.Xml;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>

@@ -19,7 +19,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "action", "summary_inform", "summary_status_info", "limit", "summary_condition", "ex_summary_conditions" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
             if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
 

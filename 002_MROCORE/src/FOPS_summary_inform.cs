@@ -18,7 +18,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "equal", "para", "unlist" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
             if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
             // The gap is added to p_Top, but the base is called with the original i_Top.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>
@@ -19,7 +20,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "intro", "infobody", "none", "info_cond" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
             if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
 
@@ -35,8 +36,8 @@ namespace MRO.CORE
                     // Integer division, so a width of 1005 gives 100 and 904 columns, leaving 1
                     // pixel unused.
                     FOPS_SimpleTable loTable = new FOPS_SimpleTable(p_Top, p_Left, new List<int> { (p_Width / 10), (p_Width * 9 / 10) });
-                    if (x_Node1 != null) { loTable.AddRow(FOPS_StylesManager.FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node1 }); }
-                    else { x_Node2 = p_SourceNode.SelectSingleNode("./none"); loTable.AddRow(FOPS_StylesManager.FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node2 }); }
+                    if (x_Node1 != null) { loTable.AddRow(FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node1 }); }
+                    else { x_Node2 = p_SourceNode.SelectSingleNode("./none"); loTable.AddRow(FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node2 }); }
                     p_Top = loTable.Perform(p_DUContext);
                 }
                 else
@@ -48,7 +49,7 @@ namespace MRO.CORE
                     {
                         x_Node = p_SourceNode.SelectSingleNode("./info-cond/intro");
                         FOPS_SimpleTable loTable = new FOPS_SimpleTable(p_Top, p_Left, new List<int> { (p_Width / 10), (p_Width * 9 / 10) });
-                        loTable.AddRow(FOPS_StylesManager.FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node1 });
+                        loTable.AddRow(FOPS_StyleEnum.Default, new List<object> { x_Node, x_Node1 });
                         p_Top = loTable.Perform(p_DUContext);
                     }
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
+using PELTAFEN.CORE;
 namespace MRO.CORE
 {
     /// <summary>
@@ -20,7 +21,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "title", "phase_of_flight", "summary_body", "landing_category", "reason" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
             if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;
 
@@ -47,7 +48,7 @@ namespace MRO.CORE
                 FOPS_SimpleTable loTable = new FOPS_SimpleTable(p_Top, p_Left, new List<int> { p_Width });
                 lsSourcetext = new FOPS_phase_of_flight(x_Node, p_DUContext).Text;
 
-                loTable.AddRow(FOPS_StylesManager.FOPS_StyleEnum.HG2, new List<String> { lsSourcetext });
+                loTable.AddRow(FOPS_StyleEnum.HG2, new List<String> { lsSourcetext });
                 p_Top = loTable.Perform();
 
                 p_Top += FOPS_StylesManager.SpaceAfter;

@@ -18,7 +18,7 @@ namespace MRO.CORE
             p_ChildsList = new List<string> { "title", "table" };
         }
 
-        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StylesManager.FOPS_StyleEnum i_Style = FOPS_StylesManager.FOPS_StyleEnum.Default)
+        public override int Perform(int i_Top, int i_Left, int i_Width, FOPS_StyleEnum i_Style = FOPS_StyleEnum.Default)
         {
             // When display setup fails, the element returns i_Top and takes no space.
             if (!InitDisplay(i_Top, i_Left, i_Width)) return i_Top;

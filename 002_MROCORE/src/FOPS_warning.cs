@@ -1,4 +1,4 @@
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 using System.Collections.Generic;
 using System.Xml;
 

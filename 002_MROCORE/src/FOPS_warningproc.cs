@@ -2,8 +2,6 @@ using System;
 using TALLEDOR.WRTL;
 using System.Xml;
 using System.Collections.Generic;
-using Android.Media;
-using TALLEDOR.WHMI;
 
 namespace MRO.CORE
 {

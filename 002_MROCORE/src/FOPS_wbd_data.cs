@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Android.Views;
-using Android.Widget;
 using System.Xml;
 
 namespace MRO.CORE

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Android.Views;
-using Android.Widget;
 
 namespace MRO.CORE
 {

@@ -1,12 +1,6 @@
-using Android.Media;
-using Android.Net.Wifi;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.UIHELPER;
-using TALLEDOR.PERSIST;
-using TALLEDOR.INTERFACE;
 
-using TALLEDOR.CONTENT;
 
 namespace MRO.CORE
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TALLEDOR.WRTL;
-using TALLEDOR.WRTL.ANDROID;
 
 namespace MRO.CORE
 {

@@ -5,8 +5,6 @@ using System.Xml;
 using XPathDocument = System.Xml.XPath.XPathDocument;
 using XPathNavigator = System.Xml.XPath.XPathNavigator;
 using XPathNodeIterator = System.Xml.XPath.XPathNodeIterator;
-using XmlNode = System.Xml.XmlNode;
-using AuthenticationService;
 
 namespace MRO.CORE
 {

@@ -8,7 +8,9 @@ namespace MRO.CORE
         Supervisor,
         Leader,
         Mechanic,
-        NoType
+        NoType,
+        SUPERVISOR = Supervisor,
+        LEADER = Leader
     }
 
     /// <summary>
@@ -20,6 +22,7 @@ namespace MRO.CORE
         pending,
         pause,
         finish,
-        close
+        close,
+        todo = noStart
     }
 }

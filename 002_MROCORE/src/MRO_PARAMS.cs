@@ -1,4 +1,3 @@
-using TALLEDOR.WSYS;
 using TALLEDOR.WRTL;
 
 

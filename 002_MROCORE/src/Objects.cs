@@ -357,6 +357,62 @@ namespace MRO.CORE
             }
             return vRange.Trim();
         }
+
+        /// <summary>
+        /// Effectivity given by its range alone (EFFRG), as the job-card and manual
+        /// descriptions carry it.
+        /// </summary>
+        public EFFECTIVITY(string i_Range)
+        {
+            EFFRG = i_Range ?? "";
+        }
+
+        public string RawRange
+        {
+            get { return EFFRG; }
+        }
+
+        /// <summary>
+        /// True for the ALL effectivity and for an empty or full-fleet range.
+        /// </summary>
+        public bool isAll
+        {
+            get
+            {
+                string l_Range = EFFRG.Replace("-", "").Trim();
+                return isEffectAll || l_Range == "" || l_Range == "001999" || l_Range == "00019999" || l_Range.ToUpperInvariant() == "ALL";
+            }
+        }
+
+        /// <summary>
+        /// The ranges for reading: "001005 010010" gives "001-005, 010".
+        /// </summary>
+        public string FormattedRange
+        {
+            get
+            {
+                if (isAll)
+                    return "ALL";
+                List<string> l_Items = new List<string>();
+                foreach (string l_Item in EFFRG.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string l_Token = l_Item.Replace("-", "");
+                    int l_Half = l_Token.Length / 2;
+                    if (l_Token.Length % 2 == 0 && l_Half >= 2 && l_Token.Substring(0, l_Half) != l_Token.Substring(l_Half))
+                        l_Items.Add(l_Token.Substring(0, l_Half) + "-" + l_Token.Substring(l_Half));
+                    else if (l_Token.Length % 2 == 0 && l_Half >= 2)
+                        l_Items.Add(l_Token.Substring(0, l_Half));
+                    else
+                        l_Items.Add(l_Token);
+                }
+                return string.Join(", ", l_Items);
+            }
+        }
+
+        public string Range
+        {
+            get { return "** ON A/C " + FormattedRange; }
+        }
         #endregion
     }
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using TALLEDOR.WRTL;
-using TALLEDOR.WRTL.ANDROID;
 
 namespace MRO.CORE
 {

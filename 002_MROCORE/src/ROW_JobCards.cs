@@ -1,5 +1,4 @@
 using TALLEDOR.WRTL;
-using TALLEDOR.WRTL.ANDROID;
 
 namespace MRO.CORE
 {

@@ -1,5 +1,4 @@
 using System.Xml;
-using MRO.PIL3.CORE;
 
 namespace MRO.CORE
 {

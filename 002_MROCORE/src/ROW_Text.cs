@@ -4,7 +4,6 @@ using System.Xml;
 using TALLEDOR.WRTL;
 
 using MRO.CORE.ATA_V6;
-using MRO.PIL3.CORE;
 using System;
 
 namespace MRO.CORE

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using MRO.CORE;
 
-using TALLEDOR.LogMan;
 using TALLEDOR.WRTL;
 
 

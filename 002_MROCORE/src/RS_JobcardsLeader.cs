@@ -2,16 +2,10 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using Android.Media;
-using Android.Net.Wifi;
 
 using TALLEDOR.WRTL;
-using TALLEDOR.UIHELPER;
-using TALLEDOR.PERSIST;
-using TALLEDOR.CONTENT;
 
 using MRO.CORE;
-using MRO.CORE.DATA;
 
 namespace MRO.CORE
 {

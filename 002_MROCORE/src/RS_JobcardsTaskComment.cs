@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TALLEDOR.WRTL;
 using System.Drawing;
-using TALLEDOR.WRTL.ANDROID;
 
 namespace MRO.CORE
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TALLEDOR.WRTL;
-using TALLEDOR.WRTL.ANDROID;
 using System;
 
 namespace MRO.CORE

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TALLEDOR.WRTL;
-using TALLEDOR.IO;
-using TALLEDOR.TransacSQL;
 using Mono.Data.Sqlite;
 using System.IO;
 

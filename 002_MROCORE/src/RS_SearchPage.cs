@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using TALLEDOR.WRTL;
-using TALLEDOR.GRAPHICS;
 
 namespace MRO.CORE
 {

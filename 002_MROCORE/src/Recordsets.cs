@@ -1,8 +1,9 @@
-using Android.Widget;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Xml;
 using TALLEDOR.WRTL;
+using PELTAFEN.CORE;
 
 namespace MRO.CORE
 {
@@ -793,6 +794,470 @@ namespace MRO.CORE
 
             // Parts are not zero-padded: 1 day, 2 h, 5 min and 3 s gives "1 Days, 2:5:3".
             return Duration.Days.ToString() + " Days, " + Duration.Hours.ToString() + ":" + Duration.Minutes.ToString() + ":" + Duration.Seconds.ToString();
+        }
+    }
+
+    /// <summary>
+    /// The recordsets of the reader, one of each, and the jobs that work on several of them:
+    /// opening a publication or a manual, following a command line or a reference, paging the
+    /// text and the pictures.
+    /// </summary>
+    public static class Recordsets
+    {
+        public static RS_Text RecordsetText = new RS_Text();
+        public static RS_TextItem RecordsetTextItem = new RS_TextItem();
+        public static RS_Documents RecordsetDocuments = new RS_Documents();
+        public static RS_Page RecordsetPage = new RS_Page();
+        public static RS_Others RecordsetOtherItems = new RS_Others();
+        public static RS_PdfGenSettings RecordsetPdfGenSettings = new RS_PdfGenSettings();
+        public static RS_PictureList RecordsetPictureList = new RS_PictureList();
+        public static RS_PicList RecordsetTextPiclist = new RS_PicList();
+        public static RS_SearchMessage RecordsetSearchMessage = new RS_SearchMessage();
+        public static RS_SimpleCaption RecordsetSearchHeader = new RS_SimpleCaption("SEARCH_HEADER", "SearchHeader");
+        public static RS_SimpleCaption RecordsetSubHeader = new RS_SimpleCaption("SUB_HEADER", "SubHeader");
+        public static RS_Loads RecordsetLoads = new RS_Loads();
+        public static RS_InlinePictures RecordsetInlinePictures = new RS_InlinePictures();
+        public static RS_Interactive RecordsetInteractive = new RS_Interactive();
+        public static RS_Jobcards RecordsetJobcards = new RS_Jobcards();
+        public static RS_JobcardsSupervisorAircraft RecordsetJobcardsAircraft = new RS_JobcardsSupervisorAircraft();
+        public static RS_JobcardsLeader RecordsetJobcardsLeader = new RS_JobcardsLeader();
+        public static RS_JobcardsTaskComment RecordsetJobcardsComment = new RS_JobcardsTaskComment();
+        public static RS_Jobcards_Report RecordsetJobcardsReport = new RS_Jobcards_Report();
+        public static RS_JobcardsSupervisor RecordsetJobcardsSupervisor = new RS_JobcardsSupervisor();
+        public static RS_MasterPage RecordsetMasterPage = new RS_MasterPage();
+        public static RS_EffectTitle RecordsetEffectTitle = new RS_EffectTitle();
+        public static RS_PdfViewer RecordsetPdfViewer = new RS_PdfViewer();
+        public static RS_Picture RecordsetPicture = new RS_Picture();
+        public static RS_Error RecordSetError = new RS_Error();
+        public static RS_IHM RecordsetIHM = new RS_IHM();
+        public static RS_SearchPage RecordsetSearchPage = new RS_SearchPage();
+        public static RS_Effectivities RecordsetEffectivities = new RS_Effectivities();
+        public static RS_ActionBar RecordsetActionBar = new RS_ActionBar();
+        public static RS_DatabasesParams RecordsetDatabasesParams = new RS_DatabasesParams();
+        public static RS_PdfPrint RecordsetPdfPrint = new RS_PdfPrint();
+
+        /// <summary>
+        /// Sheets of the graphics met in the documents, by document key then sheet key.
+        /// </summary>
+        public static Dictionary<string, Dictionary<string, SHEET>> GraphicsList = new Dictionary<string, Dictionary<string, SHEET>>();
+
+        /// <summary>
+        /// Starts every recordset afresh for a new connection and lists the publications.
+        /// </summary>
+        public static void Initialize(string i_AppVersionIdent)
+        {
+            GraphicsList.Clear();
+            RecordsetText = new RS_Text();
+            RecordsetTextItem = new RS_TextItem();
+            RecordsetDocuments = new RS_Documents();
+            RecordsetPage = new RS_Page();
+            RecordsetOtherItems = new RS_Others();
+            RecordsetPdfGenSettings = new RS_PdfGenSettings();
+            RecordsetPictureList = new RS_PictureList();
+            RecordsetTextPiclist = new RS_PicList();
+            RecordsetSearchMessage = new RS_SearchMessage();
+            RecordsetSearchHeader = new RS_SimpleCaption("SEARCH_HEADER", "SearchHeader");
+            RecordsetSubHeader = new RS_SimpleCaption("SUB_HEADER", "SubHeader");
+            RecordsetInlinePictures = new RS_InlinePictures();
+            RecordsetInteractive = new RS_Interactive();
+            RecordsetMasterPage = new RS_MasterPage();
+            RecordsetMasterPage.AppVersionIdent = i_AppVersionIdent;
+            RecordsetEffectTitle = new RS_EffectTitle();
+            RecordsetPdfViewer = new RS_PdfViewer();
+            RecordsetPicture = new RS_Picture();
+            RecordSetError = new RS_Error();
+            RecordsetIHM = new RS_IHM();
+            RecordsetSearchPage = new RS_SearchPage();
+            RecordsetEffectivities = new RS_Effectivities();
+            RecordsetActionBar = new RS_ActionBar();
+            RecordsetPdfPrint = new RS_PdfPrint();
+            RecordsetDatabasesParams = new RS_DatabasesParams();
+            RecordsetDatabasesParams.Init();
+        }
+
+        /// <summary>
+        /// Follows a command line "-cmd=/BASE:type/DOC:manual/KEY:reference": opens the
+        /// publication, then the manual, then the reference. Without a command, the publication
+        /// list is shown.
+        /// </summary>
+        public static DisplayTypesEnum AnalyseCmd(string i_CommandLine)
+        {
+            Dictionary<string, string> l_Params = new Dictionary<string, string>();
+            string l_Cmd = (i_CommandLine ?? "").Trim();
+            if (l_Cmd.StartsWith("-cmd="))
+            {
+                foreach (string l_Part in l_Cmd.Substring(5).Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    int l_Sep = l_Part.IndexOf(':');
+                    if (l_Sep > 0)
+                        l_Params[l_Part.Substring(0, l_Sep).Trim().ToUpperInvariant()] = l_Part.Substring(l_Sep + 1).Trim();
+                }
+            }
+            if (!l_Params.ContainsKey("BASE"))
+            {
+                if (l_Params.Count > 0)
+                {
+                    RecordSetError.ShowError(GeneralErrorEnum.CmdLinePublicationNotSpecified);
+                }
+                return DisplayTypesEnum.READER;
+            }
+
+            int l_PubId = -1;
+            foreach (DATABASE l_Base in MRO_CONTEXT.Publications.Values)
+            {
+                if (l_Base.Type.ToUpperInvariant() == l_Params["BASE"].ToUpperInvariant() || l_Base.Name.ToUpperInvariant() == l_Params["BASE"].ToUpperInvariant())
+                {
+                    l_PubId = l_Base.ID;
+                    break;
+                }
+            }
+            if (l_PubId < 0 || !GetAllDocuments(l_PubId))
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.CmdLinePublicationNotSpecified);
+                return DisplayTypesEnum.READER;
+            }
+            if (!l_Params.ContainsKey("DOC"))
+            {
+                return DisplayTypesEnum.DOC_SELECT;
+            }
+
+            int l_ManualId = MRO_CONTEXT.CurrentPublication.GetManualIdFromType(l_Params["DOC"]);
+            if (l_ManualId < 0)
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.CmdLineInvalidManual);
+                return DisplayTypesEnum.DOC_SELECT;
+            }
+            SetDocumentationType(l_ManualId);
+            if (!l_Params.ContainsKey("KEY"))
+            {
+                return DisplayTypesEnum.DOC_SELECT;
+            }
+
+            REFITEM l_Item = REFITEM.GetInternalReferenceByKey(l_Params["KEY"]);
+            if (l_Item == null)
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.CmdLineUnknownReference);
+                return DisplayTypesEnum.DOC_SELECT;
+            }
+            return OpenReference(l_Item);
+        }
+
+        /// <summary>
+        /// Makes the publication current, resets the manual and the effectivity selection when
+        /// it changes, and lists its manuals and effectivities. False when there is no such
+        /// publication or it holds no manual.
+        /// </summary>
+        public static bool GetAllDocuments(int i_PublicationId)
+        {
+            if (!MRO_CONTEXT.Publications.ContainsKey(i_PublicationId))
+            {
+                return false;
+            }
+            if (MRO_CONTEXT.CurrentPubicationID != i_PublicationId)
+            {
+                MRO_CONTEXT.CurrentPubicationID = i_PublicationId;
+                MRO_CONTEXT.CurrentManualIndex = -1;
+                MRO_CONTEXT.CurrentDocumentPath = "";
+                MRO_CONTEXT.CurrentEffectivities.Clear();
+            }
+            RecordsetDatabasesParams.SelectedBase(i_PublicationId);
+            RecordsetDocuments.Init();
+            RecordsetEffectivities.Init();
+            return MRO_CONTEXT.CurrentPublication.MANUALS.Count > 0;
+        }
+
+        /// <summary>
+        /// Makes the manual current and connects its data base.
+        /// </summary>
+        public static void SetDocumentationType(int i_ManualId)
+        {
+            MRO_CONTEXT.CurrentManualIndex = i_ManualId;
+            if (MRO_CONTEXT.CurrentManual == null)
+            {
+                return;
+            }
+            MRO_CONTEXT.CurrentDocumentPath = Path.Combine(MRO_CONTEXT.CurrentPublication.PublicationRepositoryRoot, MRO_CONTEXT.CurrentPublication.Type, MRO_CONTEXT.CurrentManual.Type);
+            MRO_CONTEXT.CurrentDocumentType = DocumentTypeEnum.PUBLICATION;
+            GeneralErrorEnum l_Error = MRO_CONTEXT.CurrentPublication.Connect();
+            if (l_Error != GeneralErrorEnum.NoError)
+            {
+                RecordSetError.ShowError(l_Error);
+            }
+            RecordsetOtherItems.Init();
+        }
+
+        /// <summary>
+        /// Opens the reference of the last search result at the given position (sender ids count
+        /// from 1).
+        /// </summary>
+        public static DisplayTypesEnum GetReference(int i_SenderId)
+        {
+            if (i_SenderId < 1 || i_SenderId > m_References.Count)
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.UnknownReference);
+                return DisplayTypesEnum.ERROR;
+            }
+            return OpenReference(m_References[i_SenderId - 1]);
+        }
+
+        /// <summary>
+        /// Opens the reference whose key the interactive field holds.
+        /// </summary>
+        public static DisplayTypesEnum GetInteractiveReference(string i_Key)
+        {
+            REFITEM l_Item = REFITEM.GetInternalReferenceByKey(i_Key.Trim());
+            if (l_Item == null)
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.UnknownReference);
+                return DisplayTypesEnum.ERROR;
+            }
+            return OpenReference(l_Item);
+        }
+
+        private static List<REFITEM> m_References = new List<REFITEM>();
+
+        /// <summary>
+        /// Lists the rows of a request that ran (one row a reference: key and title) in the text,
+        /// each row opening its reference.
+        /// </summary>
+        public static void ShowSearchResults(MRO_DB_REQUEST i_Request)
+        {
+            m_References.Clear();
+            RecordsetText.Clean();
+            int l_Top = MRO_CONTEXT.TextArea.Top;
+            int l_Height = MRO_CONTEXT.ReferenceFontSize * 2;
+            foreach (Dictionary<string, string> l_Result in i_Request.Results)
+            {
+                REFITEM l_Item = new REFITEM();
+                l_Item.KEY = l_Result.ContainsKey("KEY") ? l_Result["KEY"] : "";
+                l_Item.FORMATTEDKEY = l_Result.ContainsKey("FORMATTEDKEY") ? l_Result["FORMATTEDKEY"] : l_Item.KEY;
+                l_Item.TITLE = l_Result.ContainsKey("TITLE") ? l_Result["TITLE"] : "";
+                m_References.Add(l_Item);
+                RecordsetText.Rows.Add(new ROW_Text
+                {
+                    Caption = HightLigth.Perform(l_Item.FORMATTEDKEY + " " + l_Item.TITLE),
+                    Top = l_Top,
+                    Left = MRO_CONTEXT.TextArea.Left,
+                    Width = MRO_CONTEXT.TextArea.Width,
+                    Height = l_Height,
+                    FontSize = MRO_CONTEXT.ReferenceFontSize,
+                    Visible = true,
+                    Action = "PROCESS",
+                    Process = "PROCESS",
+                    SenderID = m_References.Count
+                });
+                l_Top += l_Height;
+            }
+            RecordsetText.XMLWrite();
+        }
+
+        private static int m_CurrentReference = -1;
+        private static int m_CurrentPicture = 0;
+
+        /// <summary>
+        /// Shows the reference: its text (the XML file named by its key in the manual's folder)
+        /// is laid out into the text recordset.
+        /// </summary>
+        private static DisplayTypesEnum OpenReference(REFITEM i_Item)
+        {
+            m_CurrentReference = m_References.IndexOf(i_Item);
+            RecordsetTextItem.Key = i_Item.KEY;
+            RecordsetTextItem.Reference = i_Item.FORMATTEDKEY;
+            RecordsetTextItem.Title = i_Item.TITLE;
+            RecordsetTextItem.Visible = true;
+            RecordsetTextItem.XMLWrite();
+
+            string l_File = Path.Combine(MRO_CONTEXT.CurrentDocumentPath, i_Item.KEY + ".xml");
+            if (!File.Exists(l_File))
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.UnknownReference);
+                return DisplayTypesEnum.ERROR;
+            }
+            XmlDocument l_Doc = new XmlDocument();
+            l_Doc.Load(l_File);
+            MRO_CONTEXT.HasPreviousTextPart = m_CurrentReference > 0;
+            MRO_CONTEXT.HasNextTextPart = m_CurrentReference >= 0 && m_CurrentReference < m_References.Count - 1;
+            if (!TextManager.PerformDocument(l_Doc.DocumentElement))
+            {
+                return DisplayTypesEnum.ERROR;
+            }
+            return DisplayTypesEnum.ATA_DU;
+        }
+
+        /// <summary>
+        /// Opens the previous or next reference of the list the current one was opened from.
+        /// </summary>
+        public static void GotoTextPage(GotoModeEnum i_Mode)
+        {
+            int l_Index = m_CurrentReference + (int)i_Mode;
+            if (m_CurrentReference >= 0 && l_Index >= 0 && l_Index < m_References.Count)
+            {
+                OpenReference(m_References[l_Index]);
+            }
+        }
+
+        /// <summary>
+        /// Shows the previous or next picture of the picture list.
+        /// </summary>
+        public static void GotoSheet(GotoModeEnum i_Mode)
+        {
+            ShowPicture(m_CurrentPicture + (int)i_Mode);
+        }
+
+        /// <summary>
+        /// Shows the first picture of the previous or next graphic (pictures with another key).
+        /// </summary>
+        public static void GotoGraphic(GotoModeEnum i_Mode)
+        {
+            if (RecordsetPictureList.Rows.Count == 0 || i_Mode == GotoModeEnum.SAME)
+            {
+                ShowPicture(m_CurrentPicture);
+                return;
+            }
+            int l_Index = m_CurrentPicture;
+            string l_Key = RecordsetPictureList.Rows[Math.Min(l_Index, RecordsetPictureList.Rows.Count - 1)].Key;
+            while (l_Index >= 0 && l_Index < RecordsetPictureList.Rows.Count && RecordsetPictureList.Rows[l_Index].Key == l_Key)
+            {
+                l_Index += (int)i_Mode;
+            }
+            if (i_Mode == GotoModeEnum.PREVIOUS)
+            {
+                while (l_Index > 0 && RecordsetPictureList.Rows[l_Index - 1].Key == RecordsetPictureList.Rows[Math.Max(l_Index, 0)].Key)
+                {
+                    l_Index--;
+                }
+            }
+            ShowPicture(l_Index);
+        }
+
+        private static void ShowPicture(int i_Index)
+        {
+            if (i_Index < 0 || i_Index >= RecordsetPictureList.Rows.Count)
+            {
+                return;
+            }
+            m_CurrentPicture = i_Index;
+            RecordsetPicture.Visible = true;
+            RecordsetPicture.FileName = RecordsetPictureList.Rows[i_Index].Picture;
+            RecordsetPicture.VRML = RecordsetPicture.FileName.EndsWith(".vrmx");
+            RecordsetPicture.XMLWrite();
+        }
+
+        public static void OpenFirstPicture()
+        {
+            ShowPicture(0);
+        }
+
+        public static void CollapsePicture()
+        {
+            RecordsetPicture.Visible = false;
+            RecordsetPicture.XMLWrite();
+        }
+
+        /// <summary>
+        /// Lists the pictures met in the current text.
+        /// </summary>
+        public static void GetPicturesList()
+        {
+            RecordsetPictureList.Clean();
+            foreach (string l_DocumentKey in GraphicsList.Keys)
+            {
+                foreach (string l_SheetKey in GraphicsList[l_DocumentKey].Keys)
+                {
+                    ROW_PictureListItem l_Row = new ROW_PictureListItem();
+                    l_Row.ID = RecordsetPictureList.Rows.Count;
+                    l_Row.Visible = true;
+                    l_Row.Key = l_DocumentKey;
+                    l_Row.Picture = l_SheetKey;
+                    l_Row.Title = GraphicsList[l_DocumentKey][l_SheetKey].TITLE;
+                    RecordsetPictureList.Rows.Add(l_Row);
+                }
+            }
+            m_CurrentPicture = 0;
+            RecordsetPictureList.XMLWrite();
+        }
+
+        public static DisplayTypesEnum GetSeeInfo()
+        {
+            return ShowNotAvailable(MRO_CONTEXT.HasSeeAmm || MRO_CONTEXT.HasSeeIpc);
+        }
+
+        public static DisplayTypesEnum GetSupportingData()
+        {
+            return ShowNotAvailable(MRO_CONTEXT.HasTaskSupportingData);
+        }
+
+        public static DisplayTypesEnum GetPossibleCausesForCurrentItem()
+        {
+            return ShowNotAvailable(MRO_CONTEXT.HasPossibleCauses);
+        }
+
+        public static DisplayTypesEnum GetFaultSymptomsForCurrentItem()
+        {
+            return ShowNotAvailable(MRO_CONTEXT.HasFaultSymptoms);
+        }
+
+        public static DisplayTypesEnum GetHilightsForCurrentItem()
+        {
+            return ShowNotAvailable(MRO_CONTEXT.HasHilights);
+        }
+
+        private static DisplayTypesEnum ShowNotAvailable(bool i_Available)
+        {
+            if (!i_Available)
+            {
+                RecordSetError.ShowError(GeneralErrorEnum.NoPossibleCausesAvailable);
+                return DisplayTypesEnum.ERROR;
+            }
+            return DisplayTypesEnum.ATA_DU;
+        }
+
+        /// <summary>
+        /// SQL condition of an ATA reference search: the references whose ATA key starts with the
+        /// reference the caller puts in Criteria2 ("21-51" or "2151" find 21-51-00), dashes ignored.
+        /// </summary>
+        public static string GetCriteriaFromAtaRef(string i_AtaRef)
+        {
+            if (i_AtaRef.Trim() == "")
+                return "1=1";
+            return "replace(ATAKEY, '-', '') LIKE replace(@Criteria2, '-', '') || '%'";
+        }
+
+        /// <summary>
+        /// Opens the link of the given type (e.g. "ZONE") whose caption is the value. False when
+        /// there is none.
+        /// </summary>
+        public static bool SelectLink(string i_Value, string i_LinkType)
+        {
+            REFITEM l_Item = REFITEM.GetInternalReferenceByKey(i_LinkType + "-" + i_Value);
+            if (l_Item == null)
+            {
+                return false;
+            }
+            OpenReference(l_Item);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes one picture page for each picture of the current text into the folder and
+        /// returns the page file of each picture, by picture name.
+        /// </summary>
+        public static Dictionary<string, string> GenerateAllPdfPicture(string i_Folder)
+        {
+            Dictionary<string, string> l_Result = new Dictionary<string, string>();
+            foreach (ROW_PictureListItem l_Row in RecordsetPictureList.Rows)
+            {
+                if (l_Row.Picture != "" && !l_Result.ContainsKey(l_Row.Picture))
+                {
+                    l_Result.Add(l_Row.Picture, Path.Combine(i_Folder == "" ? MRO_CONTEXT.WorkingDir : i_Folder, l_Row.Picture));
+                }
+            }
+            return l_Result;
+        }
+
+        public static string GetJobCardDate(DateTime i_Date)
+        {
+            return i_Date.ToString(RS_Jobcards.FORMATDATEJOBCARD, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

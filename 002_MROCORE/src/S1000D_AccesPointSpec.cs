@@ -4,8 +4,7 @@ using System.Collections.Generic;
 
 using TALLEDOR.WRTL;
 
-using MRO.CORE.Recordsets;
-using MRO.CORE.Managers;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -2,8 +2,7 @@ using System.Xml;
 
 using TALLEDOR.WRTL;
 
-using MRO.CORE.Recordsets;
-using MRO.CORE.Managers;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -7,9 +7,8 @@ using System.Linq;
 using System.Xml;
 
 using MRO.CORE;
-using MRO.CORE.DORLATIA;
-using MRO.CORE.CSDB;
-using MRO.CORE.Recordsets;
+using PELTAFEN.CORE.DORLATIA;
+using static MRO.CORE.Recordsets;
 using TALLEDOR.WRTL;
 
 namespace MRO.CORE

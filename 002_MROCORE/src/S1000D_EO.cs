@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using TALLEDOR.WRTL.ANDROID;
 using System.Xml;
 
 namespace MRO.CORE

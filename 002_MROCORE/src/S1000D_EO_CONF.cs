@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using TALLEDOR.WRTL.PDFReports;
 
 namespace MRO.CORE
 {

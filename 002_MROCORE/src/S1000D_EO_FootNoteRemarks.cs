@@ -1,6 +1,4 @@
 using System.Xml;
-using TALLEDOR.WRTL.PDFReports;
-using TALLEDOR.WRTL.TxtToPdf;
 
 namespace MRO.CORE
 {
@@ -19,7 +17,7 @@ namespace MRO.CORE
             if (rNotes.Count == 0) { return p_Top; }
 
             //----------------  We print the "NOTE:" keyword
-            ExtendedTableRowInfo nInfos = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Note, "NOTE:", p_Top, p_Left, p_Width);
+            ROW_Text nInfos = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Note, "NOTE:", p_Top, p_Left, p_Width);
             // The 5 units are the gap between the label and the text; the first remark starts on
             // the label's row because p_Top is not moved after the label.
             int leftSpace = nInfos.Width + 5;

@@ -1,5 +1,5 @@
 using System.Xml;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

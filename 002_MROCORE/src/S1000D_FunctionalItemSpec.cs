@@ -1,5 +1,4 @@
 using System.Xml;
-using TALLEDOR.WRTL.ANDROID;
 
 namespace MRO.CORE
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.IO;
 using Android.Graphics;
-using TALLEDOR.Graphic;
 using System.Globalization;
 
 namespace MRO.CORE

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -1,14 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using TALLEDOR.Core;
-using TALLEDOR.Services.Utils;
-using TALLEDOR.GraphicsUtil;
-using TALLEDOR.Document;
 using Android.Graphics;
-using TALLEDOR.Graphic;
-using Android.Media;
-using TALLEDOR.Multimedia;
 
 namespace MRO.CORE
 {

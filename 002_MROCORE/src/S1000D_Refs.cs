@@ -58,4 +58,38 @@ namespace MRO.CORE
             return p_Top;
         }
     }
+    /// <summary>
+    /// A refs block: one row per referenced data module (as a link) or external publication.
+    /// </summary>
+    public class S1000D_Refs : S1000D_ELEMENT
+    {
+        public S1000D_Refs(XmlNode i_Node, S1000D_DM i_DMContext, S1000D_APPLICABILITY i_ParentApplicability)
+            : base(i_Node, i_DMContext, i_ParentApplicability)
+        {
+        }
+
+        public override int Perform(int i_Top, int i_Left, int i_Width)
+        {
+            if (!InitDisplay(i_Top, i_Left, i_Width)) { return i_Top; }
+
+            foreach (XmlNode l_Node in p_SourceNode.ChildNodes)
+            {
+                string l_Text = "";
+                switch (l_Node.Name)
+                {
+                    case "dmRef":
+                        l_Text = new S1000D_DmRef(l_Node, p_DMContext, true).Text;
+                        break;
+                    case "externalPubRef":
+                        l_Text = new S1000D_ExternalPubRef(l_Node, p_DMContext).Text;
+                        break;
+                }
+                if (l_Text != "")
+                {
+                    p_Top = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Default, l_Text, p_Top, p_Left, p_Width).Bottom;
+                }
+            }
+            return p_Top;
+        }
+    }
 }

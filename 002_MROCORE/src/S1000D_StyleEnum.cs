@@ -111,7 +111,29 @@ namespace MRO.CORE
 
         SpaceLineForTable,
 
-        SupersedureBG
+        SupersedureBG,
+
+        Row_Bold_Underlined,
+        Row_Italic,
+        Row_Italic_Bold,
+        Being_Done_TEXT,
+        Left,
+        TableEmpHdg,
+        NoSpaceAfter,
+
+        Cell_Centered = Cell_Std_Centered,
+        HeaderText = Cell_Header,
+        Title = Cell_Header,
+        Table_Header = Cell_Header,
+        SimpleTableHeader = Cell_Header,
+        Table_A320_Heading = Cell_Header,
+        Table_Gray = Cell_Grey,
+        Table_Body = Cell_Standard,
+        Table_White = Cell_Standard,
+        SimpleTableStandard = Cell_Standard,
+        Table_A320_Body = Cell_Standard,
+        Note_Textual = Note,
+        Underline = Underlined
     }
 
     #endregion

@@ -2,7 +2,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Timers;
-using S4.CORE;
 
 namespace MRO.CORE
 {

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 
 using System.Xml;
 
-using TalledorWRTL;
 
-using MRO.CORE.DataObject;
 using MRO.CORE.AJCP;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 
 
 namespace MRO.CORE

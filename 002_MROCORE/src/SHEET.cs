@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 
-using Talledor_Library.MRO;
 
 namespace MRO.CORE
 {

@@ -64,7 +64,47 @@ namespace MRO.CORE
         AJCP_EO,
         AJCP_EO_Landscape,
 
-        MCM_Status
+        MCM_Status,
+
+        /// <summary>
+        /// Other names of the pages above, as the page builders and the dispatcher use them.
+        /// </summary>
+        MCM_STATUS = MCM_Status,
+        READER = MCM_Status,
+        OTHER_SELECT = DATABASES,
+        DOC_SELECT = DOCUMENTS,
+        TOC_NAVIGATION = TOC_S1000D,
+        TOC_S1000D_SELECT = TOC_S1000D,
+        EFFECTIVITY_SELECT = EFFECTIVITY,
+        SEARCH_PAGE = SEARCH_ALL,
+        SEARCH = SEARCH_ALL,
+        TEXT_PICTURELIST = TEXT_PICLIST,
+        MAIN_VIEW = TEXT_ALONE,
+        NAVIGATION = TEXT_ALONE,
+        NAVIGATION_TEXT = TEXT_PICTURE,
+        NAVIGATION_IMAGE = PICTURE_ALONE,
+        PI = PICTURE_ALONE,
+        PI_LIST = TEXT_PICLIST,
+        TOC_OR_FLIST = TEXT_PICLIST,
+        PDF_VIEWER = PDF_VIEW,
+        ADMSRV_21_RTCONFIG_CQ = PRINT_PDF_A4,
+        ADMSRV_23_WHERUSED_CQ = PRINT_PDF_A4_LANDSCAPE,
+        ADMSRV_25_CRITICALBOM_CQ = PRINT_PDF_A3,
+        ADMSRV_27_COMPARETOOL_CQ = PRINT_PDF_A3_LANDSCAPE,
+        MAIN_VIEW_PDF_A4 = PRINT_PDF_A4,
+        MAIN_VIEW_PDF_A4_LANDSCAPE = PRINT_PDF_A4_LANDSCAPE,
+        MAIN_VIEW_PDF_A3 = PRINT_PDF_A3,
+        MAIN_VIEW_PDF_A3_LANDSCAPE = PRINT_PDF_A3_LANDSCAPE,
+        PdfAndPictures = PRINT_PDF_A4_Picture,
+        PdfAndPictures2 = PRINT_PDF_A4_Picture_LANDSCAPE,
+        PdfAndPictures3 = PRINT_PDF_A3_Picture,
+        PdfAndPictures4 = PRINT_PDF_A3_Picture_LANDSCAPE,
+        MAIN_VIEW_PIC_A4 = PRINT_PDF_A4_Picture,
+        MAIN_VIEW_PIC_A4_LANDSCAPE = PRINT_PDF_A4_Picture_LANDSCAPE,
+        MAIN_VIEW_PIC_A3 = PRINT_PDF_A3_Picture,
+        MAIN_VIEW_PIC_A3_LANDSCAPE = PRINT_PDF_A3_Picture_LANDSCAPE,
+
+        UNDEFINED = -1
 
     }
 

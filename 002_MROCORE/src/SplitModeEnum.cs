@@ -13,7 +13,10 @@ namespace MRO.CORE
         ImageOnly,
         Splitted,
         SplitOff_Text,
-        SplitOff_Image
+        SplitOff_Image,
+        Text = TextOnly,
+        Illustration = ImageOnly,
+        Full = SplitOff_Image
     }
 
     #endregion

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using System;
-using Android.Media;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 using TALLEDOR.WRTL;
 
 

@@ -45,6 +45,10 @@ namespace MRO.CORE
         SecondFieldIndex = 11,
         ThirdFieldIndex = 12,
         ForthFieldIndex = 13,
+        SEARCH_ALL_ATA = FirstFieldIndex,
+        SEARCH_ALL_TROUBLE_CODE = SecondFieldIndex,
+        SEARCH_ALL_PART_NO = ThirdFieldIndex,
+        SEARCH_ALL_FIN = ForthFieldIndex,
         FifthFieldIndex = 14,
         /// <summary>
         /// Jumps to 19 because 15 is taken by TocS1000DLoad just below; the field zone still ends
@@ -84,6 +88,8 @@ namespace MRO.CORE
 
         MailAdress = 58,
         MailMsg = 59,
+        FreeText1 = MailAdress,
+        FreeText2 = MailMsg,
 
         Job_TaskStartDate = 60,
         Job_TaskEndDate = 61,
@@ -102,7 +108,15 @@ namespace MRO.CORE
         
         McmStatus_DownloadProgressBarText  = 6000,
         McmStatus_DownloadProgressBarLenght = 6001,
-        McmStatus_DownloadProgressBarValue = 6002
+        McmStatus_DownloadProgressBarValue = 6002,
+
+        // Names the dispatcher (ProcessManager) uses for the zones above.
+        DocSelection = DocumentsLoad,
+        OTHER_Selector = ChapterLoad,
+        Effectivity_Selector = EffectsLoad,
+        Text_Area_3 = TextLoad,
+        Epub3_Selector_Filter = TocS1000DLoad,
+        Search_Page_Zone_Splitter = 16
     }
 
     #endregion

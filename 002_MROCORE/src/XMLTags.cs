@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 
 using TALLEDOR.WRTL;
-using Android.Graphics;
 
 
 namespace MRO.CORE

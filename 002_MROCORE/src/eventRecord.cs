@@ -3,19 +3,8 @@ using System.IO;
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 using TALLEDOR.WRTL;
-using TALLEDOR.CORE;
-using TALLEDOR.CORE.EXCEPTION;
-using TALLEDOR.Consts;
-using TALLEDOR.RESOURCES;
-using TALLEDOR.IMAGE_ADJUSTER;
-using TALLEDOR.SIGNAL_RECEIVER;
 using MRO.CORE.ATA_V6;
-using DBSHELL = MRO.CORE.ATA_V6.DBShell;
-using MRO.CORE.S1000D_ISSUE_3_0;
-using MRO.CORE.FOPS;
-using Recordsets;
-using DUSHELL = MRO.CORE.S1000D_ISSUE_3_0.DUShell;
-using WRTL = TALLEDOR.RESOURCES.TalledorResourceTranslator;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

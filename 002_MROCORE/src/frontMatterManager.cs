@@ -1,9 +1,5 @@
 using System;
-using TALLEDOR.IMAGE_ADJUSTER;
-using TALLEDOR.RESOURCES;
-using WRTL = TALLEDOR.RESOURCES.TalledorResourceTranslator;
-using DBSHELL = MRO.CORE.ATA_V6.DBShell;
-using Recordsets;
+using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE
 {

@@ -1,4 +1,3 @@
-using MRO.WRTL;
 
 namespace MRO.CORE {
     #region Enums
@@ -67,6 +66,7 @@ namespace MRO.CORE {
         TRAILING_EDGE_RIB_REFERENCE = 55,
         WIRE_SYMBOL = 56,
         ZONE_REFERENCE = 57,
+        CMP_FUNC_UNKNOWN = NONE,
     }
 
     public enum DataBaseCategories {
@@ -74,13 +74,21 @@ namespace MRO.CORE {
         ATA_V6 = 1,
         S1000D = 2,
         FOPS = 3,
+        // Names the dispatcher (ProcessManager) and PDFCreate use for the categories above.
+        ATA_100_S1000D_AIRBUS = ATA_V6,
+        ATA_iSpec2200_S1000D_BOEING = S1000D,
+        MECHANICAL_TASK_CARD_EMBRAER = FOPS,
+        UNDEFINED = ATA,
+        NONE = ATA,
+        FM = FOPS,
     }
 
     public enum DisplayModesEnum {
         /// <summary>
         /// UNKNOWN is 0, so an unset field of this type reads as UNKNOWN rather than DEFAULT.
         /// </summary>
-        UNKNOWN = 0, DEFAULT = 1, TEXT_ONLY = 2, TEXT_FULLSCREEN = 3, PICTURE_ONLY = 4, PICTURE_FULLSCREEN = 5, SPLITTED = 6, LIST_WITH_TEXT = 7, PRINT = 8, LIST_WITH_DETAILS = 9
+        UNKNOWN = 0, DEFAULT = 1, TEXT_ONLY = 2, TEXT_FULLSCREEN = 3, PICTURE_ONLY = 4, PICTURE_FULLSCREEN = 5, SPLITTED = 6, LIST_WITH_TEXT = 7, PRINT = 8, LIST_WITH_DETAILS = 9,
+        TEXT = DEFAULT, FULL = TEXT_FULLSCREEN, SPLIT = SPLITTED, PICTURE = PICTURE_ONLY, PICTURE_NAV = PICTURE_FULLSCREEN, NO_TEXT = 10
     }
 
     public enum DisplayTypesEnum {
@@ -107,7 +115,31 @@ namespace MRO.CORE {
         SEARCH_INPUT = 20,
         SEARCH_RESULT = 21,
         HISTORY = 22,
-        MFM_ITEMS_LIST = 23
+        MFM_ITEMS_LIST = 23,
+        // Names the dispatcher (ProcessManager) uses for the types above, and its own types.
+        UNDEFINED = -1,
+        ATA_DU = UD,
+        READER = DATABASES,
+        DOC_SELECT = DOCUMENTS,
+        OTHER_SELECT = CHAPTERS,
+        EFFECTIVITY_PAGE = EFFECTIVITIES,
+        TOC_S1000D_NAV = S1000D_TOC,
+        TOC_NAV = FOPS_TOC,
+        PDF_VIEWER = PDF,
+        SEARCH_PAGE = SEARCH_INPUT,
+        CROSS_SOLR_SEARCH = SEARCH_RESULT,
+        WELCOME_PAGE = MCM_STATUS,
+        ACTION = NO_CHANGE,
+        ERROR = 24,
+        NAVIGATION = 25,
+        NO_NAV = 26,
+        NO_NAV_TO_NAV = 27,
+        ATA_DU_TEXT_ONLY = 28,
+        PI_NAV = 29,
+        PI_LIST_NAV = 30,
+        TOC_OR_FLIST_NAV = 31,
+        TOC_OR_FLIST_PICTURE = 32,
+        PDF_GEN_SETTINGS = 33
     }
 
     public enum DocDataTypeEnum {
@@ -123,7 +155,8 @@ namespace MRO.CORE {
         /// <summary>
         /// Simple and Cross are implicit, giving 1 and 2.
         /// </summary>
-        Relative = 0, Simple, Cross
+        Relative = 0, Simple, Cross,
+        PUBLICATION = Simple, ONLY_XML = Cross
     }
 
     public enum FOPS_ElementDisplayModes {
@@ -131,7 +164,8 @@ namespace MRO.CORE {
     }
 
     public enum FOPS_FileRefTypes {
-        UNDEFINED = 0, IMAGE = 1, OTHER = 2
+        UNDEFINED = 0, IMAGE = 1, OTHER = 2,
+        EMPTY = UNDEFINED
     }
 
     /// <summary>
@@ -233,7 +267,20 @@ namespace MRO.CORE {
         RestrictedDU,
         TDUheader,
         TDUreason,
-        ApprovalInformation
+        ApprovalInformation,
+        Black12,
+        Black12Bold,
+        Black14,
+        Black14Regular,
+        // names used for the same styles as above
+        Normal = Default,
+        Align_Centered = Centered,
+        Cell_Centered = Cell_Std_Centered,
+        Box = Cell_Standard,
+        Centered_Box_Bold = Cell_Bold_Centered,
+        TableHeader = Cell_Header,
+        TableContent = Cell_Standard,
+        HG2 = Cell_Grey_Bold
     }
 
     /// <summary>
@@ -288,7 +335,18 @@ namespace MRO.CORE {
         FOPS_DU_DisplayNotAvailable = 92,
         S1000D_HotSpotNotFound = 97,
         S1000D_UnknownGraphicAction = 98,
-        S1000D_DM_DisplayNotAvailable = 99
+        S1000D_DM_DisplayNotAvailable = 99,
+        // The dispatcher's names: the code in hexadecimal.
+        ERROR_02 = DataBasesInit,
+        ERROR_04 = NoError,
+        ERROR_0A = UnknownError,
+        ERROR_0F = InvalidSearchMode,
+        ERROR_1E = EmptySearchParameters,
+        ERROR_3C = DataBaseExpired,
+        ERROR_3D = DeviceUpdateWarning,
+        ERROR_3E = DeviceLocked,
+        ERROR_3F = DataBaseNotRelease,
+        INIT_THEMIS_DONE = 100
     }
 
     public enum GotoModeEnum {
@@ -310,6 +368,7 @@ namespace MRO.CORE {
     /// </summary>
     public enum ProgramEnum {
         UNDEFINED = 0, WB = 1, SA = 2, LR, XWB, DD, BOEING = 10, EMBRAER = 20,
+        BOEING_B777_SRCTR = 11, BOEING_B787 = 12, BOEING_MD_80_ALL_MODELS_AND_MD_90 = 13,
     }
 
     public enum S1000D_EffectFilterModeEnum {
@@ -341,6 +400,9 @@ namespace MRO.CORE {
         MFMATR_GROUND_HANDLING = 18,
         MFMATR_ZONE_LIST = 19,
         EO_S1000D = 20,
+        CargoLoad_Ops = MFMATR_CARGO_LOADING,
+        Ground_Handling_Ops = MFMATR_GROUND_HANDLING,
+        Zone_Ops = MFMATR_ZONE_LIST,
     }
 
     /// <summary>

@@ -1,6 +1,3 @@
-using TALLEDOR.FILE_MANAGER;
-using DBSHELL = MRO.CORE.ATA_V6.DBShell;
-using WRTL = TALLEDOR.RESOURCES.TalledorResourceTranslator;
 
 namespace MRO.CORE
 {

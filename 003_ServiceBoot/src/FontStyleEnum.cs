@@ -22,5 +22,20 @@ namespace ServiceBoot
         /// </summary>
         CellBoldBorders = 3842,
         CellThinBorders  = 242,
+
+        /// <summary>
+        /// Flags that are combined with a style: one thin line per side in bits 4-7 (a border on
+        /// all four sides is bits 4-7 together, as in CellThinBorders), and drawing hints above
+        /// bit 15.
+        /// </summary>
+        left = 0x10,
+        top = 0x20,
+        right = 0x40,
+        bottom = 0x80,
+        border = 0xF0,
+        rectangle = border,
+        line = 0x10000,
+        rounded = 0x20000,
+        opaque = 0x40000,
     }
 }

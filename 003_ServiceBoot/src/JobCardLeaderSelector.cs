@@ -1,8 +1,6 @@
 using System.IO;
 using System.Collections.Generic;
 
-using Talledor;
-using Talledor.Actions;
 
 namespace ServiceBoot
 {

@@ -11,7 +11,7 @@ namespace ServiceBoot {
         /// z-order: background at the base, name at +2, border at +3, click overlay at +4. Returns
         /// the row height so the caller can place the next row below it.
         /// </summary>
-        public static int AddAircraft(DeviceDesigner i_Designer, XMLFileOPS.Template i_service, TalledorRecordSet i_Recordset, int i_ObjectID, int i_BaseZorder, int i_Top, string i_ProcessName, bool ColorAlt) {
+        public static int AddAircraft(DeviceDesigner i_Designer, Template i_service, TalledorRecordSet i_Recordset, int i_ObjectID, int i_BaseZorder, int i_Top, string i_ProcessName, bool ColorAlt) {
             string LocalBackColor;
 
             int spaceBWeleLeft = i_Designer.ElementSpacing;
@@ -114,7 +114,7 @@ namespace ServiceBoot {
         /// Adds a label whose caption, geometry, font, colours, action and z-order all come from
         /// fields of i_recordset, so the record data alone decides how it is drawn.
         /// </summary>
-        public static void AddDetails(DeviceDesigner i_Designer, XMLFileOPS.Template i_service, TalledorRecordSet i_recordset, int i_ObjectID, int i_BaseZorder, string i_ProcessName) {
+        public static void AddDetails(DeviceDesigner i_Designer, Template i_service, TalledorRecordSet i_recordset, int i_ObjectID, int i_BaseZorder, string i_ProcessName) {
             // A view-mode recordset keyed on "id" is registered with the template before the label
             // is added.
             TalledorRecordSet iHM_recordset = new TalledorRecordSet();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
 using System.Xml;
-using TalledorMessage;
 
 namespace ServiceBoot
 {

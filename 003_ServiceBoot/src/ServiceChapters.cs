@@ -1,7 +1,6 @@
 using System;
 
 using MRO.CORE;
-using System.Data.OleDb;
 
 
 namespace ServiceBoot

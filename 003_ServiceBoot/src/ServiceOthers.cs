@@ -1,23 +1,24 @@
 using System;
-using AMPAndroidWidgetClass;
+using MRO.CORE;
 
 namespace ServiceBoot
 {
 	/// <summary>
-	/// Builds page 6: a fixed grid of 3 columns by 5 rows of item tiles inside one load area.
+	/// Builds the TOC page, where the dispatcher shows the other items: a fixed grid of 3 columns
+	/// by 5 rows of item tiles inside one load area.
 	/// </summary>
 	public class ServiceOthers
 	{
 		public static void Create(DeviceDesigner i_Designer)
 		{
 			Template tTemplate = new Template();
-			tTemplate.PageNbr = 6;
+			tTemplate.PageNbr = (int)ServicePageEnum.TOC;
 			tTemplate.Page.Backcolor = "230230230";
 
 			MasterPage.AddToService(i_Designer, tTemplate, new string[] { "database", "registration", "document" }, new double[] { 1 });
 
 			TalledorRecordSet Results = new TalledorRecordSet();
-			Results.Name = tTemplate.Name + "_RESULTS";
+			Results.Name = ServicePageEnum.OTHERS + "_RESULTS";
 			Results.Mode = eTalledorRecordSetMode.LIST_MODE;
 			Results.RecordKey = "id";
 			tTemplate.AddRecordset(Results);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using MRO.CORE;
 using System.IO;
-using System.Data.OleDb;
 using System.Xml;
 
 

@@ -2,8 +2,6 @@ using System;
 
 using System.IO;
 using System.Reflection;
-using TalledorMessage;
-using TalledorInterface;
 
 namespace ServiceBoot
 {
@@ -14,6 +12,7 @@ namespace ServiceBoot
     public class ServicesBuilder
     {
         public static string OutPutFolder { get; set; }
+        public class ColorsSet : color { }
 
         /// <summary>
         /// Création du fichier tcx qui pointe vers les fichiers txs

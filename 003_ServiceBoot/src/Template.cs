@@ -1,3 +1,5 @@
+global using TemplatePageNbrEnum = MRO.CORE.ServicePageEnum;
+global using SenderIDs = MRO.CORE.SendersIdEnum;
 using System;
 using System.Collections.Generic;
 using System.Xml;

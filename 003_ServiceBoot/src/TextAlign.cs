@@ -1,3 +1,4 @@
+global using TextAlignEnum = ServiceBoot.TextAlign;
 using System.ComponentModel;
 
 namespace ServiceBoot
@@ -19,7 +20,10 @@ namespace ServiceBoot
         LeftAligned = 2,
         // Specifies that a line of text is aligned vertically on the center of the container.
         VCenter = 4,
-       
+        // Specifies that a line of text is aligned vertically on the top of the container.
+        TopAligned = 0,
+        VerticalUp = TopAligned,
+        ALIGN_CENTER = Center,
     }
 
 }

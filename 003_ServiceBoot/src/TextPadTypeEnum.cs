@@ -1,3 +1,4 @@
+global using TalledorTextPadTypeEnum = ServiceBoot.TextPadTypeEnum;
 using System.ComponentModel;
 
 namespace ServiceBoot
@@ -14,10 +15,13 @@ namespace ServiceBoot
         Numeric = 1,
         [Description("PASWORD")]
         Password = 2,
+        POPUP_DATABASE_OR_DOCUMENT_INDEXREF = 3,
         [Description("DYNAMIC_ICON")]
         Dynamic_Icon = 4000,
         [Description("DYNAMIC_LABEL")]
         Dynamic_Label = 5000,
+        DynamicText = Dynamic_Label,
+        TestSetup = 6000,
         [Description("IA_RECORD")]
         IA_Record = 10000
     }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using MRO.CORE.CGIERIN;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,10 +1,7 @@
-using MRO.CORE.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Xml;
 using Android.Graphics;
-using Android.Text.Style;
-using TALLEDOR.Graphics;
 
 namespace MRO.CORE.AJCP
 {
@@ -107,7 +104,7 @@ namespace MRO.CORE.AJCP
                 // empty cell, and each aircraft adds a text cell plus an empty cell, so a full row
                 // has 11 or 9 cells.
                 int rowStep = MRO_CONTEXT.CurrentAJCP_DU.IsBoeing == true ? 5 : 4;
-                SimpleTable dataTable = new SimpleTable(p_Top, p_Left, p_Width, MRO_CONTEXT.CurrentAJCP_DU.IsBoeing == true ? MRO_Constants.MRO_CONSTANTS.AJCP_EFFLIST_AIRBUS_COLSPEC : MRO_Constants.MRO_CONSTANTS.AJCP_EFFLIST_BOEING_COLSPEC);
+                SimpleTable dataTable = new SimpleTable(p_Top, p_Left, p_Width, MRO_CONTEXT.CurrentAJCP_DU.IsBoeing == true ? MRO_CONSTANTS.AJCP_EFFLIST_BOEING_COLSPEC : MRO_CONSTANTS.AJCP_EFFLIST_AIRBUS_COLSPEC);
                 for (int i = 0; i < ACDATAList.Count; i += rowStep)
                 {
                     var row = new List<string> { "", };

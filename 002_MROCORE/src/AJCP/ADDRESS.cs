@@ -1,9 +1,6 @@
-using MRO.CORE.UTILS;
 using System.Collections.Generic;
 using System.Xml;
 using Android.Graphics;
-using Android.Text.Style;
-using TALLEDOR.Graphics;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,12 +1,8 @@
-using MRO.CORE.UTILS;
 using System.Collections.Generic;
 using System.Xml;
 using Android.Graphics;
-using Android.Text.Style;
-using TALLEDOR.Graphics;
 using Android.Text;
 using TALLEDOR;
-using TALLEDOR.Audio;
 
 namespace MRO.CORE.AJCP
 {

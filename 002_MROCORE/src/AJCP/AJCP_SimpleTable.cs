@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MRO.CORE.Recordsets;
+using static MRO.CORE.Recordsets;
 using System.Xml;
 
 namespace MRO.CORE.AJCP

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TALLEDOR.Tools;
 
 namespace MRO.CORE.AJCP
 {

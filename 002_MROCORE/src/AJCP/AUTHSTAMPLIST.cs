@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
-using TALLEDOR.WRTL.Android;
 using Android.App;
 namespace MRO.CORE.AJCP
 {

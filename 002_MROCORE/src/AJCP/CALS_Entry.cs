@@ -123,11 +123,11 @@ namespace MRO.CORE.AJCP
                         {
                             Recordsets.RecordsetText.Rows[ii].TableMode = TableMode;
                             Recordsets.RecordsetText.Rows[ii].ZOrder = ZOrder + 1;
-                            Recordsets.RecordsetText.Rows[ii].BackgroundType = StyleExt.MaskType.None;
+                            Recordsets.RecordsetText.Rows[ii].BackgroundType = (int)Enu_BackGroundType.NORMAL;
                             Recordsets.RecordsetText.Rows[ii].Top = Recordsets.RecordsetText.Rows[ii].Top + 5;
                             // Rows that are not left-aligned are widened to the inner cell width,
                             // so centering or right alignment uses the whole cell.
-                            if (Recordsets.RecordsetText.Rows[ii].TextAlign != StyleExt.Noyau.Left)
+                            if (Recordsets.RecordsetText.Rows[ii].TextAlign != (int)Enu_HAlignType.LEFT)
                             {
                                 Recordsets.RecordsetText.Rows[ii].Width = tmpWidth;
                             }

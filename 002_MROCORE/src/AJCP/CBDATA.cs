@@ -3,7 +3,6 @@ using System.Xml;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using TALLEDOR.WRTL.Android;
 
 namespace MRO.CORE.AJCP
 {

@@ -105,8 +105,8 @@ namespace MRO.CORE.AJCP
 
         // Init Simple Table
         tmpTableau = new SimpleTable(p_Top, i_Left, i_Width,
-          MRO_CONTEXT.CurrentAJCP_DU.IsBoeing ? MRO_CONSTANTS.AJCP_EFFLIST_AIRBUS_COLSPEC :
-          MRO_CONSTANTS.AJCP_EFFLIST_BOEING_COLSPEC);
+          MRO_CONTEXT.CurrentAJCP_DU.IsBoeing ? MRO_CONSTANTS.AJCP_EFFLIST_BOEING_COLSPEC :
+          MRO_CONSTANTS.AJCP_EFFLIST_AIRBUS_COLSPEC);
 
         // Each row takes cellsPerRow values. With 10 values and 4 per row, rows start at i = 0, 4
         // and 8, and the last holds 2.

@@ -39,14 +39,14 @@ namespace MRO.CORE.AJCP
       //Add the headers
       Top = AddRow(StyleEnum.Bold, "", Top, Left, Width).Bottom;
       LastRow.Width = Width;
-      LastRow.TableMode = RecordsetText.TableModeEnum.Header;
+      LastRow.TableMode = TableModeEnum.Header;
       LastRow.TableExtraCaption = "COMPLIANCE";
 
       
       foreach (XmlNode xnCompData in XML_NODE.SelectNodes("COMPDATA"))
       {
         Top = AddRow(StyleEnum.Default, xnCompData.InnerText, Top, Left, Width).Bottom;
-        LastRow.TableMode = RecordsetText.TableModeEnum.Body;
+        LastRow.TableMode = TableModeEnum.Body;
       }
 
 
@@ -57,7 +57,7 @@ namespace MRO.CORE.AJCP
 
       for (int i = RANGE_START; i < Recordsets.RecordsetText.Rows.Count; i++)
       {
-        Recordsets.RecordsetText.Rows[i].TableMode = RecordsetText.TableModeEnum.Body;
+        Recordsets.RecordsetText.Rows[i].TableMode = TableModeEnum.Body;
       }
 
       // Clears the table id so it does not carry past this element.

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using TALLEDOR.UTIL;
 using static MRO.CORE.AJCP.AJCP_ELEMENT;
-using static MRO.CORE.AJCP.Constants.AJCPConstants;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using TALLEDOR.UTIL.EXCEPTIONS;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,4 +1,3 @@
-using MRO.CORE.ANDROID.Configuration;
 using System.Collections.Generic;
 using System.Xml;
 

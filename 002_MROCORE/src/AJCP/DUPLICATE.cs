@@ -1,5 +1,3 @@
-using MRO.CORE.ANDROID.Configuration;
-using MRO.CORE.ANDROID.Library.AJCP;
 using System.Collections.Generic;
 using System.Xml;
 

@@ -1,3 +1,6 @@
+// AJCPCore.DevStatusEnum, the spelling of some elements, is this enum.
+global using AJCPCore = MRO.CORE.AJCP;
+
 namespace MRO.CORE.AJCP
 {
     #region DevStatusEnum

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using TALLEDOR.WRTL;
 using System.Xml;
-using data = TALLEDOR.WRTL.WRTL_DATABASE;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,10 +1,7 @@
 using System ;
 using System.Xml ;
 using System.Collections.Generic ;
-using TALLEDOR.ANDROID ;
-using TALLEDOR.DATABASE ;
 using TALLEDOR.WRTL ;
-using TALLEDOR.ANDROID.GlobalData ;
 
 namespace MRO.CORE.AJCP
 {
@@ -68,7 +65,7 @@ namespace MRO.CORE.AJCP
 					else
 					{
 						m_Effectivity = EFFECTIVITY.ALL;
-						p_Text = m_Effectivity.Range;
+						p_Text = m_Effectivity.Description(MRO_CONTEXT.CurrentEffectivityLength.ToString());
 					}
 				}
 				
@@ -77,7 +74,7 @@ namespace MRO.CORE.AJCP
 			p_SourceNode = i_Node ;
             {
 				// The range string comes from the EFFRG attribute; parsing is left to EFFECTIVITY.
-				m_Effectivity = new EFFECTIVITY(GetAttributeValue("EFFRG")) ;
+				m_Effectivity = new EFFECTIVITY() { EFFRG = GetAttributeValue("EFFRG") } ;
 			}
 		
 			// When EFFTEXT is present it supplies the label instead of the parsed range. It is
@@ -91,8 +88,8 @@ namespace MRO.CORE.AJCP
 			{
 				// A raw range containing either marker or ALL leaves p_Text as the base set it, so
 				// no range label is produced.
-				if(!m_Effectivity.RawRange.Contains("001999") && !m_Effectivity.RawRange.Contains("00019999") && !m_Effectivity.RawRange.Contains("ALL"))
-					p_Text = m_Effectivity.Range ;
+				if(!m_Effectivity.EFFRG.Contains("001999") && !m_Effectivity.EFFRG.Contains("00019999") && !m_Effectivity.EFFRG.Contains("ALL"))
+					p_Text = m_Effectivity.Description(MRO_CONTEXT.CurrentEffectivityLength.ToString()) ;
 			}
 		}
 		/// <summary>
@@ -103,8 +100,8 @@ namespace MRO.CORE.AJCP
 		{
 			p_isValid = true ;
 			ElementStyleName = StyleEnum.Applic ;
-			m_Effectivity = new EFFECTIVITY(i_EffRange) ;
-			p_Text = m_Effectivity.Range ;
+			m_Effectivity = new EFFECTIVITY() { EFFRG = i_EffRange } ;
+			p_Text = m_Effectivity.Description(MRO_CONTEXT.CurrentEffectivityLength.ToString()) ;
 		}
 		#endregion
 		#region #----------------| PDF MANUAL METHODS |----------------#

@@ -1,7 +1,5 @@
 using System.Xml;
 using System.Collections.Generic;
-using TALLEDOR.ANDROID;
-using TALLEDOR.DATABASE;
 using TALLEDOR.WRTL;
 
 namespace MRO.CORE.AJCP

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using TALLEDOR.TOOL;
-using static MRO.CORE.TextsManager;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,5 +1,4 @@
 using System.Xml;
-using TALLEDOR.TOOL;
 
 namespace MRO.CORE.AJCP
 {

@@ -2,11 +2,6 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Globalization;
-using TALLEDOR.WATER;
-using TALLEDOR.IO;
-using TALLEDOR.XTENDED;
-using TALLEDOR.MODEL;
-using TALLEDOR.LOGS;
 
 namespace MRO.CORE.AJCP
 {

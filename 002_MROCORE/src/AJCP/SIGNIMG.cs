@@ -1,11 +1,6 @@
 using System.Xml;
 using System.IO;
 using System.Collections.Generic;
-using TALLEDOR.WATER;
-using TALLEDOR.IO;
-using TALLEDOR.XTENDED;
-using TALLEDOR.MODEL;
-using TALLEDOR.LOGS;
 
 namespace MRO.CORE.AJCP
 {

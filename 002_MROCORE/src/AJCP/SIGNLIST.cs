@@ -1,11 +1,6 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using TALLEDOR.WATER;
-using TALLEDOR.IO;
-using TALLEDOR.XTENDED;
-using TALLEDOR.MODEL;
-using TALLEDOR.LOGS;
 
 namespace MRO.CORE.AJCP
 {

@@ -1,10 +1,5 @@
 using System.Xml;
 using System.Collections.Generic;
-using TALLEDOR.WATER;
-using TALLEDOR.IO;
-using TALLEDOR.XTENDED;
-using TALLEDOR.MODEL;
-using TALLEDOR.LOGS;
 
 namespace MRO.CORE.AJCP
 {

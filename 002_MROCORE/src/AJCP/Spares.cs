@@ -83,7 +83,7 @@ namespace MRO.CORE.AJCP
             XmlNodeList Nodes = this.p_SourceNode.SelectNodes("SPARE");
             // With 15 or fewer SPARE nodes the table gets an id of "SPARES" plus a random number
             // from 0 to 98, so two tables can get the same id. Larger tables get an empty id.
-            if (Nodes.Count <= 15) this.MRO_CONTEXT.TableId = "SPARES" + new Random().Next(99).ToString();  else  this.MRO_CONTEXT.TableId= "";
+            if (Nodes.Count <= 15) MRO_CONTEXT.TableId = "SPARES" + new Random().Next(99).ToString();  else  MRO_CONTEXT.TableId= "";
             this.Header();
             // There is one width per column, in header order, and the widths sum to 100.
             List<double> WidthPCS = new List<double>();
@@ -137,7 +137,7 @@ namespace MRO.CORE.AJCP
             }
             p_Top = outTable.Perform(this.DUContext);
             // Clears the id so later tables do not inherit it.
-            this.MRO_CONTEXT.TableId = "";
+            MRO_CONTEXT.TableId = "";
             p_Top = AddRow(StyleEnum.Default, " ", this.p_Top, this.p_Left, this.p_Width, 0).Bottom;
             return p_Top;
         }

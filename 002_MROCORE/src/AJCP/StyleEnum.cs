@@ -245,7 +245,11 @@ namespace MRO.CORE.AJCP
         /// without moving any others.
         /// </summary>
         Mandatory,
-        MandatoryTable
+        MandatoryTable,
+
+        // Names used by TASKRQ and SPARE for existing styles.
+        C86A8_Sans_Serif_Bold_7_CR_Left = Sans_Serif_Bold_7_Left,
+        TableDefault = Cell_Standard
     }
 
     #endregion

@@ -51,7 +51,7 @@ namespace MRO.CORE.AJCP
 		/// throws KeyNotFoundException, and this applies to SetStyleForText and AddButtonGrey as
 		/// well.
 		/// </summary>
-		public static Dictionary<StyleEnum, Style> Styles
+		public static StylesCatalog Styles
 		{
 			get
 			{
@@ -71,7 +71,7 @@ namespace MRO.CORE.AJCP
 		/// This field is public and is filled by InitStylesCatalog. Code that writes to it directly
 		/// replaces the catalogue for every caller, because it is static.
 		/// </summary>
-		public static Dictionary<StyleEnum, Style> m_Styles = null;
+		public static StylesCatalog m_Styles = null;
 
 		/// <summary>
 		/// Wraps the text between \e style markers; parts already wrapped are kept as they are.
@@ -203,41 +203,41 @@ namespace MRO.CORE.AJCP
 
 				// The text row is added first, with the full i_width. Its width is then narrowed
 				// to the measured value on the next line.
-				MRO.CORE.AJCP.Recordsets.RecordsetText.AJCP_AddRow(StylesManager.StyleEnum.Button_Grey, l_Caption, i_top, i_left, i_width, 0);
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width = lll;
+				Recordsets.RecordsetText.AJCP_AddRow(MRO.CORE.AJCP.StyleEnum.Button_Grey, l_Caption, i_top, i_left, i_width, 0);
+				Recordsets.RecordsetText.LastRow.Width = lll;
 
 				// The frame extends 2 units past the text row on every side. For example, a text
 				// row at top 100, left 50, width 80 and height 20 gives a frame at top 98, left
 				// 48, width 84 and height 24.
-				int ll_top = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Top - 2;
-				int ll_left = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Left - 2;
-				int ll_width = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width + 4;
-				int ll_height = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Height + 4;
+				int ll_top = Recordsets.RecordsetText.LastRow.Top - 2;
+				int ll_left = Recordsets.RecordsetText.LastRow.Left - 2;
+				int ll_width = Recordsets.RecordsetText.LastRow.Width + 4;
+				int ll_height = Recordsets.RecordsetText.LastRow.Height + 4;
 
 				// The text row must be captured here. After the frame row is added, LastRow points
 				// to the frame, and the link has to be attached to the text row.
-				ROW_Text ll_ref = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow;
+				ROW_Text ll_ref = Recordsets.RecordsetText.LastRow;
 
 				// The frame uses a style made on the spot and not a catalogue entry, so changes to
 				// the catalogue do not affect its colour.
-				StylesManager.Style l_Style = new StylesManager.Style();
+				Style l_Style = new Style();
 				l_Style.BackGroundType = 1;
 				l_Style.BackColor = "089089089";
 
 				// Height and width are set after the row is added, so they override whatever
 				// AddRow computed for an empty caption.
-				MRO.CORE.AJCP.Recordsets.RecordsetText.AJCP_AddRow(l_Style, "", ll_top, ll_left, ll_width, -1);
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Height = ll_height;
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width = ll_width;
+				Recordsets.RecordsetText.AJCP_AddRow(l_Style, "", ll_top, ll_left, ll_width, -1);
+				Recordsets.RecordsetText.LastRow.Height = ll_height;
+				Recordsets.RecordsetText.LastRow.Width = ll_width;
 
 				// The returned top is the frame's Bottom, which is 2 units below the bottom of the
 				// text row.
-				i_top = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Bottom;
+				i_top = Recordsets.RecordsetText.LastRow.Bottom;
 
 				// The link is optional. With null, the button is drawn with no link.
 				if (i_link != null)
 				{
-					MRO.CORE.AJCP.Recordsets.RecordsetText.FOPS_AddDesignationRow(ll_ref, i_link);
+					Recordsets.RecordsetText.FOPS_AddDesignationRow(ll_ref, i_link);
 				}
 			}
 			else
@@ -247,31 +247,31 @@ namespace MRO.CORE.AJCP
 				// arithmetic must be made in both branches.
 				int lll = TALLEDOR.WRTL.TextSplitter.Split(l_tmp123, StylesManager.Styles[StyleEnum.Button_Grey_Dark].FontStyle.ToString(), "Arial", StylesManager.Styles[StyleEnum.Button_Grey].FontSize, i_width, MRO_CONTEXT.DU_Print).Width;
 
-				MRO.CORE.AJCP.Recordsets.RecordsetText.AJCP_AddRow(StylesManager.StyleEnum.Button_Grey_Dark, l_Caption, i_top, i_left, i_width, 0);
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width = lll;
+				Recordsets.RecordsetText.AJCP_AddRow(MRO.CORE.AJCP.StyleEnum.Button_Grey_Dark, l_Caption, i_top, i_left, i_width, 0);
+				Recordsets.RecordsetText.LastRow.Width = lll;
 
-				int ll_top = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Top - 2;
-				int ll_left = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Left - 2;
-				int ll_width = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width + 4;
-				int ll_height = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Height + 4;
+				int ll_top = Recordsets.RecordsetText.LastRow.Top - 2;
+				int ll_left = Recordsets.RecordsetText.LastRow.Left - 2;
+				int ll_width = Recordsets.RecordsetText.LastRow.Width + 4;
+				int ll_height = Recordsets.RecordsetText.LastRow.Height + 4;
 
 				// The text row must be captured here before the frame row is added, for the same
 				// reason as in the light branch.
-				ROW_Text ll_ref = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow;
+				ROW_Text ll_ref = Recordsets.RecordsetText.LastRow;
 
-				StylesManager.Style l_Style = new StylesManager.Style();
+				Style l_Style = new Style();
 				l_Style.BackGroundType = 1;
 				l_Style.BackColor = "204204204";
 
-				MRO.CORE.AJCP.Recordsets.RecordsetText.AJCP_AddRow(l_Style, "", ll_top, ll_left, ll_width, -1);
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Height = ll_height;
-				MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Width = ll_width;
+				Recordsets.RecordsetText.AJCP_AddRow(l_Style, "", ll_top, ll_left, ll_width, -1);
+				Recordsets.RecordsetText.LastRow.Height = ll_height;
+				Recordsets.RecordsetText.LastRow.Width = ll_width;
 
-				i_top = MRO.CORE.AJCP.Recordsets.RecordsetText.LastRow.Bottom;
+				i_top = Recordsets.RecordsetText.LastRow.Bottom;
 
 				if (i_link != null)
 				{
-					MRO.CORE.AJCP.Recordsets.RecordsetText.FOPS_AddDesignationRow(ll_ref, i_link);
+					Recordsets.RecordsetText.FOPS_AddDesignationRow(ll_ref, i_link);
 				}
 			}
 
@@ -292,7 +292,7 @@ namespace MRO.CORE.AJCP
 			// followed by a number, while the Mat_Spec small styles use a plain number built from
 			// MRO_CONSTANTS.MIN_FONT_SIZE + 1. Default is the only entry that sets every field.
 			// The other entries set only the fields they list.
-			m_Styles = new Dictionary<StyleEnum, Style> {
+			m_Styles = new StylesCatalog {
                  {   StyleEnum.Default               , new Style {   Forecolor = "000000000", BackGroundType = (int)Enu_BackGroundType.NORMAL, BackColor = "255255255", HAlign= (int) Enu_HAlignType.CENTER , VAlign= (int)Enu_VAlignType.TOP, FontName = MRO_CONTEXT.DefaultFontName , FontStyle = (int)Enu_FontStyle.BOLD, BorderStyle = (int)Enu_BorderStyle.BORDER_NONE, Pattern= (int) Enu_FillPattern.SOLID, FontSizeDef= "A100" } }
                 ,{   StyleEnum.Default_Exa_font     , new Style {   FontSizeDef= "A120" }}
                 ,{   StyleEnum.Date_Exa             , new Style {   FontStyle = (int)Enu_FontStyle.ITALIC ,   FontSizeDef= "A120"}} // Date in Enatte...

@@ -8,10 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using TALLEDOR.WRTL;
 using Xfinium.Pdf.Graphics.FormattedContent;
-using Xfinium.Pdf.Advanced;
 using System.Linq;
-using MRO.Types;
-using Xfinium.Pdf.Tables;
 using Xfinium.Pdf.Destinations;
 using Xfinium.Pdf.Actions;
 

@@ -3,12 +3,8 @@ using System.Globalization;
 using System.Collections.Generic;
 using Xfinium.Pdf;
 using Xfinium.Pdf.Graphics;
-using Xfinium.Pdf.Metafiles;
 using Xfinium.Pdf.FlowDocument;
-using TALLEDOR.SQLITE;
-using TALLEDOR.FILEIO;
 
-using TALLEDOR.ProgressChanged;
 
 namespace MRO.CORE.PDFCreate
 {

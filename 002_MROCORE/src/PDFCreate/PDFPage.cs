@@ -1,5 +1,4 @@
 using Xfinium.Pdf;
-using Xfinium.Pdf.Resources;
 using Xfinium.Pdf.Graphics;
 
 namespace MRO.CORE.PDFCreate

@@ -13,6 +13,14 @@ namespace MRO.CORE.PDFCreate
 {
     public class Parsing
     {
+        /// <summary>
+        /// Font styles of the publications' rows: head_p is a table header cell (bold, boxed).
+        /// </summary>
+        public enum PublicationStyles
+        {
+            head_p = 498
+        }
+
         public static double AjustableFont = 0.5;
         public static double AjustableFontCourier = 0.4;
 

@@ -190,6 +190,7 @@ public class ProcessManager
 				else
 				{
 					RecordSetError.ShowMessage("WARNING", "NO PUBLICATION AVAILABLE\\nUse Action Menu and Try to Switch to Local Mode");
+					DisplayManager.DisplayType = DisplayTypesEnum.READER;
 				}
 
 					break;
@@ -333,6 +334,7 @@ public class ProcessManager
 						RecordsetJobcardsLeader.SelectUser(m_CurrentSenderId);
 						break;
 					}
+					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
 					break;
 				}
 				case "JOBCARD_SHOWDETAILS":

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Xml;
 using TALLEDOR.WRTL;
 using PELTAFEN.CORE;
-using Android.Graphics;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE {
     /// <summary>
     /// This is a very simple object that helps us generate a table that contains structured data.
@@ -390,7 +390,7 @@ namespace PELTAFEN.CORE {
             switch(ROWS) {
             case 0:
                 Caption       = " ";
-                System.Drawing.Size R = TextSplitter.Split(Caption,FontStyle.ToString(),Fontname,FontSize,Width,PELTAFEN_CONTEXT.DU_Print);
+                System.Drawing.Size R = TextSplitter.Split(Caption,FontStyle.ToString(),Fontname,FontSize,Width,MRO_CONTEXT.DU_Print);
                 if(RowsHeight<R.Height) Height  = R.Height+10; else Height  = RowsHeight+10;
                 break;
             case 1:

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using PELTAFEN.TALLEDOR.Recordsets;
+using MRO.CORE;
 
 namespace PELTAFEN.CORE
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>

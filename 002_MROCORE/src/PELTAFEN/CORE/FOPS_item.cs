@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Mono.Data.Sqlite;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>
@@ -79,10 +80,10 @@ namespace PELTAFEN.CORE
             {
                 string l_ID = ((XmlAttribute)i_Node.Attributes["fmdRevId"]).Value;
 
-                PELTAFEN_DB_REQUEST ls_rev_bydID = PELTAFEN_CONTEXT.DB_Requests["FOPS_REVMARK_BY_ID"];
+                MRO_DB_REQUEST ls_rev_bydID = MRO_CONTEXT.DB_Requests["FOPS_REVMARK_BY_ID"];
 
                 ls_rev_bydID.Criteria1 = l_ID;
-                SqliteDataReader l_DataReader = ls_rev_bydID.GetReader(PELTAFEN_CONTEXT.CurrentDocument.DBConnection);
+                SqliteDataReader l_DataReader = ls_rev_bydID.GetReader(MRO_CONTEXT.CurrentDocument.DBConnection);
                 // When several rows match, the CHG value of the last row wins.
                 while (l_DataReader.Read())
                 {

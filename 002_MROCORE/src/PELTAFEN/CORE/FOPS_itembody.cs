@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using PELTAFEN.TALLEDOR.Recordsets;
+using MRO.CORE;
 
 namespace PELTAFEN.CORE
 {

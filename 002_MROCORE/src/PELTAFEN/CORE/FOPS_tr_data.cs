@@ -5,6 +5,7 @@ using PELTAFEN;
 #else
 #endif
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
 	/// <summary>

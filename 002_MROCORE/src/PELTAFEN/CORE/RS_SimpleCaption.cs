@@ -2,6 +2,7 @@ using PELTAFEN.CORE;
 using TALLEDOR.WRTL;
 
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     public class RS_SimpleCaption : TalledorRecordset

@@ -7,6 +7,7 @@ using PELTAFEN;
 using System.Xml;
 #endif
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
 	 /// <summary>

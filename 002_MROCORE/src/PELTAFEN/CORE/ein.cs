@@ -5,6 +5,7 @@ using PELTAFEN;
 #else
 #endif
 
+using MRO.CORE;
 namespace PELTAFEN.CORE {
 	public class FOPS_cdlitem : FOPS_ELEMENT {
 		public FOPS_cdlitem (XmlNode i_Node, FOPS_DU i_DUContext) : base (i_Node, i_DUContext)

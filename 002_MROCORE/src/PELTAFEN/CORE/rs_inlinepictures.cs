@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using TALLEDOR.WRTL;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using TALLEDOR.WRTL;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using TALLEDOR.WRTL;
 
+using MRO.CORE;
 namespace PELTAFEN.CORE
 {
     /// <summary>

@@ -1,18 +1,13 @@
 using System.Collections.Generic;
 using System.Xml;
+using MRO.CORE;
+using MRO.CORE.AJCP;
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using PELTAFEN.CORE.DORLATIA.LocalService;
-using PELTAFEN.CORE.DORLATIA.Common;
-using PELTAFEN.CORE.DORLATIA.UILocalAdapter;
-using PELTAFEN.CORE.DORLATIA.ExceptionHandling;
-using PELTAFEN.CORE.DORLATIA.LocalService.DataTransfer;
 using PELTAFEN.CORE.DORLATIA;
-using PELTAFEN.CORE.DORLATIA.TALLEDORDatabaseHelper;
-using AJCPSORT.AJCPSORTSERVICE;
 
 namespace PELTAFEN.CORE.DORLATIA
 {
@@ -109,7 +104,7 @@ namespace PELTAFEN.CORE.DORLATIA
         /// </summary>
         /// <param name="i_Node">  Source Node</param>
         ///<param name="i_ParentElement">  parent element</param>
-        public SUMMARY(XmlNode i_Node, DORLATIA_ELEMENT i_ParentElement)
+        public SUMMARY(XmlNode i_Node, AJCP_ELEMENT i_ParentElement)
         : base(i_Node, i_ParentElement)
         {
         }

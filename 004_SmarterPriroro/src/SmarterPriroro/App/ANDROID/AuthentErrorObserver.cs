@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Graphics;
 
 using Com.Torvodor.Whisplib;
-using TALLEDOR.CLIENT.ANDROID;
 
 namespace SmarterPriroro.App.ANDROID
 {

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.OS;
-using Android.Support.V4.App;
 using Android.Content.PM;
 
 using System;

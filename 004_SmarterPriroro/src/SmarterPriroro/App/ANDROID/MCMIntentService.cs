@@ -18,6 +18,7 @@ namespace SmarterPriroro.App.ANDROID
 
             try
             {
+                MCMManagement.WorkingDir = intent.GetStringExtra("WorkingDir");
                 MCMDirectory.GetAllPath(intent.GetStringExtra("RepositoryRoot"));
                 var notif = new mcm_notification("MCM", MCMDirectory.NotificationDir, true);
 

@@ -16,10 +16,8 @@ using TALLEDOR.WRTL;
 using Com.Torvodor.Whisplib;
 
 using Mono.Data.Sqlite;
-using Android.Support.V4.App;
 using Android.Content.PM;
 using Android;
-using Android.Support.V4.Content;
 
 namespace SmarterPriroro.App.ANDROID
 {
@@ -98,14 +96,6 @@ namespace SmarterPriroro.App.ANDROID
             }
 
 
-            //INIT THE TRACE
-            WTrace.Init(WTraceLevelEnum.DEBUG, System.IO.Path.Combine(m_WorkingDir
-                                                                 , "LOG"
-                                                                 , "PRIRORO_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log"), false);
-
-            WTrace.LOG("MainActivity::OnCreate", "SD CARD Detection\n" +
-                                  "          - Internal Storage : [" + appStorageDirs[0].AbsolutePath + "]\n" +
-                                  "          - External Storage : " + ((appStorageDirs.Length > 1) ? "[" + appStorageDirs[1].AbsolutePath + "]" : "NOT AVAILABLE") + "\n");
 
 
             //Config files Management
@@ -123,6 +113,7 @@ namespace SmarterPriroro.App.ANDROID
             {
                 {"Talledor.cfg",true}
               , {"MCM.cfg",true}
+              , {"MCM.uuid", false}
               , {"MCM_ALL_UPDATED.ctr", false}
               , {"MCM_CATALOG_CHECK.ctr", false}
               , {"MCM_PENDING_DOWNLOAD.ctr", false}
@@ -171,6 +162,15 @@ namespace SmarterPriroro.App.ANDROID
                 Directory.Delete(m_WorkingDir, true);
             }
             Directory.CreateDirectory(m_WorkingDir);
+
+            //INIT THE TRACE
+            WTrace.Init(WTraceLevelEnum.DEBUG, System.IO.Path.Combine(m_WorkingDir
+                                                                 , "LOG"
+                                                                 , "PRIRORO_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log"), false);
+
+            WTrace.LOG("MainActivity::OnCreate", "SD CARD Detection\n" +
+                                  "          - Internal Storage : [" + appStorageDirs[0].AbsolutePath + "]\n" +
+                                  "          - External Storage : " + ((appStorageDirs.Length > 1) ? "[" + appStorageDirs[1].AbsolutePath + "]" : "NOT AVAILABLE") + "\n");
 
             //And we copy the external files which must be copied
             foreach (string skeyFile in mapInsideFileNameToPreserve.Keys)
@@ -462,6 +462,10 @@ namespace SmarterPriroro.App.ANDROID
                 if (!Directory.Exists(m_Client.FileObserverDCF))
                 {
                     Directory.CreateDirectory(m_Client.FileObserverDCF);
+                }
+                if (!Directory.Exists(m_Client.FileObserverAuthentError))
+                {
+                    Directory.CreateDirectory(m_Client.FileObserverAuthentError);
                 }
                 if (m_Client.UrlPortal == null || m_Client.UrlPortal == "")
                 {

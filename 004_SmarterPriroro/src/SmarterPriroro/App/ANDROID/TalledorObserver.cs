@@ -11,7 +11,6 @@ using Android.Util;
 using Android.Graphics;
 
 using Com.Torvodor.Whisplib;
-using TALLEDOR.CLIENT.ANDROID;
 
 namespace SmarterPriroro.App.ANDROID
 {
@@ -44,8 +43,8 @@ namespace SmarterPriroro.App.ANDROID
                 File.Delete(Path.Combine(m_Client.FileObserverDCF, file));
                 DCFReady();
 				XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(Path.Combine(m_WorkingDir, "ser0.srx"));
-                string xml = File.ReadAllText(Path.Combine(m_WorkingDir, "ser0.srx"));
+                xmlDoc.Load(TALLEDOR.WRTL.TalledorServiceBuilder.OutputFileName);
+                string xml = File.ReadAllText(TALLEDOR.WRTL.TalledorServiceBuilder.OutputFileName);
                 xmlDoc.LoadXml(xml);
                 File.WriteAllText(Path.Combine(m_Client.FileObserverSER, "FileObserverSER.txt"), "READY");
             }
@@ -65,6 +64,8 @@ namespace SmarterPriroro.App.ANDROID
 				m_InitError = MRO.CORE.MRO_CONTEXT.Initialize(l_DCF.TransacID, m_WorkingDir);
                 if (m_InitError == MRO.CORE.GeneralErrorEnum.INIT_THEMIS_DONE)
 					m_InitDone = true;
+				// ProcessManager takes ERROR_04 as "no init error".
+				MRO.ProcessManager.InitError = m_InitDone ? MRO.CORE.GeneralErrorEnum.ERROR_04 : m_InitError;
 					
 				// Historisation
 				if (TALLEDOR.WRTL.TalledorContext.ParamBool("HistEnable"))

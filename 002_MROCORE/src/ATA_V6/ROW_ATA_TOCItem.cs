@@ -1,0 +1,43 @@
+using System.Xml;
+
+namespace MRO.CORE.ATA_V6
+{
+    /// <summary>
+    /// A row of the ATA V6 table of contents. Shell: holds only the members the core files and
+    /// RS_ATA_TOCItems use; the ATA V6 area completes it.
+    /// </summary>
+    public class ROW_ATA_TOCItem
+    {
+        public string Key = "";
+        public string Reference = "";
+        public string Title = "";
+        public string BackColor = "240240240";
+        public string BorderColor = "240240240";
+
+        public ROW_ATA_TOCItem()
+        {
+        }
+
+        public ROW_ATA_TOCItem(ROW_ATA_TOCItem i_Source)
+        {
+            Key = i_Source.Key;
+            Reference = i_Source.Reference;
+            Title = i_Source.Title;
+            BackColor = i_Source.BackColor;
+            BorderColor = i_Source.BorderColor;
+        }
+
+        public void XMLWrite(XmlWriter i_Writer, int i_Position, int i_BaseSenderId)
+        {
+            i_Writer.WriteStartElement("row");
+            i_Writer.WriteAttributeString("id", i_Position.ToString());
+            i_Writer.WriteAttributeString("key", Key);
+            i_Writer.WriteAttributeString("reference", Reference);
+            i_Writer.WriteAttributeString("title", Title);
+            i_Writer.WriteAttributeString("backcolor", BackColor);
+            i_Writer.WriteAttributeString("bordercolor", BorderColor);
+            i_Writer.WriteAttributeString("senderid", (i_BaseSenderId + i_Position).ToString());
+            i_Writer.WriteEndElement();
+        }
+    }
+}
