@@ -876,9 +876,9 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Follows a command line "-cmd=/BASE:type/DOC:manual/KEY:reference": opens the
-        /// publication, then the manual, then the reference. Without a command, the publication
-        /// list is shown.
+        /// Follows a command line "-cmd=/BASE:type/DOC:manual/KEY:reference" (and MSN, FSN, ACN
+        /// or REG for the aircraft): opens the publication, then the manual, then the reference.
+        /// Without a command, the publication list is shown.
         /// </summary>
         public static DisplayTypesEnum AnalyseCmd(string i_CommandLine)
         {
@@ -891,6 +891,15 @@ namespace MRO.CORE
                     int l_Sep = l_Part.IndexOf(':');
                     if (l_Sep > 0)
                         l_Params[l_Part.Substring(0, l_Sep).Trim().ToUpperInvariant()] = l_Part.Substring(l_Sep + 1).Trim();
+                }
+            }
+            // An aircraft given by MSN, FSN, ACN or REG is preselected when the publication opens.
+            foreach (string l_Mode in new[] { "MSN", "FSN", "ACN", "REG" })
+            {
+                if (l_Params.ContainsKey(l_Mode))
+                {
+                    MRO_CONTEXT.SID_EffectMode = l_Mode;
+                    MRO_CONTEXT.SID_Effect = l_Params[l_Mode];
                 }
             }
             if (!l_Params.ContainsKey("BASE"))
@@ -1239,17 +1248,35 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Writes one picture page for each picture of the current text into the folder and
-        /// returns the page file of each picture, by picture name.
+        /// Writes the picture (APX) of every sheet met in the current text into the folder (the
+        /// working folder when empty) and returns the file of each picture, by sheet key.
         /// </summary>
         public static Dictionary<string, string> GenerateAllPdfPicture(string i_Folder)
         {
             Dictionary<string, string> l_Result = new Dictionary<string, string>();
-            foreach (ROW_PictureListItem l_Row in RecordsetPictureList.Rows)
+            string l_Folder = (i_Folder == "") ? MRO_CONTEXT.WorkingDir : i_Folder;
+            if (!MRO_CONTEXT.DB_Requests.ContainsKey("PICTURE_APX_BY_ID") || MRO_CONTEXT.CurrentDataConnection == null)
             {
-                if (l_Row.Picture != "" && !l_Result.ContainsKey(l_Row.Picture))
+                return l_Result;
+            }
+            MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests["PICTURE_APX_BY_ID"];
+            foreach (Dictionary<string, SHEET> l_Sheets in GraphicsList.Values)
+            {
+                foreach (string l_Key in l_Sheets.Keys)
                 {
-                    l_Result.Add(l_Row.Picture, Path.Combine(i_Folder == "" ? MRO_CONTEXT.WorkingDir : i_Folder, l_Row.Picture));
+                    if (l_Result.ContainsKey(l_Key))
+                        continue;
+                    l_Request.ResetCriteria();
+                    l_Request.Criteria1 = l_Key;
+                    using (Mono.Data.Sqlite.SqliteDataReader l_Reader = l_Request.GetReader())
+                    {
+                        if (l_Reader.Read() && !(l_Reader["BYTES"] is DBNull))
+                        {
+                            string l_File = Path.Combine(l_Folder, TalledorServiceBuilder.TransacID + "_" + l_Key + ".apx");
+                            File.WriteAllBytes(l_File, (byte[])l_Reader["BYTES"]);
+                            l_Result.Add(l_Key, l_File);
+                        }
+                    }
                 }
             }
             return l_Result;
