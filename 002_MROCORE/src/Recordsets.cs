@@ -936,7 +936,7 @@ namespace MRO.CORE
                 RecordSetError.ShowError(GeneralErrorEnum.CmdLineInvalidManual);
                 return DisplayTypesEnum.DOC_SELECT;
             }
-            SetDocumentationType(l_ManualId);
+            OpenManual(l_ManualId);
             if (!l_Params.ContainsKey("KEY"))
             {
                 return DisplayTypesEnum.DOC_SELECT;
@@ -976,9 +976,22 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Makes the manual current and connects its data base.
+        /// Makes the manual of the documents list row current and connects its data base.
         /// </summary>
         public static void SetDocumentationType(int i_ManualId)
+        {
+            // ATA V6 and S1000D rows carry the manual's key; the other rows their place in the
+            // list (from 1), which gives the manual by its type.
+            if (MRO_CONTEXT.CurrentPublication != null && MRO_CONTEXT.CurrentPublication.Category != DataBaseCategories.ATA_V6
+                && MRO_CONTEXT.CurrentPublication.Category != DataBaseCategories.S1000D
+                && i_ManualId >= 1 && i_ManualId <= RecordsetDocuments.Rows.Count)
+            {
+                i_ManualId = MRO_CONTEXT.CurrentPublication.GetManualIdFromType(RecordsetDocuments.Rows[i_ManualId - 1].Type);
+            }
+            OpenManual(i_ManualId);
+        }
+
+        private static void OpenManual(int i_ManualId)
         {
             MRO_CONTEXT.CurrentManualIndex = i_ManualId;
             if (MRO_CONTEXT.CurrentManual == null)
@@ -1033,13 +1046,17 @@ namespace MRO.CORE
         {
             m_References.Clear();
             RecordsetText.Clean();
+            HightLigth.Init(MRO_CONTEXT.WordsToHighlight);
             int l_Top = MRO_CONTEXT.TextArea.Top;
             int l_Height = MRO_CONTEXT.ReferenceFontSize * 2;
             foreach (Dictionary<string, string> l_Result in i_Request.Results)
             {
                 REFITEM l_Item = new REFITEM();
                 l_Item.KEY = l_Result.ContainsKey("KEY") ? l_Result["KEY"] : "";
-                l_Item.FORMATTEDKEY = l_Result.ContainsKey("FORMATTEDKEY") ? l_Result["FORMATTEDKEY"] : l_Item.KEY;
+                l_Item.ATAKEY = l_Result.ContainsKey("ATAKEY") ? l_Result["ATAKEY"] : "";
+                l_Item.FORMATTEDKEY = l_Result.ContainsKey("FORMATTEDKEY") ? l_Result["FORMATTEDKEY"] : "";
+                if (l_Item.FORMATTEDKEY == "")
+                    l_Item.FORMATTEDKEY = (l_Item.ATAKEY != "") ? l_Item.ATAKEY : l_Item.KEY;
                 l_Item.TITLE = l_Result.ContainsKey("TITLE") ? l_Result["TITLE"] : "";
                 m_References.Add(l_Item);
                 RecordsetText.Rows.Add(new ROW_Text
@@ -1051,7 +1068,7 @@ namespace MRO.CORE
                     Height = l_Height,
                     FontSize = MRO_CONTEXT.ReferenceFontSize,
                     Visible = true,
-                    Action = "PROCESS",
+                    Action = (TalledorContext.ExecutionMode == ExecutionModes.eWEBAPP) ? "SEND" : "SCRIPT",
                     Process = "PROCESS",
                     SenderID = m_References.Count
                 });

@@ -144,17 +144,7 @@ namespace MRO.CORE
                 IssueDate = GetAttribute(l_IssueDate, "year") + "-" + GetAttribute(l_IssueDate, "month") + "-" + GetAttribute(l_IssueDate, "day");
             }
 
-            XmlNode l_Applic = m_XmlSource.SelectSingleNode("//dmStatus/applic");
-            if (l_Applic != null)
-            {
-                S1000D_ApplicabilitySolver l_Solver = new S1000D_ApplicabilitySolver(l_Applic);
-                m_Applicability = new S1000D_APPLICABILITY(l_Solver.ApplicText, l_Solver.ApplicRange);
-            }
-            foreach (XmlNode l_Node in m_XmlSource.SelectNodes("//referencedApplicGroup/applic[@id]"))
-            {
-                S1000D_ApplicabilitySolver l_Solver = new S1000D_ApplicabilitySolver(l_Node);
-                m_InternalApplicTable[l_Solver.ApplicId] = new S1000D_APPLICABILITY(l_Solver.ApplicText, l_Solver.ApplicRange);
-            }
+            ReadApplicabilities();
 
             CALS_FootNotesManager.Reset();
             foreach (XmlNode l_Node in m_XmlSource.SelectNodes("//footnote[@id]"))
@@ -172,6 +162,26 @@ namespace MRO.CORE
             foreach (XmlNode l_Node in m_XmlSource.SelectNodes("//graphic/@infoEntityIdent|//multimediaObject/@infoEntityIdent"))
             {
                 LoadICN(l_Node.Value);
+            }
+        }
+
+        /// <summary>
+        /// The applicability of the module and of its referenced applic group, against the
+        /// aircraft selected now.
+        /// </summary>
+        private void ReadApplicabilities()
+        {
+            XmlNode l_Applic = m_XmlSource.SelectSingleNode("//dmStatus/applic");
+            if (l_Applic != null)
+            {
+                S1000D_ApplicabilitySolver l_Solver = new S1000D_ApplicabilitySolver(l_Applic);
+                m_Applicability = new S1000D_APPLICABILITY(l_Solver.ApplicText, l_Solver.ApplicRange);
+            }
+            m_InternalApplicTable.Clear();
+            foreach (XmlNode l_Node in m_XmlSource.SelectNodes("//referencedApplicGroup/applic[@id]"))
+            {
+                S1000D_ApplicabilitySolver l_Solver = new S1000D_ApplicabilitySolver(l_Node);
+                m_InternalApplicTable[l_Solver.ApplicId] = new S1000D_APPLICABILITY(l_Solver.ApplicText, l_Solver.ApplicRange);
             }
         }
 
@@ -214,6 +224,7 @@ namespace MRO.CORE
                 return DisplayTypesEnum.ATA_DU;
             }
 
+            ReadApplicabilities();
             int l_Left = WorkingArea.Left;
             int l_Width = WorkingArea.Width;
             int l_Top = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Bold, FormattedReference, WorkingArea.Top, l_Left, l_Width).Bottom;
