@@ -82,7 +82,7 @@ namespace MRO.CORE
         public static string WorkingDir = "";
         public static string AppPath = "";
         public static string DevicePath = "";
-        private static string RepositoryRoot = "";
+        public static string RepositoryRoot = "";
         public static string DocPortalRoot = "";
         public static string JobCardsPath = "";
         public static string MCMctrDir = "";

@@ -6,7 +6,7 @@ namespace MRO.CORE.AJCP
     public class LINK
     {
         public string ProcessName = "PROCESS";
-        public string Action = TALLEDOR.WRTL.TalledorContext.ExecutionMode == TALLEDOR.WRTL.ExecutionModes.OnLineSend ? "SEND" : "SCRIPT";
+        public string Action = TALLEDOR.WRTL.TalledorContext.ExecutionMode == TALLEDOR.WRTL.ExecutionModes.TALLEDOR ? "SEND" : "SCRIPT";
         public int SenderId = 0;
     }
 }
