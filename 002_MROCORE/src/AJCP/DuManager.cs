@@ -24,6 +24,8 @@ namespace MRO.CORE.AJCP
         {
             // The screen title is the file name without folder or extension, so "C:\du\ENGINE.xml"
             // gives "ENGINE".
+            // Signature images (SIGNIMG) are named relative to the document's folder.
+            RootPath = Path.GetDirectoryName(Path.GetFullPath(i_FileName));
             AJCP_DU du = new AJCP_DU(WConvert.ToUpperXmlLoad(i_FileName), Path.GetFileNameWithoutExtension(i_FileName));
 
             // An invalid screen never replaces the current one; the caller only gets UNKNOWN.
