@@ -317,6 +317,27 @@ namespace Tests.MroCore
         }
 
         /// <summary>
+        /// Every request of the files runs on the publication data base schema.
+        /// </summary>
+        [Theory]
+        [InlineData("ATAV6Requests.xml")]
+        [InlineData("S1000DRequests.xml")]
+        [InlineData("FOPSRequests.xml")]
+        [InlineData("EmbeddedCrossSearchModeRequests.xml")]
+        public void EveryRequestOfTheFile_RunsOnTheSchema(string i_File)
+        {
+            MRO_MANUAL l_Amm = MRO_CONTEXT.Publications[m_Fixture.PublicationId("A320")].MANUALS[0];
+            foreach (MRO_DB_REQUEST l_Request in MRO_DB_REQUEST.LoadRequests(Path.Combine(m_Fixture.WorkingDir, i_File)).Values)
+            {
+                l_Request.ResetCriteria();
+                using (SqliteDataReader l_Reader = l_Request.GetReader(l_Amm.DBConnection))
+                {
+                    l_Reader.Read();
+                }
+            }
+        }
+
+        /// <summary>
         /// A cross search lists its results in the text; opening one lays its text out (the
         /// BLOCK/PARA/NLIST model), numbering the list items.
         /// </summary>
