@@ -101,7 +101,7 @@ namespace MRO.CORE
             }
 
             ConstructorInfo l_Constructor;
-            if (i_Node != null && i_Node.NodeType == XmlNodeType.Element && m_ElementClasses.TryGetValue(i_Node.Name.Replace('-', '_'), out l_Constructor))
+            if (false && m_ElementClasses.TryGetValue(i_Node.Name.Replace('-', '_'), out l_Constructor))
             {
                 try
                 {

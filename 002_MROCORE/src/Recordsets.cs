@@ -475,6 +475,10 @@ namespace MRO.CORE
         public void SelectAttachment(int i_attachmentID)
         {
             Current_Attachment = i_attachmentID;
+            // The card's AJCPPRINT in the input package (one a card, in list order) is displayed
+            // into the text recordset, whose rows the attachment then keeps.
+            XmlNode l_Print = WConvert.ToUpperXmlLoad(job_UpdateManager.InputXMLpath).SelectNodes("//AJCPPRINT")[Current_Jobcard];
+            MRO.CORE.AJCP.DuManager.DisplayDU_FromXmlDocument(l_Print, JobCardList[Current_Jobcard].AttachList[Current_Attachment].Title);
             // This is a new list built from the text rows, so later changes to that recordset's
             // row list do not show up in this attachment.
             JobCardList[Current_Jobcard].AttachList[Current_Attachment].AttachText = new List<ROW_Text>(Recordsets.RecordsetText.Rows);

@@ -169,10 +169,11 @@ namespace MRO.CORE
 					break;
 			}
 			// Paths are rebuilt now that the list is loaded, so the supervisor folder can include
-			// the current card's AircraftREG.
+			// the current card's AircraftREG, and that folder is made.
 			if (initpath)
 			{
 				InitPath();
+				createDirectory();
 			}
 			// During Import the baseline time is kept, so Import can compare the new file's time
 			// against it.

@@ -11,9 +11,9 @@ using Xunit;
 namespace Tests.S1000D
 {
     /// <summary>
-    /// The S1000D publication of data/S1000D (PUB_S, repository AMM, MSN 0101 and 0202): its data
-    /// base is built from MroCore/schema.sql and data.sql, with the two data modules of dm/ as
-    /// contents; the working folder holds the request files the app ships.
+    /// The S1000D publication of data/S1000D (PUB_S, repository AMM, MSN 0101 and 0202): its CIR
+    /// data base is built from MroCore/schema.sql and data.sql, with the two data modules of dm/
+    /// as contents; the working folder holds the request files the app ships.
     /// </summary>
     [Collection("MroCore")]
     public class S1000DTests
@@ -23,7 +23,6 @@ namespace Tests.S1000D
 
         private static readonly string Data = Path.Combine(AppContext.BaseDirectory, "data", "S1000D");
         private readonly string m_WorkingDir;
-        private readonly string m_DataBase;
 
         public S1000DTests()
         {
@@ -41,9 +40,9 @@ namespace Tests.S1000D
                 Directory.CreateDirectory(Path.GetDirectoryName(l_Target));
                 File.Copy(l_File, l_Target);
             }
-            m_DataBase = Path.Combine(l_Repository, "DATA", "PUB_S", "S1K", "AMM.db3");
-            Directory.CreateDirectory(Path.GetDirectoryName(m_DataBase));
-            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + m_DataBase))
+            string l_DataBase = Path.Combine(l_Repository, "DATA", "PUB_S", "S1K", "CIR.db3");
+            Directory.CreateDirectory(Path.GetDirectoryName(l_DataBase));
+            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + l_DataBase))
             {
                 l_Connection.Open();
                 string l_Sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(Data, "data.sql"));
@@ -77,7 +76,6 @@ namespace Tests.S1000D
         private void Open(string i_Msn)
         {
             MRO_CONTEXT.CurrentPubicationID = MRO_CONTEXT.Publications.Values.First(p => p.Type == "S1K").ID;
-            MRO_CONTEXT.CurrentPublication.S1000D_CIR.DbFileName = m_DataBase;
             Recordsets.SetDocumentationType(0);
             MRO_CONTEXT.CurrentEffectivities.Clear();
             MRO_CONTEXT.CurrentEffectivities.Add(i_Msn, MRO_CONTEXT.CurrentPublication.Effectivities[i_Msn]);

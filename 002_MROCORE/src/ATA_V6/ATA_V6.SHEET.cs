@@ -27,18 +27,18 @@ namespace MRO.CORE.ATA_V6
         #region List of Procedures
         public override string ProcessedBy { get { return "DD"; } }
 
-        public override MRO_CONSTANTS.DevStatusEnum DevStatus
+        public override DevStatusEnum DevStatus
         {
             get
             {
-                return MRO_CONSTANTS.DevStatusEnum.Done;
+                return DevStatusEnum.Done;
             }
         }
-        public override MRO_CONSTANTS.ItemXmlModeEnum DtdXmlMode
+        public override ItemXmlModeEnum DtdXmlMode
         {
             get
             {
-                return MRO_CONSTANTS.ItemXmlModeEnum.Container;
+                return ItemXmlModeEnum.Container;
             }
         }
         /// <summary>
@@ -632,7 +632,7 @@ namespace MRO.CORE.ATA_V6
         }
 
         /// <summary> Method to decide how to display this object</summary>
-        public override MRO_CONSTANTS.DisplayTypesEnum ResolveLink()
+        public override DisplayTypesEnum ResolveLink()
         {
             // The sheet must be selected before the split display is decided.
             MRO_CONTEXT.CurrentATA_DU.SelectSheet(Key);

@@ -3,16 +3,27 @@ using System.Xml;
 namespace MRO.CORE.ATA_V6
 {
     /// <summary>
-    /// A row of the ATA V6 table of contents. Shell: holds only the members the core files and
-    /// RS_ATA_TOCItems use; the ATA V6 area completes it.
+    /// A row of the ATA V6 table of contents: a chapter, section or subject opens its children, any
+    /// other reference (task, description...) opens its data unit.
     /// </summary>
     public class ROW_ATA_TOCItem
     {
         public string Key = "";
         public string Reference = "";
         public string Title = "";
+        public string Type = "";
+        public int Level = 1;
+        public bool Selected = false;
         public string BackColor = "240240240";
         public string BorderColor = "240240240";
+
+        /// <summary>
+        /// True when the row opens a data unit rather than a level of the table of contents.
+        /// </summary>
+        public bool isDU
+        {
+            get { return Type != "CHAPTER" && Type != "SECTION" && Type != "SUBJECT"; }
+        }
 
         public ROW_ATA_TOCItem()
         {
@@ -23,6 +34,9 @@ namespace MRO.CORE.ATA_V6
             Key = i_Source.Key;
             Reference = i_Source.Reference;
             Title = i_Source.Title;
+            Type = i_Source.Type;
+            Level = i_Source.Level;
+            Selected = i_Source.Selected;
             BackColor = i_Source.BackColor;
             BorderColor = i_Source.BorderColor;
         }
@@ -34,9 +48,10 @@ namespace MRO.CORE.ATA_V6
             i_Writer.WriteAttributeString("key", Key);
             i_Writer.WriteAttributeString("reference", Reference);
             i_Writer.WriteAttributeString("title", Title);
+            i_Writer.WriteAttributeString("level", Level.ToString());
             i_Writer.WriteAttributeString("backcolor", BackColor);
             i_Writer.WriteAttributeString("bordercolor", BorderColor);
-            i_Writer.WriteAttributeString("senderid", (i_BaseSenderId + i_Position).ToString());
+            i_Writer.WriteAttributeString("senderid", (i_BaseSenderId + i_Position + 1).ToString());
             i_Writer.WriteEndElement();
         }
     }

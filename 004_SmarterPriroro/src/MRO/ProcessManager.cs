@@ -350,6 +350,13 @@ public class ProcessManager
 					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
 					break;
 				}
+				case "JOBCARD":
+				{
+					// The attachment blocks of the job-card page send their place in the list.
+					RecordsetJobcards.SelectAttachment(m_CurrentSenderId);
+					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
+					break;
+				}
 				default:
 				{
 					// A fresh link leaves picture mode. A replay keeps it.

@@ -1,4 +1,4 @@
--- The S1000D test publication (repository AMM of PUB_S), on the tables of MroCore/schema.sql.
+-- The CIR data base of the S1000D test publication PUB_S (repository AMM), on the tables of MroCore/schema.sql.
 -- The CONTENT of each data module is the file dm/<DMC>.xml.
 INSERT INTO S1000D_TOC (BKD_ID, REPOSITORY_ID, TOC_LEVEL, CHAPTER, TOC_REF, TOC_TITLE, APPLIC_REF, MODEL_IDENT, DM_ID, REP_ID) VALUES
  ('0-21', '0', 1, '21', '21', 'AIR CONDITIONING', '', 'TSTA', '0', '0'),
