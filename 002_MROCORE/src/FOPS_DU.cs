@@ -41,7 +41,6 @@ namespace MRO.CORE
         public TalledorArea WorkingArea
         {
             get { return (m_WorkingArea != null) ? m_WorkingArea : MRO_CONTEXT.TextArea; }
-            set { m_WorkingArea = value; }
         }
         public bool hasText { get { return m_DU_XmlSource.DocumentElement != null; } }
         #endregion

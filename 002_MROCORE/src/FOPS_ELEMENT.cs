@@ -62,7 +62,7 @@ namespace MRO.CORE
             if (i_Node == null) return;
 
             p_isValid = true;
-            // Text nodes and elements without a class of their own keep their text
+            // A text node keeps its text; an element with no class of its own shows its children
             if (i_Node.NodeType == XmlNodeType.Text || i_Node.NodeType == XmlNodeType.Whitespace || i_Node.NodeType == XmlNodeType.SignificantWhitespace || i_Node.NodeType == XmlNodeType.CDATA)
             {
                 p_XmlMode = "STRING";
@@ -101,7 +101,7 @@ namespace MRO.CORE
             }
 
             ConstructorInfo l_Constructor;
-            if (false && m_ElementClasses.TryGetValue(i_Node.Name.Replace('-', '_'), out l_Constructor))
+            if (i_Node != null && i_Node.NodeType == XmlNodeType.Element && m_ElementClasses.TryGetValue(i_Node.Name.Replace('-', '_'), out l_Constructor))
             {
                 try
                 {

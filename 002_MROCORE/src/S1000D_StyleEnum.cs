@@ -117,9 +117,14 @@ namespace MRO.CORE
         Row_Italic,
         Row_Italic_Bold,
         Being_Done_TEXT,
-        Left,
-        TableEmpHdg,
-        NoSpaceAfter,
+
+        /// <summary>
+        /// Flags that S1000D_CircuitBreakerDescr adds to Default and Underline to name one combined
+        /// heading style, so each is a distinct bit above the other values.
+        /// </summary>
+        Left = 1024,
+        TableEmpHdg = 2048,
+        NoSpaceAfter = 4096,
 
         Cell_Centered = Cell_Std_Centered,
         HeaderText = Cell_Header,
@@ -127,7 +132,7 @@ namespace MRO.CORE
         Table_Header = Cell_Header,
         SimpleTableHeader = Cell_Header,
         Table_A320_Heading = Cell_Header,
-        Table_Gray = Cell_Grey,
+        Table_Gray = Cell_Header,
         Table_Body = Cell_Standard,
         Table_White = Cell_Standard,
         SimpleTableStandard = Cell_Standard,

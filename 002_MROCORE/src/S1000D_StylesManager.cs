@@ -90,6 +90,9 @@ namespace MRO.CORE
 			l_Styles.Add(S1000D_StyleEnum.Underlined, new S1000D_Style() { FontStyle = 5 });
 			l_Styles.Add(S1000D_StyleEnum.Mandatory, new S1000D_Style() { FontStyle = 7 });
 			l_Styles.Add(S1000D_StyleEnum.TableEmpHdg, new S1000D_Style() { FontStyle = 5 + BOX, ParaSpacingDef = "0" });
+			// Circuit breaker heading: the flags S1000D_CircuitBreakerDescr adds up.
+			l_Styles.Add((S1000D_StyleEnum)((int)S1000D_StyleEnum.Default + (int)S1000D_StyleEnum.Underline + (int)S1000D_StyleEnum.Left + (int)S1000D_StyleEnum.TableEmpHdg + (int)S1000D_StyleEnum.NoSpaceAfter),
+				new S1000D_Style() { FontStyle = 5 + BOX, ParaSpacingDef = "0" });
 			l_Styles.Add(S1000D_StyleEnum.Row_Bold_Underlined, new S1000D_Style() { FontStyle = 7, ParaSpacingDef = "0" });
 			l_Styles.Add(S1000D_StyleEnum.Row_Italic, new S1000D_Style() { FontStyle = 3, ParaSpacingDef = "0" });
 			l_Styles.Add(S1000D_StyleEnum.Row_Italic_Bold, new S1000D_Style() { FontStyle = 4, ParaSpacingDef = "0" });

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace MRO.CORE.ATA_V6
 {
     /// <summary>
-    /// Catalogue of the ATA V6 text styles. Shell: holds only the members the core files use,
-    /// with a default style for every StyleEnum value; the ATA V6 area completes it.
+    /// Catalogue of the ATA V6 text styles, holding the members the text layout uses,
+    /// with the style every StyleEnum value's name tells.
     /// </summary>
     public static class StylesManager
     {
@@ -33,11 +33,25 @@ namespace MRO.CORE.ATA_V6
                     m_Styles = new Dictionary<StyleEnum, Style>();
                     foreach (StyleEnum l_Style in Enum.GetValues(typeof(StyleEnum)))
                     {
-                        m_Styles[l_Style] = new Style();
+                        m_Styles[l_Style] = StyleFromName(l_Style.ToString());
                     }
                 }
                 return m_Styles;
             }
+        }
+
+        /// <summary>
+        /// The style a name tells: its Bold, Italic and Underlined parts give the font style
+        /// (1 plain, +1 bold, +2 italic, +4 underlined), Centered and RightAligned the alignment.
+        /// </summary>
+        private static Style StyleFromName(string i_Name)
+        {
+            Style l_Style = new Style();
+            List<string> l_Parts = new List<string>(i_Name.ToUpperInvariant().Split('_'));
+            l_Style.FontStyle = 1 + (l_Parts.Contains("BOLD") ? 1 : 0) + (l_Parts.Contains("ITALIC") ? 2 : 0) + (l_Parts.Contains("UNDERLINED") ? 4 : 0);
+            if (l_Parts.Contains("CENTERED")) l_Style.HAlign = 0;
+            else if (l_Parts.Contains("RIGHTALIGNED")) l_Style.HAlign = 1;
+            return l_Style;
         }
 
         /// <summary>

@@ -1460,8 +1460,6 @@ public class ProcessManager
 				switch (format)
 				{
 					case PaperFormat.A3:
-					case PaperFormat.A3_VIEWS:
-					case PaperFormat.A3_ALL:
 						if (orient == PaperOrientation.Landscape)
 						{
 							serviceName = ServicePageEnum.MAIN_VIEW_PDF_A3_LANDSCAPE.ToString() + ".srx";
@@ -1494,8 +1492,6 @@ public class ProcessManager
 				switch (imageFormat)
 				{
 					case PaperFormat.A3:
-					case PaperFormat.A3_VIEWS:
-					case PaperFormat.A3_ALL:
 						if (imageOrient == PaperOrientation.Landscape)
 							serviceImageName = ServicePageEnum.MAIN_VIEW_PIC_A3_LANDSCAPE.ToString() + ".srx";
 						else
