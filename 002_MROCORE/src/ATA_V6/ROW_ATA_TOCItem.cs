@@ -48,7 +48,6 @@ namespace MRO.CORE.ATA_V6
             i_Writer.WriteAttributeString("key", Key);
             i_Writer.WriteAttributeString("reference", Reference);
             i_Writer.WriteAttributeString("title", Title);
-            i_Writer.WriteAttributeString("level", Level.ToString());
             i_Writer.WriteAttributeString("backcolor", BackColor);
             i_Writer.WriteAttributeString("bordercolor", BorderColor);
             i_Writer.WriteAttributeString("senderid", (i_BaseSenderId + i_Position + 1).ToString());

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Mono.Data.Sqlite;
+using MRO.CORE;
+using MRO.CORE.ATA_V6;
+using TALLEDOR.WRTL;
+using Xunit;
+
+namespace Tests.Ata
+{
+    /// <summary>
+    /// A small ATA V6 publication (tests/data/Ata): an A330 AMM whose chapter 21 > section 21-51 holds
+    /// two tasks for the aircraft MSN 0001 (the operational test, with a sheet and a link to the
+    /// functional test) and one task for other aircraft. The manual and index data bases are built
+    /// from the publication schema and data.sql; the context is set up as the app does it.
+    /// </summary>
+    [Collection("MRO_CONTEXT")]
+    public class AtaTests
+    {
+        private static string s_WorkingDir;
+
+        // A small APX picture, stored zipped in the sheet's BIN_CONTENT.
+        private static readonly byte[] s_Picture = File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "Talledor", "picture.apx"));
+
+        public AtaTests()
+        {
+            string l_Root = Path.Combine(Path.GetTempPath(), "ata_tests_" + Guid.NewGuid().ToString("N"));
+            s_WorkingDir = Path.Combine(l_Root, "work");
+            Directory.CreateDirectory(s_WorkingDir);
+            foreach (string l_File in Directory.GetFiles(Path.Combine(RepositoryRoot(), "004_SmarterPriroro", "Assets"), "*Requests.xml"))
+            {
+                File.Copy(l_File, Path.Combine(s_WorkingDir, Path.GetFileName(l_File)));
+            }
+            string l_Data = Path.Combine(AppContext.BaseDirectory, "data", "Ata");
+            string l_Repository = Path.Combine(l_Root, "DATA");
+            foreach (string l_File in Directory.GetFiles(Path.Combine(l_Data, "DATA"), "*", SearchOption.AllDirectories))
+            {
+                string l_Target = Path.Combine(l_Repository, Path.GetRelativePath(Path.Combine(l_Data, "DATA"), l_File));
+                Directory.CreateDirectory(Path.GetDirectoryName(l_Target));
+                File.Copy(l_File, l_Target);
+            }
+            string l_Sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(l_Data, "data.sql"));
+            foreach (string l_Db in new[] { "AMM.db3", "INDEXES.db3" })
+            {
+                using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + Path.Combine(l_Repository, "PUB_A", "A330", l_Db)))
+                {
+                    l_Connection.Open();
+                    new SqliteCommand(l_Sql, l_Connection).ExecuteNonQuery();
+                    SqliteCommand l_Sheet = new SqliteCommand("INSERT INTO SHEETS (KEY, GNBR, MANUAL, TYPE_CONTENT, BIN_CONTENT) VALUES ('21-51-00-991-001-S1', 'GA2151001', 'AMM', '.apx', @bin)", l_Connection);
+                    l_Sheet.Parameters.AddWithValue("@bin", Zip(s_Picture));
+                    l_Sheet.ExecuteNonQuery();
+                }
+            }
+
+            SetTextPad("", "");
+            TalledorContext.WorkingPath = s_WorkingDir;
+            Assert.Equal(GeneralErrorEnum.INIT_THEMIS_DONE, MRO_CONTEXT.Initialize(0, s_WorkingDir));
+            MRO_CONTEXT.RepositoryRoot = l_Repository;
+            Assert.Equal(GeneralErrorEnum.NoError, MRO_CONTEXT.InitDataBases());
+            Recordsets.Initialize("TEST");
+            MRO_CONTEXT.CurrentPubicationID = MRO_CONTEXT.Publications.Values.First(p => p.Category == DataBaseCategories.ATA_V6).ID;
+            MRO_CONTEXT.CurrentEffectivities.Clear();
+            MRO_CONTEXT.CurrentEffectivities.Add("0001", MRO_CONTEXT.CurrentPublication.Effectivities["0001"]);
+            MRO_CONTEXT.CurrentATA_DU = null;
+            // Opening the manual, as ProcessManager's DOC_SELECT does for the Airbus category.
+            Recordsets.SetDocumentationType(0);
+        }
+
+        private static string RepositoryRoot([CallerFilePath] string i_ThisFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(i_ThisFile), "..", ".."));
+        }
+
+        private static byte[] Zip(byte[] i_Data)
+        {
+            using (MemoryStream l_Output = new MemoryStream())
+            {
+                using (ZLibStream l_Stream = new ZLibStream(l_Output, CompressionMode.Compress))
+                {
+                    l_Stream.Write(i_Data, 0, i_Data.Length);
+                }
+                return l_Output.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Writes the request of the client with the search fields 10 (keywords) and 11 (ATA
+        /// reference) and makes it current.
+        /// </summary>
+        private static void SetTextPad(string i_Keywords, string i_AtaRef)
+        {
+            File.WriteAllText(Path.Combine(s_WorkingDir, "dcf0.xml"),
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Context><TransacID>0</TransacID><SerName>MRO</SerName><ProcessName>SEARCH</ProcessName><SenderID>1</SenderID>" +
+                "<Form><Field FieldID=\"10\" Value=\"" + i_Keywords + "\"/><Field FieldID=\"11\" Value=\"" + i_AtaRef + "\"/></Form></Context>");
+            TalledorServiceBuilder.SetContext(0, s_WorkingDir);
+        }
+
+        private static List<string> TocKeys()
+        {
+            return TocManager.TocRecordset.Rows.Keys.ToList();
+        }
+
+        private static List<string> TextCaptions()
+        {
+            return Recordsets.RecordsetText.Rows.Select(r => r.Caption).ToList();
+        }
+
+        /// <summary>
+        /// The sender id of a TOC row: 60000 + level x 1000 + its place (from 1).
+        /// </summary>
+        private static int TocSender(string i_Key)
+        {
+            return 60000 + TocManager.TocRecordset.Level * 1000 + TocKeys().IndexOf(i_Key) + 1;
+        }
+
+        private static void OpenOperationalTest()
+        {
+            TocManager.ProcessTocSelect(0, false);
+            TocManager.ProcessTocSelect(TocSender("21"), false);
+            TocManager.ProcessTocSelect(TocSender("21-51"), false);
+            Assert.Equal(DisplayTypesEnum.ATA_DU, TocManager.ProcessTocSelect(TocSender("21-51-00-710-801"), false));
+        }
+
+        [Fact]
+        public void Toc_ListsTheChaptersThenOpensALevelPerSelection_AndATaskOpensItsDataUnit()
+        {
+            Assert.Equal(DisplayTypesEnum.S1000D_TOC, TocManager.ProcessTocSelect(0, false));
+            Assert.Equal(new[] { "21" }, TocKeys());
+
+            TocManager.ProcessTocSelect(TocSender("21"), false);
+            Assert.Equal(new[] { "21", "21-51" }, TocKeys());
+
+            // The task for other aircraft (21-51-00-710-802) is not listed.
+            TocManager.ProcessTocSelect(TocSender("21-51"), false);
+            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, TocManager.ProcessTocSelect(TocSender("21-51-00-710-801"), false));
+            Assert.Equal("21-51-00-710-801", MRO_CONTEXT.CurrentATA_DU.Key);
+            Assert.Equal("21-51-00-710-801", TocManager.TocRecordset.SelectedKey);
+
+            // Selecting the open chapter again closes its branch.
+            TocManager.ProcessTocSelect(TocSender("21"), false);
+            Assert.Equal(new[] { "21" }, TocKeys());
+        }
+
+        [Fact]
+        public void DataUnit_IsDisplayedIntoTheTextWithItsSheet()
+        {
+            OpenOperationalTest();
+
+            List<string> l_Captions = TextCaptions();
+            Assert.Contains("OPERATIONAL TEST OF THE PACK", l_Captions);
+            // The title is drawn bold (font style 2), the text plain (1).
+            Assert.Equal(2, Recordsets.RecordsetText.Rows.First(r => r.Caption == "OPERATIONAL TEST OF THE PACK").FontStyle);
+            Assert.Equal(1, Recordsets.RecordsetText.Rows.First(r => r.Caption == "Make sure that the pack valve opens.").FontStyle);
+            Assert.Contains("A.", l_Captions);
+            Assert.Contains("B.", l_Captions);
+            Assert.Contains("Make sure that the pack valve opens.", l_Captions);
+            Assert.Contains(l_Captions, c => c.Contains("PACK VALVE"));
+            Assert.Equal("21-51-00-710-801", Recordsets.RecordsetTextItem.Key);
+
+            // The sheet: its caption is a link, and its picture is unzipped from the manual's data base.
+            Assert.Contains(l_Captions, c => c.StartsWith("\\lFigure 21-51-00-991-001-A SHEET 1/1 - PACK VALVE\\-\\"));
+            Assert.Single(MRO_CONTEXT.CurrentATA_DU.GraphicList);
+            ROW_PictureListItem l_Picture = Recordsets.RecordsetPictureList.Rows.Single();
+            Assert.Equal(s_Picture, File.ReadAllBytes(Path.Combine(MRO_CONTEXT.WorkingDir, l_Picture.Picture)));
+        }
+
+        [Fact]
+        public void Link_OfTheDataUnit_OpensTheOtherDataUnit()
+        {
+            OpenOperationalTest();
+            LINK l_Link = MRO_CONTEXT.CurrentATA_DU.LinkTable.First(l => l.LinkSource is REFEXT);
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, LinkManager.OpenLink(l_Link.SenderId, false));
+
+            Assert.Equal("21-51-00-720-801", MRO_CONTEXT.CurrentATA_DU.Key);
+            Assert.Contains("Measure the flow at the outlet of the valve.", TextCaptions());
+            Assert.Same(l_Link, LinkManager.SELECTED_LINK);
+        }
+
+        [Fact]
+        public void SheetLink_SplitsTheDisplayOnItsPicture()
+        {
+            OpenOperationalTest();
+            LINK l_Link = MRO_CONTEXT.CurrentATA_DU.LinkTable.First(l => l.LinkSource is MRO.CORE.ATA_V6.SHEET);
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, LinkManager.OpenLink(l_Link.SenderId, false));
+            Assert.Equal(SplitModeEnum.Splitted, MRO_CONTEXT.CurrentATA_DU.SplitMode);
+            Assert.Equal(SplitModeEnum.Splitted, Recordsets.RecordsetActionBar.SplitMode);
+        }
+
+        [Fact]
+        public void OpenLink_WithAnUnknownSender_ShowsAnError()
+        {
+            OpenOperationalTest();
+
+            Assert.Equal(DisplayTypesEnum.CURRENT, LinkManager.OpenLink(1000000 + MRO_CONTEXT.CurrentATA_DU.LinkTable.Count, false));
+            Assert.True(Recordsets.RecordSetError.Visible);
+            Assert.Equal("21-51-00-710-801", MRO_CONTEXT.CurrentATA_DU.Key);
+        }
+
+        [Fact]
+        public void Search_ByKeywords_ListsTheDataUnitsThatApply_AndOneOpens()
+        {
+            SetTextPad("flow", "");
+
+            Assert.Equal(DisplayTypesEnum.S1000D_TOC, SearchManager.Perform(0, false));
+
+            // 21-51-00-710-802 holds the word too, but not for this aircraft.
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+            Assert.Equal(DisplayTypesEnum.ATA_DU, TocManager.ProcessTocSelect(TocSender("21-51-00-720-801"), false));
+            Assert.Equal("21-51-00-720-801", MRO_CONTEXT.CurrentATA_DU.Key);
+        }
+
+        [Fact]
+        public void Search_ByAtaReference_ListsTheReferencesUnderIt()
+        {
+            SetTextPad("", "21.51.00");
+
+            SearchManager.Perform(0, false);
+
+            Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+        }
+
+        [Fact]
+        public void Search_WithNoCriteria_StaysOnTheSearchPageWithAnError()
+        {
+            SetTextPad("", "");
+
+            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, SearchManager.Perform(0, false));
+            Assert.True(Recordsets.RecordSetError.Visible);
+        }
+
+        [Fact]
+        public void Highlights_ListTheChangedDataUnits()
+        {
+            Assert.Equal(DisplayTypesEnum.S1000D_TOC, TocManager.ProcessTocSelect(-1, false));
+
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+        }
+
+        [Fact]
+        public void OpenTocOnCurrentDocument_OpensTheBranchesDownToTheDataUnit()
+        {
+            OpenOperationalTest();
+            TocManager.ProcessTocSelect(0, false);
+
+            TocManager.OpenTocOnCurrentDocument();
+
+            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+            Assert.Equal("21-51-00-710-801", TocManager.TocRecordset.SelectedKey);
+        }
+    }
+}
