@@ -5,8 +5,9 @@ using System.Xml;
 namespace MRO.CORE
 {
 	/// <summary>
-	/// One column of an S1000D CALS table, from its colspec node (lower-case attributes); the
-	/// relative width "2*" gives weight 2, and ColLeft and ColWidth are set by the table.
+	/// One column of a CALS table, from its colspec node (lower-case attributes) or, with no node, a
+	/// default column; the relative width "2*" gives weight 2, and ColLeft and ColWidth are set by
+	/// the table.
 	/// </summary>
 	public class CALS_ColSpec
 	{
@@ -23,12 +24,14 @@ namespace MRO.CORE
 			ColName = S1000D_ELEMENT.GetAttributeValue(i_Node, "colname");
 			if (ColName == "") { ColName = "COL_" + Index.ToString("000"); }
 			Align = S1000D_ELEMENT.GetAttributeValue(i_Node, "align");
-			string l_Width = S1000D_ELEMENT.GetAttributeValue(i_Node, "colwidth").Replace(",", ".").TrimEnd('*', ' ');
-			double l_Weight;
-			if (Double.TryParse(l_Width, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out l_Weight) && l_Weight > 0)
+			// Trailing characters are dropped until the rest parses, so "2.5*" gives 2.5.
+			string l_Width = S1000D_ELEMENT.GetAttributeValue(i_Node, "colwidth").Replace(",", ".");
+			while (l_Width != "")
 			{
-				Weight = l_Weight;
+				if (Double.TryParse(l_Width, NumberStyles.Float, CultureInfo.InvariantCulture, out Weight) && Weight > 0) return;
+				l_Width = l_Width.Substring(0, l_Width.Length - 1);
 			}
+			Weight = 1.0;
 		}
 	}
 }

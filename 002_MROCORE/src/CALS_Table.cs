@@ -6,7 +6,8 @@ namespace MRO.CORE
 	/// <summary>
 	/// Lays out an S1000D CALS tgroup: columns share the width by their colwidth weights, the
 	/// thead rows use the header cell style and the tbody rows the standard one; an entry covers
-	/// the columns from namest (or its spanspec) to nameend, and morerows extends it down.
+	/// the columns from namest (or its spanspec) to nameend, and morerows extends it down. A
+	/// derived table lays out its own kind of cells through NewEntry and PerformEntry.
 	/// </summary>
 	public class CALS_Table
 	{
@@ -16,6 +17,7 @@ namespace MRO.CORE
 		private int m_Width;
 		private List<CALS_ColSpec> m_ColSpecs = new List<CALS_ColSpec>();
 		private List<CALS_SpanSpec> m_SpanSpecs = new List<CALS_SpanSpec>();
+		private S1000D_DM m_DMContext;
 
 		public CALS_Table(XmlNode i_Node, int i_Top, int i_Left, int i_Width)
 		{
@@ -54,16 +56,47 @@ namespace MRO.CORE
 
 		public int Perform(S1000D_DM i_DMContext)
 		{
+			m_DMContext = i_DMContext;
+			return PerformRows("thead/row|tbody/row|tfoot/row") + S1000D_StylesManager.SpaceAfter;
+		}
+
+		/// <summary>
+		/// A new cell of a header or body row, before it is placed.
+		/// </summary>
+		protected virtual ROW_Text NewEntry(XmlNode i_EntryNode, bool i_isHeader)
+		{
+			CALS_Entry l_Entry = new CALS_Entry(i_isHeader ? S1000D_StyleEnum.Cell_Header : S1000D_StyleEnum.Cell_Standard);
+			l_Entry.ContentNode = i_EntryNode;
+			l_Entry.isActive = true;
+			l_Entry.TableMode = i_isHeader ? TableModeEnum.Header : TableModeEnum.Body;
+			return l_Entry;
+		}
+
+		/// <summary>
+		/// Lays out the content of a placed cell from this top.
+		/// </summary>
+		protected virtual void PerformEntry(ROW_Text i_Entry, int i_Top)
+		{
+			CALS_Entry l_Entry = (CALS_Entry)i_Entry;
+			l_Entry.Perform(i_Top, m_DMContext);
+			l_Entry.isProcessed = true;
+		}
+
+		/// <summary>
+		/// Lays out the rows found by this path; returns the bottom of the last one.
+		/// </summary>
+		protected int PerformRows(string i_RowsPath)
+		{
 			int l_Top = m_Top;
-			// Bottom reached by the entries that span down into the next rows, per column.
+			// Row index up to which each column is taken by an entry spanning down.
 			int[] l_BusyUntilRow = new int[m_ColSpecs.Count];
-			List<CALS_Entry> l_Spanning = new List<CALS_Entry>();
+			List<ROW_Text> l_Spanning = new List<ROW_Text>();
 			int l_RowIndex = 0;
 
-			foreach (XmlNode l_RowNode in m_Node.SelectNodes("thead/row|tbody/row|tfoot/row"))
+			foreach (XmlNode l_RowNode in m_Node.SelectNodes(i_RowsPath))
 			{
 				bool l_isHeader = (l_RowNode.ParentNode.Name == "thead");
-				List<CALS_Entry> l_Entries = new List<CALS_Entry>();
+				List<ROW_Text> l_Entries = new List<ROW_Text>();
 				int l_Col = 0;
 				int l_RowBottom = l_Top;
 
@@ -83,16 +116,12 @@ namespace MRO.CORE
 					int l_MoreRows;
 					int.TryParse(S1000D_ELEMENT.GetAttributeValue(l_EntryNode, "morerows"), out l_MoreRows);
 
-					CALS_Entry l_Entry = new CALS_Entry(l_isHeader ? S1000D_StyleEnum.Cell_Header : S1000D_StyleEnum.Cell_Standard);
-					l_Entry.ContentNode = l_EntryNode;
-					l_Entry.isActive = true;
+					ROW_Text l_Entry = NewEntry(l_EntryNode, l_isHeader);
 					l_Entry.Left = m_Left + m_ColSpecs[l_Start].ColLeft;
 					l_Entry.Width = m_ColSpecs[l_End].ColLeft + m_ColSpecs[l_End].ColWidth - m_ColSpecs[l_Start].ColLeft;
 					l_Entry.ColSpanRange = l_End - l_Start;
 					l_Entry.RowSpanRange = l_MoreRows;
-					l_Entry.TableMode = l_isHeader ? TableModeEnum.Header : TableModeEnum.Body;
-					l_Entry.Perform(l_Top, i_DMContext);
-					l_Entry.isProcessed = true;
+					PerformEntry(l_Entry, l_Top);
 
 					for (int l_Index = l_Start; l_Index <= l_End; l_Index++) { l_BusyUntilRow[l_Index] = l_RowIndex + l_MoreRows + 1; }
 					if (l_MoreRows > 0) { l_Spanning.Add(l_Entry); }
@@ -104,17 +133,17 @@ namespace MRO.CORE
 					l_Col = l_End + 1;
 				}
 				// Cells of one row take the height of the highest one.
-				foreach (CALS_Entry l_Entry in l_Entries) { l_Entry.Height = l_RowBottom - l_Entry.Top; }
+				foreach (ROW_Text l_Entry in l_Entries) { l_Entry.Height = l_RowBottom - l_Entry.Top; }
 				l_Top = l_RowBottom;
 				l_RowIndex++;
 			}
 			// Entries spanning rows reach at least the bottom of the table part they cover.
-			foreach (CALS_Entry l_Entry in l_Spanning)
+			foreach (ROW_Text l_Entry in l_Spanning)
 			{
 				if (l_Entry.Bottom < l_Top) { l_Entry.Height = l_Top - l_Entry.Top; }
 				if (l_Entry.Bottom > l_Top) { l_Top = l_Entry.Bottom; }
 			}
-			return l_Top + S1000D_StylesManager.SpaceAfter;
+			return l_Top;
 		}
 
 		private int ColumnIndex(string i_ColName, int i_Default)

@@ -274,8 +274,6 @@ namespace Android.App {
 
 	[Flags]
 	public enum StartCommandFlags {
-		Redelivery = 1,
-		Retry = 2,
 	}
 
 	public partial class AlertDialog {
@@ -389,7 +387,6 @@ namespace Android.Content {
 	public enum ActivityFlags {
 		ClearTop = 0x4000000,
 		SingleTop = 0x20000000,
-		NewTask = 0x10000000,
 	}
 
 	public partial class DialogClickEventArgs : EventArgs {
@@ -401,18 +398,14 @@ namespace Android.Content.PM {
 		Multiple = 0,
 		SingleTop = 1,
 		SingleTask = 2,
-		SingleInstance = 3,
 	}
 
 	public enum ScreenOrientation {
-		Unspecified = -1,
 		Landscape = 0,
-		Portrait = 1,
 		SensorLandscape = 6,
 	}
 
 	public enum Permission {
-		Denied = -1,
 		Granted = 0,
 	}
 }
@@ -450,12 +443,7 @@ namespace Android.Util {
 	}
 
 	public enum DisplayMetricsDensity {
-		Low = 120,
 		Medium = 160,
-		High = 240,
-		Xhigh = 320,
-		Xxhigh = 480,
-		Xxxhigh = 640,
 	}
 }
 

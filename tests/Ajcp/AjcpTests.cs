@@ -157,14 +157,16 @@ namespace Tests.Ajcp
                 File.Copy(file, target);
             }
             MRO_CONTEXT.JobCardsPath = dir;
-            TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID><UserUUID>U1</UserUUID></Context>"), TalledorContext.WorkingPath);
+            TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID><UserUUID>U1</UserUUID><ProcessName>JOBCARD</ProcessName>" +
+                "<SenderID>0</SenderID><UserAgent>Android;;;1280*800</UserAgent></Context>"), TalledorContext.WorkingPath);
             RS_Jobcards jobcards = Recordsets.RecordsetJobcards;
             jobcards.Init();
             Assert.Equal(enumJobUserType.Mechanic, job_UpdateManager.JobUserType);
 
-            // The second card's attachment shows the second AJCPPRINT of the input package.
+            // The second card's first attachment block, tapped, shows the second AJCPPRINT of the
+            // input package.
             jobcards.SelectJobCard(1);
-            jobcards.SelectAttachment(0);
+            MRO.ProcessManager.Perform();
             List<string> captions = Captions();
             Assert.Contains(captions, c => c.Contains("REPLACEMENT OF THE FUEL FILTER"));
             Assert.DoesNotContain(captions, c => c.Contains("REMOVAL OF THE FUEL PUMP"));

@@ -14,7 +14,7 @@ namespace Tests.Ata
 {
     /// <summary>
     /// A small ATA V6 publication (tests/data/Ata): an A330 AMM whose chapter 21 > section 21-51 holds
-    /// two tasks for the aircraft MSN 0001 (the operational test, with a sheet and a link to the
+    /// two tasks for the aircraft MSN 0001 (the operational test, with two sheets and a link to the
     /// functional test) and one task for other aircraft. The manual and index data bases are built
     /// from the publication schema and data.sql; the context is set up as the app does it.
     /// </summary>
@@ -50,7 +50,7 @@ namespace Tests.Ata
                 {
                     l_Connection.Open();
                     new SqliteCommand(l_Sql, l_Connection).ExecuteNonQuery();
-                    SqliteCommand l_Sheet = new SqliteCommand("INSERT INTO SHEETS (KEY, GNBR, MANUAL, TYPE_CONTENT, BIN_CONTENT) VALUES ('21-51-00-991-001-S1', 'GA2151001', 'AMM', '.apx', @bin)", l_Connection);
+                    SqliteCommand l_Sheet = new SqliteCommand("INSERT INTO SHEETS (KEY, GNBR, MANUAL, TYPE_CONTENT, BIN_CONTENT) VALUES ('21-51-00-991-001-S1', 'GA2151001', 'AMM', '.apx', @bin), ('21-51-00-991-001-S2', 'GA2151002', 'AMM', '.apx', @bin)", l_Connection);
                     l_Sheet.Parameters.AddWithValue("@bin", Zip(s_Picture));
                     l_Sheet.ExecuteNonQuery();
                 }
@@ -163,8 +163,8 @@ namespace Tests.Ata
             Assert.Contains(l_Captions, c => c.Contains("PACK VALVE"));
             Assert.Equal("21-51-00-710-801", Recordsets.RecordsetTextItem.Key);
 
-            // The sheet: its caption is a link, and its picture is unzipped from the manual's data base.
-            Assert.Contains(l_Captions, c => c.StartsWith("\\lFigure 21-51-00-991-001-A SHEET 1/1 - PACK VALVE\\-\\"));
+            // The first sheet: its caption is a link, and its picture is unzipped from the manual's data base.
+            Assert.Contains(l_Captions, c => c.StartsWith("\\lFigure 21-51-00-991-001-A SHEET 1/2 - PACK VALVE\\-\\"));
             Assert.Single(MRO_CONTEXT.CurrentATA_DU.GraphicList);
             ROW_PictureListItem l_Picture = Recordsets.RecordsetPictureList.Rows.Single();
             Assert.Equal(s_Picture, File.ReadAllBytes(Path.Combine(MRO_CONTEXT.WorkingDir, l_Picture.Picture)));
@@ -192,6 +192,22 @@ namespace Tests.Ata
             Assert.Equal(DisplayTypesEnum.ATA_DU, LinkManager.OpenLink(l_Link.SenderId, false));
             Assert.Equal(SplitModeEnum.Splitted, MRO_CONTEXT.CurrentATA_DU.SplitMode);
             Assert.Equal(SplitModeEnum.Splitted, Recordsets.RecordsetActionBar.SplitMode);
+        }
+
+        [Fact]
+        public void Hotspots_OfASheetAreListed_AndALocatorSelectsTheSheetOfItsIdentifier()
+        {
+            OpenOperationalTest();
+            List<MRO.CORE.ATA_V6.SHEET> l_Sheets = MRO_CONTEXT.CurrentATA_DU.GraphicList[0];
+
+            // The hotspots of sheet 1 in this manual; of the two rows of H2 the item reference wins.
+            Dictionary<string, HOTSPOT> l_Spots = l_Sheets[0].HotspotsList;
+            Assert.Equal(new[] { "H1", "H2" }, l_Spots.Keys.OrderBy(k => k));
+            Assert.Equal("ITEM_REFERENCE", l_Spots["H2"].Mode);
+
+            // The locator of detail A selects sheet 2, which holds its identifier, and shows its picture.
+            Assert.Equal(DisplayTypesEnum.NO_CHANGE, l_Spots["H1"].Resolve());
+            Assert.Equal(l_Sheets[1].SheetIdent, Recordsets.RecordsetPictureList.Rows.Single().Title);
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 -- The plainest publication database the request files run on (SQLite).
 -- One file of each kind lives under DATA/<Pub>/<DATABASE type>/:
 --   <DOCUMENT type>.db3 : a manual (ATA, ATA V6 or FOPS), tables REFITEMS..FOPS_*;
---   INDEXES.db3         : the ATA V6 indexes, tables HIGHLIGHTS, HIGHLIGHTED_CHAPTERS, PNRDATA;
+--   INDEXES.db3         : the ATA V6 indexes, tables HIGHLIGHTS, HIGHLIGHTED_CHAPTERS, PNRDATA, HOTSPOTS;
 --   <repository>.db3    : an S1000D repository, tables S1000D_*.
 -- Unused tables may stay empty or be left out of a file.
 
@@ -34,6 +34,8 @@ CREATE TABLE HIGHLIGHTS (MANUAL TEXT, CHAPNBR TEXT, CHAPPREF TEXT DEFAULT '', TI
     NODENAME TEXT DEFAULT '', CHGDESC TEXT DEFAULT '', STATUS TEXT DEFAULT '', EFFTEXT TEXT DEFAULT '');
 -- Part number data as zipped XML.
 CREATE TABLE PNRDATA (PNR TEXT, MANUAL TEXT, XML BLOB);
+-- Hotspots of the sheets, by graphic number: their id, mode (NAME) and the value their target is looked up by.
+CREATE TABLE HOTSPOTS (GNBR TEXT, MANUAL TEXT, ID TEXT, NAME TEXT DEFAULT '', BIZDESC TEXT DEFAULT '', BIZDESC_FORMATTED TEXT DEFAULT '');
 
 -- S1000D repositories.
 CREATE TABLE S1000D_TOC (BKD_ID TEXT, REPOSITORY_ID TEXT, TOC_LEVEL INTEGER, CHAPTER TEXT DEFAULT '', SECTION TEXT DEFAULT '',
