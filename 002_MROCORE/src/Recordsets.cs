@@ -964,6 +964,7 @@ namespace MRO.CORE
         {
             if (!MRO_CONTEXT.Publications.ContainsKey(i_PublicationId))
             {
+                RecordSetError.ShowError(GeneralErrorEnum.DataBasesInit);
                 return false;
             }
             if (MRO_CONTEXT.CurrentPubicationID != i_PublicationId)

@@ -346,7 +346,7 @@ namespace MRO.CORE {
         ERROR_3D = DeviceUpdateWarning,
         ERROR_3E = DeviceLocked,
         ERROR_3F = DataBaseNotRelease,
-        INIT_THEMIS_DONE = 100
+        INIT_THEMIS_DONE = NoError
     }
 
     public enum GotoModeEnum {

@@ -1460,6 +1460,8 @@ public class ProcessManager
 				switch (format)
 				{
 					case PaperFormat.A3:
+					case PaperFormat.A3_VIEWS:
+					case PaperFormat.A3_ALL:
 						if (orient == PaperOrientation.Landscape)
 						{
 							serviceName = ServicePageEnum.MAIN_VIEW_PDF_A3_LANDSCAPE.ToString() + ".srx";
@@ -1492,6 +1494,8 @@ public class ProcessManager
 				switch (imageFormat)
 				{
 					case PaperFormat.A3:
+					case PaperFormat.A3_VIEWS:
+					case PaperFormat.A3_ALL:
 						if (imageOrient == PaperOrientation.Landscape)
 							serviceImageName = ServicePageEnum.MAIN_VIEW_PIC_A3_LANDSCAPE.ToString() + ".srx";
 						else

@@ -73,6 +73,8 @@ namespace TALLEDOR.WRTL
         B3 = 4,
         Letter = 5,
         Legal = 6,
+        A3_VIEWS = 7,
+        A3_ALL = 8,
         LETTER = Letter,
         LEGAL = Legal,
     }

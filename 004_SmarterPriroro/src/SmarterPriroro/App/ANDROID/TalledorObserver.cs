@@ -64,8 +64,7 @@ namespace SmarterPriroro.App.ANDROID
 				m_InitError = MRO.CORE.MRO_CONTEXT.Initialize(l_DCF.TransacID, m_WorkingDir);
                 if (m_InitError == MRO.CORE.GeneralErrorEnum.INIT_THEMIS_DONE)
 					m_InitDone = true;
-				// ProcessManager takes ERROR_04 as "no init error".
-				MRO.ProcessManager.InitError = m_InitDone ? MRO.CORE.GeneralErrorEnum.ERROR_04 : m_InitError;
+				MRO.ProcessManager.InitError = m_InitError;
 					
 				// Historisation
 				if (TALLEDOR.WRTL.TalledorContext.ParamBool("HistEnable"))
