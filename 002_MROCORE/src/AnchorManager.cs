@@ -33,14 +33,7 @@ namespace MRO.CORE
             foreach (string l_File in Directory.GetFiles(l_Folder, "*.xml", SearchOption.AllDirectories))
             {
                 XmlDocument l_Doc = new XmlDocument();
-                try
-                {
-                    l_Doc.Load(l_File);
-                }
-                catch (XmlException)
-                {
-                    continue;
-                }
+                l_Doc.Load(l_File);
                 foreach (XmlNode l_Node in l_Doc.SelectNodes("//ANCHOR"))
                 {
                     Anchor l_Anchor = new Anchor();

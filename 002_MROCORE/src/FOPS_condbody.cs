@@ -1,5 +1,6 @@
 using System.Xml;
 using System.Collections.Generic;
+using Android.Graphics;
 using static MRO.CORE.Recordsets;
 
 namespace MRO.CORE

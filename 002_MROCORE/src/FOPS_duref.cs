@@ -5,6 +5,13 @@ using System.Xml;
 
 using Mono.Data.Sqlite;
 
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.Util;
 
 namespace MRO.CORE
 {

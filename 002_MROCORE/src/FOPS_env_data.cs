@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using Android.App;
+using Android.Util;
+using Android.Widget;
 using Mono.Data.Sqlite;
 using System.Xml;
 

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using Android.App;
+using Android.Util;
+using Android.Widget;
 using System.IO;
 using Mono.Data.Sqlite;
 using System.Xml;

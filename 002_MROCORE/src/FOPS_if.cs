@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using Android.Views;
+using Android.Widget;
 
 namespace MRO.CORE
 {

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using Android.App;
+using Android.Util;
+using Android.Widget;
 using TALLEDOR.WRTL;
 using System.Xml;
 namespace MRO.CORE {

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using Android.App;
+using Android.Util;
+using Android.Widget;
 using Mono.Data.Sqlite;
 using System.Xml;
 using TALLEDOR.WRTL;

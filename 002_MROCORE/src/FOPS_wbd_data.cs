@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
 using System.Xml;
 
 namespace MRO.CORE

@@ -1,3 +1,4 @@
+using Android.Net.Wifi;
 
 using TALLEDOR.WRTL;
 

@@ -5,6 +5,7 @@ using System.Xml;
 using XPathDocument = System.Xml.XPath.XPathDocument;
 using XPathNavigator = System.Xml.XPath.XPathNavigator;
 using XPathNodeIterator = System.Xml.XPath.XPathNodeIterator;
+using XmlNode = System.Xml.XmlNode;
 
 namespace MRO.CORE
 {

@@ -408,11 +408,6 @@ namespace MRO.CORE
                 return string.Join(", ", l_Items);
             }
         }
-
-        public string Range
-        {
-            get { return "** ON A/C " + FormattedRange; }
-        }
         #endregion
     }
     /// <summary>

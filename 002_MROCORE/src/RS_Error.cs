@@ -55,14 +55,7 @@ namespace MRO.CORE
             Clean();
             ErrorCode = i_Error;
             Visible = true;
-            string l_Text = null;
-            try
-            {
-                l_Text = RessourcesManager.RM.GetString(i_Error.ToString());
-            }
-            catch (System.Resources.MissingManifestResourceException)
-            {
-            }
+            string l_Text = RessourcesManager.RM.GetString(i_Error.ToString());
             Message = (l_Text ?? i_Error.ToString()) + (i_Details != "" ? "\n" + i_Details : "");
             InternalMessage = i_InternalDetails;
             XMLWrite();

@@ -29,16 +29,10 @@ namespace MRO.CORE
         public override void Init()
         {
             Clean();
-            try
+            ResourceSet l_Set = RessourcesManager.RM.GetResourceSet(CultureInfo.CurrentUICulture, true, true);
+            foreach (DictionaryEntry l_Entry in l_Set)
             {
-                ResourceSet l_Set = RessourcesManager.RM.GetResourceSet(CultureInfo.CurrentUICulture, true, true);
-                foreach (DictionaryEntry l_Entry in l_Set)
-                {
-                    IHMtext[l_Entry.Key.ToString()] = l_Entry.Value as string ?? "";
-                }
-            }
-            catch (MissingManifestResourceException)
-            {
+                IHMtext[l_Entry.Key.ToString()] = l_Entry.Value as string ?? "";
             }
             XMLWrite();
         }

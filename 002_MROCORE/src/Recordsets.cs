@@ -1,3 +1,4 @@
+using Android.Widget;
 using System;
 using System.Collections.Generic;
 using System.IO;

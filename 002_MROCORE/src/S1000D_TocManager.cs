@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.Content.Res;
 using TALLEDOR.WRTL;
 using Mono.Data.Sqlite;
 

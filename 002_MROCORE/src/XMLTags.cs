@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 
 using TALLEDOR.WRTL;
+using Android.Graphics;
 
 
 namespace MRO.CORE

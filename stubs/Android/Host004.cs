@@ -519,19 +519,21 @@ namespace Android.OS {
 			m_Watcher.EnableRaisingEvents = true;
 		}
 
-		public void StopWatching ()
-		{
-			m_Watcher?.Dispose ();
-			m_Watcher = null;
-		}
-
 		void Written (object sender, FileSystemEventArgs e)
 		{
 			lock (m_Reported) {
-				try {
-					using (File.Open (e.FullPath, FileMode.Open, FileAccess.Read, FileShare.None)) { }
-				} catch (IOException) {
-					return;
+				// The write is over when the writer has closed the file: wait for that, a few seconds at most.
+				for (int i = 0; ; i++) {
+					try {
+						using (File.Open (e.FullPath, FileMode.Open, FileAccess.Read, FileShare.None)) { }
+						break;
+					} catch (FileNotFoundException) {
+						return;
+					} catch (IOException) {
+						if (i == 100)
+							return;
+						System.Threading.Thread.Sleep (20);
+					}
 				}
 				var stamp = File.GetLastWriteTimeUtc (e.FullPath);
 				if (m_Reported.TryGetValue (e.Name, out var last) && last == stamp)

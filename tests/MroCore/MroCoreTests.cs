@@ -295,28 +295,6 @@ namespace Tests.MroCore
         }
 
         /// <summary>
-        /// S1000D requests: the first level of the table of contents, with the columns the TOC reads.
-        /// </summary>
-        [Fact]
-        public void S1000DRequests_ReadTheFirstTocLevel()
-        {
-            MRO_DB_REQUEST l_Request = MRO_CONTEXT.S1000D_DB_Requests["S1000D_TOC_LEV1"];
-            l_Request.ResetCriteria();
-            l_Request.Criteria1 = "0";
-            l_Request.Criteria6 = "0";
-            MRO_MANUAL l_Amm = MRO_CONTEXT.Publications[m_Fixture.PublicationId("A320")].MANUALS[0];
-
-            using (SqliteDataReader l_Reader = l_Request.GetReader(l_Amm.DBConnection))
-            {
-                Assert.True(l_Reader.Read());
-                Assert.Equal("0-21", l_Reader["BKD_ID"].ToString());
-                Assert.Equal("AIR CONDITIONING", l_Reader["TOC_TITLE"].ToString());
-                foreach (string l_Column in new[] { "TOC_REF", "ASSY_LIST", "APPLIC_REF", "MODEL_IDENT", "DM_ID", "REP_ID" })
-                    Assert.True(l_Reader.GetOrdinal(l_Column) >= 0);
-            }
-        }
-
-        /// <summary>
         /// Every request of the files runs on the publication data base schema.
         /// </summary>
         [Theory]

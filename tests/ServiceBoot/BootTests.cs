@@ -17,14 +17,14 @@ namespace Tests.ServiceBoot
     {
         private static readonly string Data = Path.Combine(AppContext.BaseDirectory, "data", "ServiceBoot");
 
-        // Runs Boot.Perform as ServiceBootActivity does (the CONFIGURATION folder of a 1280*800
+        // Runs Boot.Perform as ServiceBootActivity does (the app's CONFIGURATION assets, a 1280*800
         // device) and returns the bbx folder it wrote.
         private static string RunBoot()
         {
             string l_App = Path.Combine(Path.GetTempPath(), "serviceboot_" + Guid.NewGuid().ToString("N"));
             string l_Config = Path.Combine(l_App, "CONFIGURATION");
             Directory.CreateDirectory(l_Config);
-            foreach (string l_File in Directory.GetFiles(Path.Combine(Data, "CONFIGURATION")))
+            foreach (string l_File in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Assets", "CONFIGURATION")))
                 File.Copy(l_File, Path.Combine(l_Config, Path.GetFileName(l_File)));
 
             global::ServiceBoot.Ressources.AssemblyPath = l_App;

@@ -101,6 +101,8 @@ namespace Tests.Talledor
             Assert.Equal("MRO10", first.GetAttribute("PageName"));
             Assert.Equal("10", first.GetAttribute("PageIndex"));
             Assert.Equal("4", first.GetAttribute("NumberOfObjects"));
+            // The opening page is needed first, the other page after it.
+            Assert.Equal("0", first.GetAttribute("Priority"));
             XmlNodeList objects = first.SelectNodes("Object");
             // "$7" is a literal page; the hidden label is left out.
             Assert.Equal("10,0,**PAGE*255255255*0*GOTOPAGE*7*BACK**", objects[0].InnerText);
@@ -112,17 +114,9 @@ namespace Tests.Talledor
 
             XmlElement second = (XmlElement)pages[1];
             Assert.Equal("11", second.GetAttribute("PageIndex"));
+            Assert.Equal("1", second.GetAttribute("Priority"));
             // A numbered GOTO page is shifted to the service's pages.
             Assert.Equal("11,0,**LABEL_TXT*1*0*0*0*-1*10*20*300*40*1*1*Arial*17*2*000000000*255255255*0*back*GOTOPAGE*10*PROC**", second.SelectSingleNode("Object").InnerText);
-        }
-
-        [Fact]
-        public void EveryPageGetsAPriorityTheOpeningPageTheFirst()
-        {
-            XmlDocument srx = Build("x");
-            XmlNodeList pages = srx.SelectNodes("/Service/Page");
-            Assert.Equal("0", ((XmlElement)pages[0]).GetAttribute("Priority"));
-            Assert.Equal("1", ((XmlElement)pages[1]).GetAttribute("Priority"));
         }
 
         [Fact]

@@ -74,7 +74,7 @@ namespace MRO.CORE.AJCP
 			p_SourceNode = i_Node ;
             {
 				// The range string comes from the EFFRG attribute; parsing is left to EFFECTIVITY.
-				m_Effectivity = new EFFECTIVITY() { EFFRG = GetAttributeValue("EFFRG") } ;
+				m_Effectivity = new EFFECTIVITY(GetAttributeValue("EFFRG")) ;
 			}
 		
 			// When EFFTEXT is present it supplies the label instead of the parsed range. It is
@@ -88,7 +88,7 @@ namespace MRO.CORE.AJCP
 			{
 				// A raw range containing either marker or ALL leaves p_Text as the base set it, so
 				// no range label is produced.
-				if(!m_Effectivity.EFFRG.Contains("001999") && !m_Effectivity.EFFRG.Contains("00019999") && !m_Effectivity.EFFRG.Contains("ALL"))
+				if(!m_Effectivity.RawRange.Contains("001999") && !m_Effectivity.RawRange.Contains("00019999") && !m_Effectivity.RawRange.Contains("ALL"))
 					p_Text = m_Effectivity.Description(MRO_CONTEXT.CurrentEffectivityLength.ToString()) ;
 			}
 		}
@@ -100,7 +100,7 @@ namespace MRO.CORE.AJCP
 		{
 			p_isValid = true ;
 			ElementStyleName = StyleEnum.Applic ;
-			m_Effectivity = new EFFECTIVITY() { EFFRG = i_EffRange } ;
+			m_Effectivity = new EFFECTIVITY(i_EffRange) ;
 			p_Text = m_Effectivity.Description(MRO_CONTEXT.CurrentEffectivityLength.ToString()) ;
 		}
 		#endregion

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using TALLEDOR.WRTL;
 using PELTAFEN.CORE;
+using Android.Graphics;
 
 using MRO.CORE;
 namespace PELTAFEN.CORE {

@@ -5,6 +5,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.XPath;
 using System.Reflection;
+using Android.Util;
 
 namespace TALLEDOR.WRTL
 {

@@ -4,6 +4,7 @@ using System.Text;
 using System.IO;
 using System.Reflection;
 using Xfinium.Pdf;
+using Android.Util;
 
 namespace TALLEDOR.WRTL
 {

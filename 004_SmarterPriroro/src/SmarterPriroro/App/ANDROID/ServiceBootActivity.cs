@@ -114,8 +114,6 @@ namespace SmarterPriroro.App.ANDROID
         private bool UpdateDeviceConfig(int Width, int Height, string Pathname, string type, string FilePath)
         {
             bool updated = false;
-            if (!System.IO.File.Exists(FilePath))
-                return false;
             var configXml = new XmlDocument();
             configXml.Load(FilePath);
             var devnode = configXml.SelectSingleNode("//DEVICE") as XmlElement;
