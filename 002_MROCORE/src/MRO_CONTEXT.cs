@@ -499,7 +499,8 @@ namespace MRO.CORE
             TextDefaultArea = new TalledorArea(TextAloneArea);
             TextArea = TextDefaultArea;
             AreaJobcardComment = new TalledorArea { Left = lWidth / 10, Top = lBar * 2, Width = lWidth / 5, Height = lBar, Zorder = ReferenceFontSize };
-            AreaJobSupervisorDetails = new TalledorArea { Left = lWidth / 10, Top = lBar * 2, Width = lWidth * 8 / 10, Height = lBar / 2, Zorder = ReferenceFontSize };
+            // The supervisor details take the right two thirds, as the JobcardSuperView area of the templates.
+            AreaJobSupervisorDetails = new TalledorArea { Left = lWidth / 3, Top = lBar * 2, Width = lWidth / 3 * 2, Height = lBar / 2, Zorder = ReferenceFontSize };
             EoSeparatorLine = new TalledorArea { Left = 0, Top = 0, Width = 1, Height = lWidth - 20, Zorder = 1 };
             // Printed pages at 96 dpi with 40 px margins.
             Print_PDF_A4 = new TalledorArea { Left = 40, Top = 40, Width = 794 - 80, Height = 1123 - 80, Zorder = 1 };

@@ -60,15 +60,26 @@ namespace MRO.CORE
                 Recordsets.RecordsetJobcards.Current_Jobcard = 0;
                 Recordsets.RecordsetJobcards.Current_Attachment = 0;
 
-                Job_XMLContoller.readFinalXML(Recordsets.RecordsetJobcards.JobCardList, GetFilePath(i_UserID));
+                string l_File = GetFilePath(i_UserID);
+                try
+                {
+                    Job_XMLContoller.readFinalXML(Recordsets.RecordsetJobcards.JobCardList, l_File);
+                }
+                catch (Exception)
+                {
+                    // A member's file that is an input package is read as job_UpdateManager.Init
+                    // reads a mechanic's input.
+                    Job_XMLContoller.readInputBaseXML(Recordsets.RecordsetJobcards.JobCardList, l_File);
+                }
                 Recordsets.RecordsetJobcards.Update();
                 XMLWrite();
             }
             catch(Exception e)
             {
-                Recordsets.RecordsetJobcards.JobCardList.Clear();
+                Recordsets.RecordsetJobcards.Clean();
                 Recordsets.RecordsetJobcards.Current_Jobcard = 0;
                 Recordsets.RecordsetJobcards.Current_Attachment = 0;
+                Recordsets.RecordsetJobcards.XMLWrite();
                 XMLWrite();
                 // The error log is appended to a file named by joining ExportBaseFolder and
                 // "debugtest" as plain text, with no separator between them.
@@ -90,9 +101,13 @@ namespace MRO.CORE
             foreach (string aircraftDir in System.IO.Directory.GetDirectories(leaderPath))
             {
                 string[] userDataList = System.IO.Directory.GetFiles(aircraftDir);
+                // A folder with no file yet (the leader's own, which job_UpdateManager makes) has
+                // no user to list.
+                if (userDataList.Length == 0)
+                    continue;
                 // Only the first file in each folder is read, and its name is split on '_' and
-                // '@'; fields 1, 2 and 3 give aircraft, user and device. A folder with no files,
-                // or a name with fewer than four fields, throws here.
+                // '@'; fields 1, 2 and 3 give aircraft, user and device. A name with fewer than
+                // four fields throws here.
                 string[] user_Result = Path.GetFileNameWithoutExtension(userDataList[0]).Split('_', '@');
 
                 ROW_TeamUsers userRow = new ROW_TeamUsers();
@@ -109,23 +124,15 @@ namespace MRO.CORE
         }
         /// <summary>
         /// The folder is listed again on each selection, so a file replaced since the list was
-        /// built is still found; the stored path is updated to match.
+        /// built is still found; the stored path is updated to match. A user that isn't listed,
+        /// or whose folder is gone, throws into the caller's catch block.
         /// </summary>
         private string GetFilePath(int i_UserID)
         {
-            try
-            {
-                string Folder = Directory.GetParent(m_rowsUsers[i_UserID].File_Path).FullName;
-                string[] allPath = System.IO.Directory.GetFiles(Folder);
-                m_rowsUsers[i_UserID].File_Path = allPath[0];
-                return allPath[0];
-            }
-            catch
-            {
-                // An empty path is returned when the index is out of range or the folder is gone,
-                // and the load that follows then fails into the catch block.
-                return "";
-            }
+            string Folder = Directory.GetParent(m_rowsUsers[i_UserID].File_Path).FullName;
+            string[] allPath = System.IO.Directory.GetFiles(Folder);
+            m_rowsUsers[i_UserID].File_Path = allPath[0];
+            return allPath[0];
         }
         public override void XMLWrite()
         {

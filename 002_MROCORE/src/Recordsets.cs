@@ -470,7 +470,8 @@ namespace MRO.CORE
             }
             Recordsets.RecordsetJobcardsReport.Update();
 
-            this.XMLWrite();
+            // Update rebuilds the attachment rows for the selected card before writing.
+            this.Update();
         }
 
         public void SelectAttachment(int i_attachmentID)
@@ -878,6 +879,8 @@ namespace MRO.CORE
             RecordsetPdfPrint = new RS_PdfPrint();
             RecordsetDatabasesParams = new RS_DatabasesParams();
             RecordsetDatabasesParams.Init();
+            RecordsetJobcardsLeader = new RS_JobcardsLeader();
+            RecordsetJobcards.Init();
         }
 
         /// <summary>

@@ -146,42 +146,6 @@ namespace Tests.Ajcp
         }
 
         [Fact]
-        public void SelectedAttachmentShowsItsJobCardAndKeepsItsRows()
-        {
-            Reset();
-            string dir = Directory.CreateTempSubdirectory("jobcards").FullName;
-            foreach (string file in Directory.GetFiles(Data("jobcards"), "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(dir, Path.GetRelativePath(Data("jobcards"), file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            MRO_CONTEXT.JobCardsPath = dir;
-            TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID><UserUUID>U1</UserUUID><ProcessName>JOBCARD</ProcessName>" +
-                "<SenderID>0</SenderID><UserAgent>Android;;;1280*800</UserAgent></Context>"), TalledorContext.WorkingPath);
-            RS_Jobcards jobcards = Recordsets.RecordsetJobcards;
-            jobcards.Init();
-            Assert.Equal(enumJobUserType.Mechanic, job_UpdateManager.JobUserType);
-
-            // The second card's first attachment block, tapped, shows the second AJCPPRINT of the
-            // input package.
-            jobcards.SelectJobCard(1);
-            MRO.ProcessManager.Perform();
-            List<string> captions = Captions();
-            Assert.Contains(captions, c => c.Contains("REPLACEMENT OF THE FUEL FILTER"));
-            Assert.DoesNotContain(captions, c => c.Contains("REMOVAL OF THE FUEL PUMP"));
-            Assert.Equal("FILTER REPLACEMENT", MRO_CONTEXT.CurrentAJCP_DU.Title);
-
-            // The attachment keeps the rows; they come back once another card was shown.
-            jobcards.SelectJobCard(0);
-            jobcards.SelectAttachment(0);
-            Assert.Contains(Captions(), c => c.Contains("DEPRESSURIZE THE FUEL SYSTEM."));
-            jobcards.SelectJobCard(1);
-            job_UpdateManager.ImportTask();
-            Assert.Equal(captions, Captions());
-        }
-
-        [Fact]
         public void ElementNamesMapToTheirClasses()
         {
             Reset();

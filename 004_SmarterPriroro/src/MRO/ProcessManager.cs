@@ -350,11 +350,20 @@ public class ProcessManager
 					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
 					break;
 				}
+				case "JOBCARD_SELECT":
+				{
+					// The card rows of the job-card pages send their place in the list.
+					RecordsetJobcards.SelectJobCard(m_CurrentSenderId);
+					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
+					break;
+				}
 				case "JOBCARD":
 				{
-					// The attachment blocks of the job-card page send their place in the list.
+					// The attachment blocks of the job-card page send their place in the list; the
+					// attachment's text goes to the job-card text page (page 32, ServiceTextJobCards).
 					RecordsetJobcards.SelectAttachment(m_CurrentSenderId);
 					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
+					serviceName = ServicePageEnum.AJCP_PICTURE_A3;
 					break;
 				}
 				default:

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using MRO.CORE;
+using Tests.App;
+using Xunit;
+
+namespace Tests.Ajcp
+{
+    // The job-card pages from the app's start, as a mechanic, then a team leader, then a supervisor: the users
+    // config names the role at each CONNECTION, and each role reads the exports that the one before wrote.
+    [Collection("App")]
+    public class JobCardPagesTest
+    {
+        // The page numbers of the job-card templates (003 ServiceJobCards, ServiceJobcardLeader, ServiceJobcardSupervisor).
+        const ServicePageEnum CardsPage = (ServicePageEnum)29, LeaderPage = (ServicePageEnum)34, SupervisorPage = (ServicePageEnum)35;
+
+        [Fact]
+        public void MechanicLeaderAndSupervisorSeeTheCards()
+        {
+            using (RunningApp app = new RunningApp())
+            {
+                string data = Path.Combine(AppContext.BaseDirectory, "data", "Ajcp", "jobcards");
+                string jobcards = Path.Combine(app.Files, "MRO_DATA", "JOBCARDS");
+                foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
+                {
+                    string target = Path.Combine(jobcards, Path.GetRelativePath(data, file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target);
+                }
+                string config = Path.Combine(jobcards, "Config", "JobCardsUsersConfig.xml");
+
+                // Mechanic: both cards listed; the second one selected, then its attachment.
+                app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME);
+                string page = app.Request(2, "JOBCARD_SELECT", 1, CardsPage).OuterXml;
+                foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT" })
+                    Assert.Contains(text, page);
+                Assert.DoesNotContain("PUMP REMOVAL", page);
+                page = app.Request(3, "JOBCARD", 0, CardsPage).OuterXml;
+                Assert.Contains("REPLACEMENT OF THE FUEL FILTER", page);
+                Assert.DoesNotContain("REMOVAL OF THE FUEL PUMP", page);
+
+                // Team leader: a member's export that is an input package, a member with no export yet, and the
+                // mechanic's own export; each member picked shows that member's cards, one not listed none.
+                string team = Path.Combine(jobcards, "Export", "Team Leader", "Group0");
+                Directory.CreateDirectory(Path.Combine(team, "BOB@TAB2"));
+                Directory.CreateDirectory(Path.Combine(team, "ANNA@TAB1"));
+                File.WriteAllText(Path.Combine(team, "ANNA@TAB1", "JCS_F-WXYZ_ANNA@TAB1_[2024-05-11 (10.00.00)].xml"),
+                    File.ReadAllText(Path.Combine(data, "Input", "Group0", "UserDemo@DeviceDemo", "JobCards_Input.xml")).Replace("W1_", "A1_"));
+                File.WriteAllText(config, "<Users><Leader userName=\"UserDemo\"/></Users>");
+                app.Request(4, "CONNECTION", 0, ServicePageEnum.WELCOME);
+                string first = app.Request(5, "JOB_LESU", 0, LeaderPage).OuterXml;
+                string second = app.Request(6, "JOB_LESU", 1, LeaderPage).OuterXml;
+                Assert.True(first.Contains("A1_J2") != second.Contains("A1_J2") && first.Contains("W1_J2") != second.Contains("W1_J2"));
+                Assert.True(first.Contains("A1_J2") != first.Contains("W1_J2"));
+                page = app.Request(7, "JOB_LESU", 5, LeaderPage).OuterXml;
+                Assert.DoesNotContain("_J2", page);
+                Assert.DoesNotContain(GeneralErrorEnum.UnknownError.ToString(), page);
+
+                // Supervisor: the aircraft the mechanic exported for, its cards, a card's details and its users.
+                File.WriteAllText(config, "<Users><Supervisor userName=\"UserDemo\"/></Users>");
+                app.Request(8, "CONNECTION", 0, ServicePageEnum.WELCOME);
+                page = app.Request(9, "JOB_LESU", 0, SupervisorPage).OuterXml;
+                Assert.Contains("Aircraft : F-WXYZ", page);
+                Assert.Contains("W1_J2 - FUEL FILTER", page);
+                page = app.Request(10, "JOBCARD_SHOWDETAILS", (int)SendersIdEnum.JOBS_SUPERVISOR_SHOW_DETAILS + 1, SupervisorPage).OuterXml;
+                Assert.Contains("DeadLine : 2020-01-30", page);
+                page = app.Request(11, "JOBCARD_SHOWUSERS", (int)SendersIdEnum.JOBS_SUPERVISOR_SHOW_USERS + 1, SupervisorPage).OuterXml;
+                Assert.Contains("UserDemo@DeviceDemo : ", page);
+            }
+        }
+    }
+}
