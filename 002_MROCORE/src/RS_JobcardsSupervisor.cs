@@ -125,6 +125,7 @@ namespace MRO.CORE
             {
                 Visible = true,
                 Caption = i_Caption,
+                TextAlign = (i_Process == "") ? 2 : 0,
                 FontSize = i_Area.Fontsize,
                 FontStyle = i_FontStyle,
                 Left = i_Left,
