@@ -1,6 +1,7 @@
 // Stand-in for the JNI layer of Mono.Android (Android.Runtime, Java.Lang.Object handles): a plain in-memory
 // store with no Java VM. Objects, strings and arrays get handles; fields keep what is set (by handle and field
-// id); method calls reach no Java code and return defaults.
+// id); method calls reach no Java code and return defaults, but for the void methods to which a stand-in of a Java
+// library (not here) gives a body (JNIEnv.SetVoidMethod).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -28,6 +29,8 @@ namespace Android.Runtime {
 		public JValue (float value) : this () { this.value = BitConverter.SingleToInt32Bits (value); }
 		public JValue (IntPtr value) : this () { handle = value; }
 		public JValue (IJavaObject value) : this () { handle = value == null ? IntPtr.Zero : value.Handle; }
+
+		internal IntPtr Handle => handle;
 	}
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false)]
@@ -214,9 +217,27 @@ namespace Android.Runtime {
 		public static unsafe void FinishCreateInstance (IntPtr instance, IntPtr jniClass, IntPtr constructorId, JValue* constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jniClass, IntPtr constructorId, params JValue[] constructorParameters) { }
 
-		// Calls: no Java code is behind them, so they return defaults.
+		// Calls: no Java code is behind them, so they return defaults; a void method given a body runs it, with the
+		// object and its first argument.
 
-		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+		static readonly Dictionary<IntPtr, Action<object, object>> bodies = new Dictionary<IntPtr, Action<object, object>> ();
+
+		public static void SetVoidMethod (string classname, string name, string signature, Action<object, object> body)
+		{
+			IntPtr kls = IntPtr.Zero;
+			IntPtr id = GetMethodID (FindClass (classname, ref kls), name, signature);
+			lock (sync)
+				bodies [id] = body;
+		}
+
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		{
+			Action<object, object> body;
+			lock (sync)
+				bodies.TryGetValue (jmethod, out body);
+			body?.Invoke (Deref (jobject), parms == null ? null : Deref (parms [0].Handle));
+		}
+
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }

@@ -1,7 +1,8 @@
 // Stand-in for com.torvodor.whisplib.TalledorClient, the Java client runtime that renders service pages (not
 // rebuilt). It keeps the settings it is given, names its DCF/SER/auth-error folders under the working folder
 // (creating none of them), hands on the DCF request that the client wrote into the DCF folder, and splits text
-// into lines of a given width with a plain per-character width estimate.
+// into lines of a given width with a plain per-character width estimate. When the library is loaded it gives the
+// device's id (talledor_user.MY_UUID) from the setting TALLEDOR_DEVICE_ID, and its sign-in (SignIn).
 using System;
 using System.IO;
 using System.Linq;
@@ -23,6 +24,16 @@ namespace Com.Torvodor.Whisplib {
 		Context context;
 		Activity activity;
 		string cmdLine = "";
+
+		static TalledorClient ()
+		{
+			IntPtr user = IntPtr.Zero;
+			JNIEnv.FindClass ("com/torvodor/whisplib/talledor_user", ref user);
+			IntPtr id = JNIEnv.NewString (System.Environment.GetEnvironmentVariable ("TALLEDOR_DEVICE_ID"));
+			JNIEnv.SetStaticField (user, JNIEnv.GetStaticFieldID (user, "MY_UUID", "Ljava/lang/String;"), id);
+			JNIEnv.DeleteLocalRef (id);
+			JNIEnv.SetVoidMethod ("com/torvodor/whisplib/authent", "startauthent", "(Landroid/app/Activity;)V", SignIn.Start);
+		}
 
 		public TalledorClient (Context context, Activity activity)
 		{
