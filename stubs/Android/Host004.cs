@@ -3,7 +3,8 @@
 // lifecycle; Handler.PostDelayed on that looper; FileObserver (CloseWrite events, by FileSystemWatcher); the external
 // files folders (setting ANDROID_EXTERNAL_FILES) and external storage (ANDROID_EXTERNAL_STORAGE); assets read from the
 // app's Assets folder; layouts inflated from the app's Resources/layout XML; dialogs written to the console; wake
-// locks as no-ops.
+// locks as no-ops; a VIEW Intent with a link (Android.Net.Uri) started in the app's activity whose [IntentFilter]
+// names the link's scheme.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,7 @@ namespace Android.App {
 		static bool s_Quit;
 		static readonly List<Activity> s_Activities = new List<Activity> ();
 		static readonly Dictionary<Type, Service> s_Services = new Dictionary<Type, Service> ();
+		static Assembly s_App;
 
 		public static void Post (Action action, long delayMillis)
 		{
@@ -71,15 +73,18 @@ namespace Android.App {
 			}
 		}
 
-		// The activity marked MainLauncher in the app's assembly.
+		// The activity marked MainLauncher in the app's assembly, the app whose activities Intents without a class go to.
 		public static Type FindLauncher (Assembly app)
 		{
+			s_App = app;
 			return app.GetTypes ().First (t => typeof (Activity).IsAssignableFrom (t)
 				&& t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
 		}
 
 		internal static void LaunchActivity (Intent intent)
 		{
+			intent.ComponentType ??= s_App.GetTypes ().First (t => t.GetCustomAttributes<IntentFilterAttribute> ()
+				.Any (f => f.Actions.Contains (intent.Action) && f.DataScheme == intent.Data?.Scheme));
 			var mode = intent.ComponentType.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode ?? Android.Content.PM.LaunchMode.Multiple;
 			var top = s_Activities.LastOrDefault ();
 			var existing = s_Activities.LastOrDefault (a => a.GetType () == intent.ComponentType);
@@ -357,7 +362,16 @@ namespace Android.Content {
 			ComponentType = type;
 		}
 
-		internal Type ComponentType { get; }
+		// A VIEW Intent with a link: the activity is found when it starts (ActivityThread.LaunchActivity).
+		public Intent (string action, Android.Net.Uri uri)
+		{
+			Action = action;
+			Data = uri;
+		}
+
+		internal Type ComponentType { get; set; }
+
+		public string Action { get; set; }
 
 		public ActivityFlags Flags { get; set; }
 
@@ -448,7 +462,20 @@ namespace Android.Util {
 }
 
 namespace Android.Net {
+	// A link as it was given (smarteredoc://?BASE=...).
 	public partial class Uri : Java.Lang.Object {
+		readonly string m_Text;
+
+		Uri (string text)
+		{
+			m_Text = text;
+		}
+
+		public static Uri Parse (string uriString) => new Uri (uriString);
+
+		public string Scheme => m_Text.Contains (':') ? m_Text.Substring (0, m_Text.IndexOf (':')) : null;
+
+		public override string ToString () => m_Text;
 	}
 }
 

@@ -25,6 +25,7 @@ namespace Tests.App
     public class RunningApp : IDisposable
     {
         readonly Type m_Thread;
+        readonly object m_Home;
         public readonly string Device;
         public readonly string Files;
         public readonly string Work;
@@ -52,21 +53,34 @@ namespace Tests.App
             Assembly android = process.LoadFromAssemblyName(new AssemblyName("Android"));
             m_Thread = android.GetType("Android.App.ActivityThread");
             object launcher = m_Thread.GetMethod("FindLauncher").Invoke(null, new object[] { process.LoadFromAssemblyName(new AssemblyName("SmarterPriroro")) });
-            object home = Activator.CreateInstance(android.GetType("Android.Content.Context"));
-            object intent = Activator.CreateInstance(android.GetType("Android.Content.Intent"), home, launcher);
-            home.GetType().GetMethod("StartActivity").Invoke(home, new[] { intent });
+            m_Home = Activator.CreateInstance(android.GetType("Android.Content.Context"));
+            object intent = Activator.CreateInstance(android.GetType("Android.Content.Intent"), m_Home, launcher);
+            m_Home.GetType().GetMethod("StartActivity").Invoke(m_Home, new[] { intent });
             m_Loop = new Thread(() => { try { m_Thread.GetMethod("Loop").Invoke(null, null); } catch (Exception e) { m_Crash = e; } }) { IsBackground = true };
             m_Loop.Start();
+            WaitForMainActivity();
 
-            // MainActivity creates the SER folder just before it starts watching; what it runs next on the
-            // looper comes after the end of its OnCreate.
+            // The welcome page's request, as the client sends it first.
+            FirstPage = Request(0, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml;
+        }
+
+        // MainActivity creates the SER folder just before it starts watching; what it runs next on the
+        // looper comes after the end of its OnCreate.
+        public void WaitForMainActivity()
+        {
             WaitFor(() => Directory.Exists(Path.Combine(Work, "FileObserverSER")));
             var started = new ManualResetEventSlim();
             m_Thread.GetMethod("Post").Invoke(null, new object[] { (Action)started.Set, 0L });
             Assert.True(started.Wait(TimeSpan.FromSeconds(30)), "MainActivity did not finish starting");
+        }
 
-            // The welcome page's request, as the client sends it first.
-            FirstPage = Request(0, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml;
+        // What the host does with a link typed on its standard input: a VIEW Intent holding it.
+        public void View(string i_Link)
+        {
+            Assembly android = m_Thread.Assembly;
+            object uri = android.GetType("Android.Net.Uri").GetMethod("Parse").Invoke(null, new object[] { i_Link });
+            object intent = Activator.CreateInstance(android.GetType("Android.Content.Intent"), "android.intent.action.VIEW", uri);
+            m_Home.GetType().GetMethod("StartActivity").Invoke(m_Home, new[] { intent });
         }
 
         public XmlDocument Request(int transacId, string process, int senderId, ServicePageEnum fromPage)
@@ -157,6 +171,28 @@ namespace Tests.App
             Assert.Contains(GeneralErrorEnum.DataBasesInit.ToString(), page);
             Assert.Contains("BRAVO 737 TROUBLESHOOTING", page);
             Assert.DoesNotContain("ALPHA MAINTENANCE MANUAL", page);
+        }
+    }
+
+    [Collection("App")]
+    public class LinkTest : IClassFixture<RunningApp>
+    {
+        readonly RunningApp m_App;
+
+        public LinkTest(RunningApp i_App)
+        {
+            m_App = i_App;
+        }
+
+        [Fact]
+        public void ALinkTypedIntoTheRunningHostStartsTheAppAgainOnItsPublication()
+        {
+            Directory.Delete(Path.Combine(m_App.Work, "FileObserverSER"), true);
+            m_App.View("smarteredoc://?BASE=TSM");
+            // MainActivity hands the link to activityRelay, which starts MainActivity again with it.
+            m_App.WaitForMainActivity();
+            string page = m_App.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml;
+            Assert.Contains("BRAVO TROUBLESHOOTING MANUAL", page);
         }
     }
 
