@@ -63,9 +63,14 @@ namespace MRO.CORE
         #endregion
 
         #region display
+        /// <summary>
+        /// Draws the DU in the text area, or, unless the picture mode is on, in the split area
+        /// when it has an illustration to show beside it.
+        /// </summary>
         public DisplayTypesEnum Display()
         {
-            return Display(MRO_CONTEXT.TextArea);
+            bool l_Split = DisplayManager.DisplayMode != DisplayModesEnum.PICTURE && CurrentSheet != null && CurrentSheet.ImageFile != "";
+            return Display(l_Split ? MRO_CONTEXT.TextSplittedArea : MRO_CONTEXT.TextArea);
         }
 
         /// <summary>
@@ -101,9 +106,8 @@ namespace MRO.CORE
         public bool DisplayCurrentIllustration()
         {
             Recordsets.RecordsetPictureList.Init();
-            if (m_IllustrationList.Count == 0 || m_IllustrationList[m_IllustrationIndex].SheetList.Count == 0) return false;
-            FOPS_sheet l_Sheet = m_IllustrationList[m_IllustrationIndex].SheetList[m_SheetIndex];
-            if (l_Sheet.ImageFile == "") return false;
+            FOPS_sheet l_Sheet = CurrentSheet;
+            if (l_Sheet == null || l_Sheet.ImageFile == "") return false;
             ROW_PictureListItem l_Row = new ROW_PictureListItem();
             l_Row.Picture = System.IO.Path.GetFileName(l_Sheet.ImageFile);
             l_Row.Title = l_Sheet.Title;
@@ -112,6 +116,11 @@ namespace MRO.CORE
             Recordsets.RecordsetPictureList.Rows.Add(l_Row);
             Recordsets.RecordsetPictureList.XMLWrite();
             return true;
+        }
+
+        private FOPS_sheet CurrentSheet
+        {
+            get { return (m_IllustrationList.Count == 0 || m_IllustrationList[m_IllustrationIndex].SheetList.Count == 0) ? null : m_IllustrationList[m_IllustrationIndex].SheetList[m_SheetIndex]; }
         }
 
         public void SelectIllustration(string i_Code)

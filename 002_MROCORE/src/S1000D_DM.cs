@@ -385,7 +385,10 @@ namespace MRO.CORE
                     break;
                 case "glossary":
                     LayoutType = S1000D_LayoutType.GLOSSARY;
-                    AddElement(l_Elements, new S1000D_Glossary(l_Content, this, m_Applicability));
+                    foreach (XmlNode l_Node in l_Content.SelectNodes("definitionList"))
+                    {
+                        AddElement(l_Elements, new S1000D_Glossary(l_Node, this, m_Applicability));
+                    }
                     break;
                 default:
                     LayoutType = S1000D_LayoutType.UNKNOWN;

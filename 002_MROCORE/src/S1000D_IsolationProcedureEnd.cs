@@ -14,6 +14,8 @@ namespace MRO.CORE
         #region CONSTRUCTORS
       public S1000D_IsolationProcedureEnd (XmlNode i_Node, S1000D_DM i_DMContext, S1000D_APPLICABILITY i_ParentApplicability) : base (i_Node, i_DMContext, i_ParentApplicability)
        {
+          // Each end is numbered as a level-2 step, after the steps built before it.
+          p_Bullet = new S1000D_Bullet(2, false);
           // Only the first element with a given id is registered; duplicates are skipped, so
           // adding to the table never throws.
           if (p_SourceNode.Attributes["id"] != null && !p_DMContext.AnchorTable.ContainsKey(((XmlNode)p_SourceNode.Attributes["id"]).Value))

@@ -15,12 +15,10 @@ namespace MRO.CORE
       #region CONSTRUCTORS
       public S1000D_IsolationProcedureEndAlts (XmlNode i_Node, S1000D_DM i_DMContext, S1000D_APPLICABILITY i_ParentApplicability) : base (i_Node, i_DMContext, i_ParentApplicability)
       {
-         // When the group does not apply, no bullet is made; Perform is only called for applicable
-         // groups, so the missing bullet is never used.
+         // When the group does not apply, no end is made; Perform is only called for applicable
+         // groups.
          if (!p_IsApplicableOnCurrentContext)
             return;
-
-         p_Bullet = new S1000D_Bullet(2, false);
 
          foreach (XmlNode l_ChildNode in p_SourceNode.SelectNodes("isolationProcedureEnd"))
          {
@@ -45,10 +43,10 @@ namespace MRO.CORE
          {
             if (l_Step.IsApplicableOnCurrentContext)
             {
-                // Each applicable step gets the next level-2 number and is laid out to its right,
+                // Each applicable end is laid out to the right of its own level-2 number,
                 // narrowed by the bullet width.
-                int l_BulletLeft = p_Left + p_Bullet.Write(p_Top, p_Left);
-                int l_BulletWidth = p_Width - p_Bullet.Width;
+                int l_BulletLeft = p_Left + l_Step.Bullet.Write(p_Top, p_Left);
+                int l_BulletWidth = p_Width - l_Step.Bullet.Width;
                 p_Top = l_Step.Perform(p_Top, l_BulletLeft, l_BulletWidth);
             }
          }

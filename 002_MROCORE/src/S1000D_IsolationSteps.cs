@@ -174,12 +174,10 @@ namespace MRO.CORE
             // has an empty step list to draw.
             if (p_IsApplicableOnCurrentContext)
             {
-                // One shared bullet is handed to every step, so the steps are numbered through it
-                // in construction order.
-                p_Bullet = new S1000D_Bullet(2, false);
+                // Each step gets its own bullet, so the steps are numbered in construction order.
                 foreach (XmlNode l_SourceNode in p_SourceNode.SelectNodes("isolationStep"))
                 {
-                    m_StepList.Add(new S1000D_IsolationStep(l_SourceNode, p_DMContext, p_Applicability, p_Bullet));
+                    m_StepList.Add(new S1000D_IsolationStep(l_SourceNode, p_DMContext, p_Applicability, new S1000D_Bullet(2, false)));
                 }
                 if (p_SourceNode.Attributes["id"] != null)
                 {

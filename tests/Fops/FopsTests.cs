@@ -166,6 +166,9 @@ namespace Tests.Fops
             Assert.Equal(l_Item.Top, l_Value.Top);
             Assert.Equal(l_Item.Left + l_Item.Width, l_Value.Left);
 
+            // Beside its illustration, the text stays in the half of the split page.
+            Assert.All(Recordsets.RecordsetText.Rows, r => Assert.True(r.Left + r.Width <= MRO_CONTEXT.TextSplittedArea.Right));
+
             // The picture of the illustration comes out of the ILLUS table.
             Assert.True(MRO_CONTEXT.CurrentDU.DisplayCurrentIllustration());
             Assert.True(File.Exists(Path.Combine(s_WorkingDir, "0_PANEL1.apx")));

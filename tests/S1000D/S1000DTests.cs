@@ -55,6 +55,12 @@ namespace Tests.S1000D
                     l_Command.ExecuteNonQuery();
                 }
             }
+            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + Path.Combine(Path.GetDirectoryName(l_DataBase), "HIGHLIGHTS.db3")))
+            {
+                l_Connection.Open();
+                new SqliteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql"))
+                    + "INSERT INTO S1000D_HIGHLIGHTED_CHAPTERS VALUES ('21', 'AIR CONDITIONING', '1'), ('29', 'HYDRAULIC POWER', '2');", l_Connection).ExecuteNonQuery();
+            }
 
             TalledorContext.WorkingPath = m_WorkingDir;
             TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID></Context>"), m_WorkingDir);
@@ -210,6 +216,35 @@ namespace Tests.S1000D
             Assert.Equal("Controller location", l_Picture.Title);
             Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "DATA", "PUB_S", "ICN", "ICN-TSTA-A-213100-A-00001-00001-A-01-1.png")),
                 File.ReadAllBytes(Path.Combine(m_WorkingDir, l_Picture.Picture)));
+        }
+
+        [Fact]
+        public void HighlightsListTheHighlightedChaptersAndOneOpensItsModule()
+        {
+            Open("0101");
+            MRO_CONTEXT.CurrentDataModule = new S1000D_DM();
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, MRO_CONTEXT.CurrentDataModule.Display(MRO_CONTEXT.DB_Requests["S1000D_HIGHLIGHTED_CHAPTERS"],
+                MRO_CONTEXT.CurrentPublication.S1000D_HIGHLIGHTS.DBConnection, true));
+            Assert.Equal(new[] { "21 AIR CONDITIONING", "29 HYDRAULIC POWER" }, MRO_CONTEXT.CurrentDataModule.LinkTable.Select(l => l.Text));
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, S1000D_LinkManager.OpenLink(1000001, false));
+            Assert.Equal(DESCRIPTION, MRO_CONTEXT.CurrentDataModule.FormattedReference);
+        }
+
+        [Fact]
+        public void IsolationStepsAreNumberedInTurnAndTheirAnswersLeadToTheEnds()
+        {
+            Open("0101");
+            S1000D_DmManager.DisplayDM_FromRepIdAndID(0, "3");
+
+            List<string> l_Captions = Captions();
+            Assert.Equal(new[] { "A.", "B.", "C.", "D.", "E." }, l_Captions.Where(c => c.Length == 2 && char.IsLetter(c[0]) && c[1] == '.'));
+            Assert.Equal("Replace the controller.", l_Captions[l_Captions.IndexOf("D.") + 1]);
+            Assert.Equal(new[] { "YES (Go to Step 1.D.)", "NO (Go to Step 1.C.)" }, MRO_CONTEXT.CurrentDataModule.LinkTable.Skip(2).Take(2).Select(l => l.Text));
+
+            S1000D_LINK l_End = MRO_CONTEXT.CurrentDataModule.LinkTable[2];
+            Assert.Equal(DisplayTypesEnum.UD, S1000D_LinkManager.OpenLink(l_End.SenderId, false));
         }
 
         [Fact]
