@@ -111,6 +111,7 @@ namespace MRO.CORE
             l_Row.Visible = true;
             Recordsets.RecordsetPictureList.Rows.Add(l_Row);
             Recordsets.RecordsetPictureList.XMLWrite();
+            Recordsets.OpenFirstPicture();
             return true;
         }
 

@@ -53,7 +53,7 @@ namespace MRO.CORE
         {
             BeginWrite();
             p_RSWriter.WriteStartElement("row");
-            p_RSWriter.WriteAttributeString("id", "title");
+            p_RSWriter.WriteAttributeString("id", "0");
             p_RSWriter.WriteAttributeString("FSNtitle", FSNtitle);
             p_RSWriter.WriteAttributeString("MSNtitle", MSNtitle);
             p_RSWriter.WriteAttributeString("ACNtitle", ACNtitle);

@@ -97,13 +97,27 @@ namespace MRO.CORE
         public override void XMLWrite()
         {
             string l_Effect = "**ON A/C ALL";
+            List<string> l_FSN = new List<string>();
+            List<string> l_ACN = new List<string>();
             if (MRO_CONTEXT.CurrentEffectivities.Count > 0)
             {
                 l_Effect = "**ON A/C " + String.Join(" ", MRO_CONTEXT.CurrentEffectivities.Keys);
             }
+            foreach (EFFECTIVITY l_Eff in MRO_CONTEXT.CurrentEffectivities.Values)
+            {
+                l_FSN.Add(l_Eff.CEC);
+                l_ACN.Add(l_Eff.ACN);
+            }
+            DATABASE l_Pub = MRO_CONTEXT.CurrentPublication;
+            MRO_MANUAL l_Manual = MRO_CONTEXT.CurrentManual;
+            bool l_Connected = TalledorContext.ExecutionMode == ExecutionModes.Connected;
+            // The CSV exports (ExportHighlights, ExportParts) are made for ATA V6 and S1000D manuals.
+            bool l_Exports = l_Manual != null && (l_Pub.Category == DataBaseCategories.ATA_100_S1000D_AIRBUS || l_Pub.Category == DataBaseCategories.ATA_iSpec2200_S1000D_BOEING);
+            // The page's timer sends the MCM action to do, if any (MCM status page).
+            bool l_StatusAction = MCMStatusPageAction != SendersIdEnum.UNDEFINED;
             BeginWrite();
             p_RSWriter.WriteStartElement("row");
-            p_RSWriter.WriteAttributeString("id", "master");
+            p_RSWriter.WriteAttributeString("id", "0");
             p_RSWriter.WriteAttributeString("ServiceName", Page.ToString());
             p_RSWriter.WriteAttributeString("Title", Title);
             p_RSWriter.WriteAttributeString("Subtitle", SubTitle);
@@ -121,6 +135,38 @@ namespace MRO.CORE
             p_RSWriter.WriteAttributeString("McmStatus", ((int)MCMStatusPageAction).ToString());
             p_RSWriter.WriteAttributeString("priroRoVersionCaption", AppVersionIdent);
             p_RSWriter.WriteAttributeString("publisherVersionCaption", MRO_CONTEXT.CurrentPublication == null ? "" : MRO_CONTEXT.CurrentPublication.PublisherVersion);
+            p_RSWriter.WriteAttributeString("ActionsEnabled", "1");
+            p_RSWriter.WriteAttributeString("SearchEnabled", l_Manual != null ? "1" : "0");
+            p_RSWriter.WriteAttributeString("GotoTocEnabled", l_Manual != null ? "1" : "0");
+            p_RSWriter.WriteAttributeString("SmartHistoEnabled", l_Pub != null && l_Pub.SmartHistory.Count > 0 ? "1" : "0");
+            p_RSWriter.WriteAttributeString("PostItEnabled", "0");
+            p_RSWriter.WriteAttributeString("EffectDetails", EffectEnabled && MRO_CONTEXT.CurrentEffectivities.Count > 0 ? "1" : "0");
+            p_RSWriter.WriteAttributeString("FSN", "FSN " + String.Join(" ", l_FSN));
+            p_RSWriter.WriteAttributeString("ACN", "ACN " + String.Join(" ", l_ACN));
+            p_RSWriter.WriteAttributeString("actionMenuChangeEnabled", ActionMenuEnabled && l_Pub != null ? "1" : "0");
+            p_RSWriter.WriteAttributeString("action_otherEnabled", ActionMenuEnabled && l_Manual != null && l_Manual.Others.Count > 0 ? "1" : "0");
+            p_RSWriter.WriteAttributeString("action_ExportHighlightEnabled", ActionMenuEnabled && l_Exports ? "1" : "0");
+            p_RSWriter.WriteAttributeString("action_ExportPartsEnabled", ActionMenuEnabled && l_Exports ? "1" : "0");
+            p_RSWriter.WriteAttributeString("actionMenuPUBTitle", RessourcesManager.RM.GetString("actionMenuPUBTitle"));
+            p_RSWriter.WriteAttributeString("actionMenuBTNChange", RessourcesManager.RM.GetString("actionMenuBTNChange"));
+            p_RSWriter.WriteAttributeString("actionMenuBTNFrontMatter", RessourcesManager.RM.GetString("actionMenuBTNFrontMatter"));
+            p_RSWriter.WriteAttributeString("actionMenuBTNExportHighlight", RessourcesManager.RM.GetString("actionMenuBTNExportHighlight"));
+            p_RSWriter.WriteAttributeString("actionMenuBTNExportParts", RessourcesManager.RM.GetString("actionMenuBTNExportParts"));
+            p_RSWriter.WriteAttributeString("ConnectedModeLabel", RessourcesManager.RM.GetString("ConnectedMode"));
+            p_RSWriter.WriteAttributeString("IconConnectedMode", l_Connected ? "1" : "0");
+            p_RSWriter.WriteAttributeString("SwitcherIcon", l_Connected ? "SliderON.apx" : "SliderOFF.apx");
+            p_RSWriter.WriteAttributeString("SwitcherURL", l_Connected ? "smarteredoc://?" : "smarteredoc://?URL=" + MRO_CONTEXT.UrlConnected);
+            p_RSWriter.WriteAttributeString("TrTnPicture", AnchoredTrList.Count > 0 ? "Btn_TrTn_Final.apx" : "Btn_TrTn_Std.apx");
+            p_RSWriter.WriteAttributeString("StatusActionPeriod", l_StatusAction ? "3000" : "0");
+            p_RSWriter.WriteAttributeString("StatusActionType", !l_StatusAction ? "NONE" : (TalledorContext.ExecutionMode == ExecutionModes.eWEBAPP) ? "SEND" : "SCRIPT");
+            p_RSWriter.WriteAttributeString("StatusActionSenderId", l_StatusAction ? ((int)MCMStatusPageAction).ToString() : "0");
+            p_RSWriter.WriteAttributeString("StatusActionProcess", l_StatusAction ? "FUNCTION" : "");
+            // The header of the print pages.
+            p_RSWriter.WriteAttributeString("PRN_Ref", PrintReference);
+            p_RSWriter.WriteAttributeString("PRN_CusType", l_Manual == null ? "" : l_Manual.Customer + " " + l_Manual.Type);
+            p_RSWriter.WriteAttributeString("PRN_ManualRevDate", l_Manual == null ? "" : l_Manual.RevisionDate);
+            p_RSWriter.WriteAttributeString("PRN_EffectFilter", l_Effect);
+            p_RSWriter.WriteAttributeString("CurrentDate", "Date : " + DateTime.Now.ToString("MMMM dd, yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
             p_RSWriter.WriteEndElement();
             EndWrite();
         }

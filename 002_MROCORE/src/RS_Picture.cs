@@ -1,10 +1,13 @@
+using System.IO;
+using System.Xml;
 using TALLEDOR.WRTL;
 
 namespace MRO.CORE
 {
     /// <summary>
-    /// Recordset "PICTURE" of the picture pane: the picture shown, whether the pane is open, and
-    /// whether the picture is an interactive (VRML) one.
+    /// Recordset "TEXT_PICTURE" of the picture pane: the picture shown, whether the pane is open, and
+    /// whether the picture is an interactive (VRML) one. Its rows are those of the pane's layout
+    /// beside the text (TEXT_PICTURE_COLLAPSE.xml, written at start), with the picture and its title.
     /// </summary>
     public class RS_Picture : TalledorRecordset
     {
@@ -12,10 +15,11 @@ namespace MRO.CORE
         public bool Visible = false;
         public bool VRML = false;
         public string FileName = "";
+        public string Title = "";
         #endregion
 
         #region Properties ***
-        public override string Name => "PICTURE";
+        public override string Name => "TEXT_PICTURE";
         #endregion
 
         #region Constructors ***
@@ -31,6 +35,7 @@ namespace MRO.CORE
             Visible = false;
             VRML = false;
             FileName = "";
+            Title = "";
         }
 
         public override void Init()
@@ -42,12 +47,29 @@ namespace MRO.CORE
         public override void XMLWrite()
         {
             BeginWrite();
-            p_RSWriter.WriteStartElement("row");
-            p_RSWriter.WriteAttributeString("id", "picture");
-            p_RSWriter.WriteAttributeString("visible", Visible ? "1" : "0");
-            p_RSWriter.WriteAttributeString("File", FileName);
-            p_RSWriter.WriteAttributeString("vrml", VRML ? "1" : "0");
-            p_RSWriter.WriteEndElement();
+            string l_Layout = Path.Combine(TalledorServiceBuilder.WorkingDir, Name + "_COLLAPSE.xml");
+            if (File.Exists(l_Layout))
+            {
+                XmlDocument l_Doc = new XmlDocument();
+                l_Doc.Load(l_Layout);
+                foreach (XmlElement l_Node in l_Doc.SelectNodes("//row"))
+                {
+                    if (l_Node.GetAttribute("id") == "picture")
+                    {
+                        ROW_Picture l_Picture = new ROW_Picture(l_Node);
+                        l_Picture.Visible = Visible;
+                        l_Picture.FileName = FileName;
+                        l_Picture.XMLWrite(p_RSWriter);
+                        continue;
+                    }
+                    l_Node.SetAttribute("visible", Visible ? "1" : "0");
+                    if (l_Node.GetAttribute("id") == "image_load")
+                        l_Node.SetAttribute("file", FileName);
+                    if (l_Node.GetAttribute("id") == "item_title")
+                        l_Node.SetAttribute("text", Title);
+                    l_Node.WriteTo(p_RSWriter);
+                }
+            }
             EndWrite();
         }
         #endregion

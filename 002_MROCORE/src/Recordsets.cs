@@ -1171,6 +1171,7 @@ namespace MRO.CORE
             m_CurrentPicture = i_Index;
             RecordsetPicture.Visible = true;
             RecordsetPicture.FileName = RecordsetPictureList.Rows[i_Index].Picture;
+            RecordsetPicture.Title = RecordsetPictureList.Rows[i_Index].Title;
             RecordsetPicture.VRML = RecordsetPicture.FileName.EndsWith(".vrmx");
             RecordsetPicture.XMLWrite();
         }

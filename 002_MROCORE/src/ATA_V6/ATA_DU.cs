@@ -134,6 +134,7 @@ namespace MRO.CORE.ATA_V6
             l_Row.Visible = true;
             Recordsets.RecordsetPictureList.Rows.Add(l_Row);
             Recordsets.RecordsetPictureList.XMLWrite();
+            Recordsets.OpenFirstPicture();
             return true;
         }
 

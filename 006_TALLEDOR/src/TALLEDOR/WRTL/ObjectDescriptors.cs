@@ -11,12 +11,12 @@ namespace TALLEDOR.WRTL
     /// </summary>
     public class ObjectDescriptors
     {
-        public const string OBJECT_LABEL_TXT = "Type*ZOrder*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*FontName*FontSize*FontStyle*ForeColor*BackColor*TextAlign*Caption*Action*PageName*ServiceName";
+        public const string OBJECT_LABEL_TXT = "Type*Z-Order*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*FontName*FontSize*FontStyle*ForeColor*BackColor*TextAlign*Caption*Action*PageName*ServiceName";
         public const string OBJECT_BTN_TXT = OBJECT_LABEL_TXT;
-        public const string OBJECT_PICTURE = "Type*ZOrder*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*BitmapHeight*BitmapWidth*NbFiles*Picture*Action*PageName*ServiceName";
+        public const string OBJECT_PICTURE = "Type*Z-Order*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*BitmapHeight*BitmapWidth*NbFiles*Picture*Action*PageName*ServiceName";
         public const string OBJECT_BTN_ICN = OBJECT_PICTURE;
-        public const string OBJECT_TEXT_PAD = "Type*ZOrder*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*FontName*FontSize*FontStyle*ForeColor*BackColor*Caption*PadType*Action";
-        public const string OBJECT_LOAD = "Type*ZOrder*Index*KeyMapping*Range*LoadType*Left*Top*Width*Height*Visible*ScrollBarHeight*File";
+        public const string OBJECT_TEXT_PAD = "Type*Z-Order*Index*KeyMapping*Transition*Reserved*Left*Top*Width*Height*Visible*BackgroundType*FontName*FontSize*FontStyle*ForeColor*BackColor*Caption*PadType*Action";
+        public const string OBJECT_LOAD = "Type*Z-Order*Index*KeyMapping*Range*LoadType*Left*Top*Width*Height*Visible*ScrollBarHeight*File";
         public const string OBJECT_PAGE = "Type*BackColor*Period*Action*PageName*ServiceName";
     }
 }
