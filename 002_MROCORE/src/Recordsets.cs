@@ -126,7 +126,13 @@ namespace MRO.CORE
 
             }
 
-            // This needs at least one job card, because indexing into an empty list throws here.
+            // A leader with no member export yet, or an input package without a card, has no card
+            // to select: the list is written empty.
+            if (m_rows.Count == 0)
+            {
+                this.XMLWrite();
+                return;
+            }
             // The colour string must match the selected value in SelectJobCard.
             m_rows[Current_Jobcard].BordVisble = true;
             m_rows[Current_Jobcard].ColorBord = "192100000";

@@ -29,7 +29,13 @@ namespace Tests.Ajcp
                 }
                 string config = Path.Combine(jobcards, "Config", "JobCardsUsersConfig.xml");
 
+                // A team leader before any member exported: the start goes on, the list is empty.
+                File.WriteAllText(config, "<Users><Leader userName=\"UserDemo\"/></Users>");
+                Assert.Contains("ALPHA 320 MAINTENANCE", app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml);
+                Assert.DoesNotContain(GeneralErrorEnum.UnknownError.ToString(), app.Request(1, "JOB_LESU", 0, LeaderPage).OuterXml);
+
                 // Mechanic: both cards listed; the second one selected, then its attachment.
+                File.Copy(Path.Combine(data, "Config", "JobCardsUsersConfig.xml"), config, true);
                 app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 string page = app.Request(2, "JOBCARD_SELECT", 1, CardsPage).OuterXml;
                 foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT" })
