@@ -80,6 +80,7 @@ namespace MRO.CORE
             FOPS_ELEMENT l_Root = FOPS_ELEMENT.GetElementFromNode(m_DU_XmlSource.DocumentElement, this);
             l_Root.Perform(i_Area.Top, i_Area.Left, i_Area.Width);
             Recordsets.RecordsetText.XMLWrite();
+            Recordsets.UpdateTextPages();
             return DisplayTypesEnum.ATA_DU;
         }
 

@@ -1117,15 +1117,46 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Opens the previous or next reference of the list the current one was opened from.
+        /// Opens the previous or next reference of the list the current one was opened from. An
+        /// ATA V6 or FOPS data unit is drawn whole: its pages are the heights of the text area, and
+        /// the text load moves to the previous or next one.
         /// </summary>
         public static void GotoTextPage(GotoModeEnum i_Mode)
         {
+            if (MRO_CONTEXT.CurrentPublication != null && (MRO_CONTEXT.CurrentPublication.Category == DataBaseCategories.ATA_V6 || MRO_CONTEXT.CurrentPublication.Category == DataBaseCategories.FOPS))
+            {
+                int l_Position = RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad) + (int)i_Mode * MRO_CONTEXT.TextArea.Height;
+                RecordsetLoads.SetVerticalPosition(TextPadIndexEnum.TextLoad, Math.Max(0, Math.Min(l_Position, LastTextPage())));
+                return;
+            }
             int l_Index = m_CurrentReference + (int)i_Mode;
             if (m_CurrentReference >= 0 && l_Index >= 0 && l_Index < m_References.Count)
             {
                 OpenReference(m_References[l_Index]);
             }
+        }
+
+        /// <summary>
+        /// The previous and next pages of a data unit drawn whole, from the place of the text load.
+        /// </summary>
+        public static void UpdateTextPages()
+        {
+            int l_Position = RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad);
+            MRO_CONTEXT.HasPreviousTextPart = l_Position > 0;
+            MRO_CONTEXT.HasNextTextPart = l_Position < LastTextPage();
+        }
+
+        /// <summary>
+        /// The place of the text load that shows the end of the text at the bottom of the text area.
+        /// </summary>
+        private static int LastTextPage()
+        {
+            int l_Bottom = 0;
+            foreach (ROW_Text l_Row in RecordsetText.Rows)
+            {
+                l_Bottom = Math.Max(l_Bottom, l_Row.Bottom);
+            }
+            return l_Bottom - MRO_CONTEXT.TextArea.Top - MRO_CONTEXT.TextArea.Height;
         }
 
         /// <summary>
@@ -1231,6 +1262,10 @@ namespace MRO.CORE
 
         public static DisplayTypesEnum GetHilightsForCurrentItem()
         {
+            if (MRO_CONTEXT.HasHilights && MRO_CONTEXT.CurrentPublication.Category == DataBaseCategories.ATA_V6)
+            {
+                return ATA_V6.TocManager.ShowCurrentHighlights();
+            }
             return ShowNotAvailable(MRO_CONTEXT.HasHilights);
         }
 

@@ -14,7 +14,9 @@ namespace MRO.CORE
         Splitted,
         SplitOff_Text,
         SplitOff_Image,
-        Text = TextOnly,
+        // Text is the text beside its picture, which the text/picture switch (25600) turns to
+        // TextOnly and back.
+        Text = Splitted,
         Illustration = ImageOnly,
         Full = SplitOff_Image
     }

@@ -14,7 +14,7 @@ namespace Tests.Ata
 {
     /// <summary>
     /// A small ATA V6 publication (tests/data/Ata): an A330 AMM whose chapter 21 > section 21-51 holds
-    /// two tasks for the aircraft MSN 0001 (the operational test, with two sheets and a link to the
+    /// two tasks (chapter 29 is empty) for the aircraft MSN 0001 (the operational test, with two sheets and a link to the
     /// functional test) and one task for other aircraft. The manual and index data bases are built
     /// from the publication schema and data.sql; the context is set up as the app does it.
     /// </summary>
@@ -88,14 +88,13 @@ namespace Tests.Ata
         }
 
         /// <summary>
-        /// Writes the request of the client with the search fields 10 (keywords) and 11 (ATA
-        /// reference) and makes it current.
+        /// Writes the request of the client with the search fields 10 and 11 and makes it current.
         /// </summary>
-        private static void SetTextPad(string i_Keywords, string i_AtaRef)
+        private static void SetTextPad(string i_Field10, string i_Field11)
         {
             File.WriteAllText(Path.Combine(s_WorkingDir, "dcf0.xml"),
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Context><TransacID>0</TransacID><SerName>MRO</SerName><ProcessName>SEARCH</ProcessName><SenderID>1</SenderID>" +
-                "<Form><Field FieldID=\"10\" Value=\"" + i_Keywords + "\"/><Field FieldID=\"11\" Value=\"" + i_AtaRef + "\"/></Form></Context>");
+                "<Form><Field FieldID=\"10\" Value=\"" + i_Field10 + "\"/><Field FieldID=\"11\" Value=\"" + i_Field11 + "\"/></Form></Context>");
             TalledorServiceBuilder.SetContext(0, s_WorkingDir);
         }
 
@@ -129,14 +128,18 @@ namespace Tests.Ata
         public void Toc_ListsTheChaptersThenOpensALevelPerSelection_AndATaskOpensItsDataUnit()
         {
             Assert.Equal(DisplayTypesEnum.S1000D_TOC, TocManager.ProcessTocSelect(0, false));
-            Assert.Equal(new[] { "21" }, TocKeys());
+            Assert.Equal(new[] { "21", "29" }, TocKeys());
 
+            // The other chapters stay listed under an open one.
             TocManager.ProcessTocSelect(TocSender("21"), false);
-            Assert.Equal(new[] { "21", "21-51" }, TocKeys());
+            Assert.Equal(new[] { "21", "21-51", "29" }, TocKeys());
 
             // The task for other aircraft (21-51-00-710-802) is not listed.
             TocManager.ProcessTocSelect(TocSender("21-51"), false);
-            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801", "29" }, TocKeys());
+            // Each row shows its reference and title, as the TOC template reads them.
+            Assert.Equal(new[] { "21 - AIR CONDITIONING", "21-51 - COOLING", "TASK 21-51-00-710-801 - OPERATIONAL TEST OF THE PACK", "TASK 21-51-00-720-801 - FUNCTIONAL TEST OF THE PACK VALVE", "29 - HYDRAULIC POWER" },
+                TalledorServiceBuilder.XmlRecordsetCatalog["TOC_S1000D"].SelectNodes("//row/@ref_title").Cast<System.Xml.XmlNode>().Select(n => n.Value));
 
             Assert.Equal(DisplayTypesEnum.ATA_DU, TocManager.ProcessTocSelect(TocSender("21-51-00-710-801"), false));
             Assert.Equal("21-51-00-710-801", MRO_CONTEXT.CurrentATA_DU.Key);
@@ -144,7 +147,7 @@ namespace Tests.Ata
 
             // Selecting the open chapter again closes its branch.
             TocManager.ProcessTocSelect(TocSender("21"), false);
-            Assert.Equal(new[] { "21" }, TocKeys());
+            Assert.Equal(new[] { "21", "29" }, TocKeys());
         }
 
         [Fact]
@@ -223,9 +226,10 @@ namespace Tests.Ata
         [Fact]
         public void Search_ByKeywords_ListsTheDataUnitsThatApply_AndOneOpens()
         {
-            SetTextPad("flow", "");
+            // The search page of the header names field 11 "Message".
+            SetTextPad("", "flow");
 
-            Assert.Equal(DisplayTypesEnum.S1000D_TOC, SearchManager.Perform(0, false));
+            Assert.Equal(DisplayTypesEnum.S1000D_TOC, SearchManager.Perform((int)SendersIdEnum.SearchTS, false));
 
             // 21-51-00-710-802 holds the word too, but not for this aircraft.
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
@@ -236,11 +240,14 @@ namespace Tests.Ata
         [Fact]
         public void Search_ByAtaReference_ListsTheReferencesUnderIt()
         {
-            SetTextPad("", "21.51.00");
-
-            SearchManager.Perform(0, false);
-
+            // The search page of the header names field 10 "ATA Ref.", the key word page field 11.
+            SetTextPad("21.51.00", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchTS, false);
             Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+
+            SetTextPad("flow", "21.51.00");
+            SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
         }
 
         [Fact]
@@ -248,7 +255,7 @@ namespace Tests.Ata
         {
             SetTextPad("", "");
 
-            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, SearchManager.Perform(0, false));
+            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, SearchManager.Perform((int)SendersIdEnum.SearchTS, false));
             Assert.True(Recordsets.RecordSetError.Visible);
         }
 
@@ -268,7 +275,7 @@ namespace Tests.Ata
 
             TocManager.OpenTocOnCurrentDocument();
 
-            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+            Assert.Equal(new[] { "21", "21-51", "21-51-00-710-801", "21-51-00-720-801", "29" }, TocKeys());
             Assert.Equal("21-51-00-710-801", TocManager.TocRecordset.SelectedKey);
         }
     }

@@ -89,6 +89,7 @@ namespace MRO.CORE.ATA_V6
                 l_Root.Perform(i_Area.Top, i_Area.Left, i_Area.Width);
             }
             Recordsets.RecordsetText.XMLWrite();
+            Recordsets.UpdateTextPages();
             UpdateToolBarDisplay();
             return DisplayTypesEnum.ATA_DU;
         }

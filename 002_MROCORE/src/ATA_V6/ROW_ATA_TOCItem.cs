@@ -11,6 +11,7 @@ namespace MRO.CORE.ATA_V6
         public string Key = "";
         public string Reference = "";
         public string Title = "";
+        public string Details = "";
         public string Type = "";
         public int Level = 1;
         public bool Selected = false;
@@ -34,6 +35,7 @@ namespace MRO.CORE.ATA_V6
             Key = i_Source.Key;
             Reference = i_Source.Reference;
             Title = i_Source.Title;
+            Details = i_Source.Details;
             Type = i_Source.Type;
             Level = i_Source.Level;
             Selected = i_Source.Selected;
@@ -46,8 +48,9 @@ namespace MRO.CORE.ATA_V6
             i_Writer.WriteStartElement("row");
             i_Writer.WriteAttributeString("id", i_Position.ToString());
             i_Writer.WriteAttributeString("key", Key);
-            i_Writer.WriteAttributeString("reference", Reference);
-            i_Writer.WriteAttributeString("title", Title);
+            i_Writer.WriteAttributeString("visible", "1");
+            i_Writer.WriteAttributeString("ref_title", (Reference != "") ? Reference + " - " + Title : Title);
+            i_Writer.WriteAttributeString("item_details", Details);
             i_Writer.WriteAttributeString("backcolor", BackColor);
             i_Writer.WriteAttributeString("bordercolor", BorderColor);
             i_Writer.WriteAttributeString("senderid", (i_BaseSenderId + i_Position + 1).ToString());

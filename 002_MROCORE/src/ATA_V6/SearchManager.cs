@@ -11,7 +11,9 @@ namespace MRO.CORE.ATA_V6
     public static class SearchManager
     {
         /// <summary>
-        /// The search page: keywords in field 10, an ATA reference in field 11.
+        /// The search page, read as it names its fields: the key word page (SearchFullTextAndAta)
+        /// has the key words in field 10 and an ATA reference in field 11, the other pages an ATA
+        /// reference in field 10 and the message (key words) in field 11.
         /// </summary>
         public static DisplayTypesEnum Perform(int i_SenderId, bool i_isReplay)
         {
@@ -21,7 +23,11 @@ namespace MRO.CORE.ATA_V6
             }
             MRO_DB_REQUEST l_Fields = MRO_CONTEXT.DB_Requests[SearchModeEnum.ATA_V6_DU_BY_ATAREF_AND_KEYWORDS];
             l_Fields.SetCriteriaFromTextPad();
-            return KeywordsAtaRefAccess(l_Fields.Criteria1, l_Fields.Criteria2, MRO_CONTEXT.CurrentManual.Type);
+            if (i_SenderId == (int)SendersIdEnum.SearchFullTextAndAta)
+            {
+                return KeywordsAtaRefAccess(l_Fields.Criteria1, l_Fields.Criteria2, MRO_CONTEXT.CurrentManual.Type);
+            }
+            return KeywordsAtaRefAccess(l_Fields.Criteria2, l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type);
         }
 
         public static DisplayTypesEnum KeywordsAtaRefAccess(string i_Keywords, string i_AtaRef, string i_Manual, string i_Type = "")

@@ -43,7 +43,7 @@ namespace MRO.CORE.ATA_V6
                 ActiveLevel = 1;
                 if (i_SenderId < 0)
                 {
-                    AddHighlights(l_Rows);
+                    AddHighlights(l_Rows, "");
                 }
                 else
                 {
@@ -70,7 +70,8 @@ namespace MRO.CORE.ATA_V6
                     return DuManager.DisplayDU_FromKey(SelectedRow.Key);
                 }
 
-                // Selecting a selected row again closes its branch; rows deeper than it close.
+                // Selecting a selected row again closes its branch; rows deeper than it close, the
+                // rows above it (the other chapters, sections...) stay.
                 bool l_isAlreadySelected = SelectedRow.Selected;
                 SelectedRow.Selected = !l_isAlreadySelected;
                 ActiveLevel = l_isAlreadySelected ? SelectedRow.Level : SelectedRow.Level + 1;
@@ -79,7 +80,6 @@ namespace MRO.CORE.ATA_V6
                     ROW_ATA_TOCItem l_Row = l_Pair.Value;
                     if (l_Row.Level > SelectedRow.Level) continue;
                     if (l_Row.Level == SelectedRow.Level && l_Row != SelectedRow) l_Row.Selected = false;
-                    if (l_Row.Level < SelectedRow.Level && !l_Row.Selected) continue;
                     l_Rows.Add(l_Pair.Key, l_Row);
                     if (l_Row == SelectedRow && !l_isAlreadySelected)
                     {
@@ -121,9 +121,10 @@ namespace MRO.CORE.ATA_V6
         }
 
         /// <summary>
-        /// Adds one row per highlighted data unit of the current manual.
+        /// Adds one row per highlighted data unit of the current manual (only the one with the key
+        /// i_Key when it is given), with the change as its details.
         /// </summary>
-        private static void AddHighlights(Dictionary<string, ROW_ATA_TOCItem> io_Rows)
+        private static void AddHighlights(Dictionary<string, ROW_ATA_TOCItem> io_Rows, string i_Key)
         {
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.ATA_V6_HIGHLIGHTS_EXPORT];
             l_Request.ResetCriteria();
@@ -131,14 +132,41 @@ namespace MRO.CORE.ATA_V6
             SqliteDataReader l_Reader = l_Request.GetReader(MRO_CONTEXT.CurrentPublication.INDEXES.DBConnection);
             while (l_Reader.Read())
             {
+                if (i_Key != "" && l_Reader["REF"].ToString() != i_Key) continue;
                 ROW_ATA_TOCItem l_Row = new ROW_ATA_TOCItem();
                 l_Row.Key = l_Reader["REF"].ToString();
                 l_Row.Reference = l_Row.Key;
                 l_Row.Title = l_Reader["TITLE"].ToString();
+                l_Row.Details = l_Reader["CHGDESC"].ToString();
                 l_Row.Type = l_Reader["NODENAME"].ToString();
                 if (!io_Rows.ContainsKey(l_Row.Key)) io_Rows.Add(l_Row.Key, l_Row);
             }
             l_Reader.Close();
+        }
+
+        /// <summary>
+        /// True when the data unit with this key is among the highlights of the current manual.
+        /// </summary>
+        public static bool HasHighlights(string i_Key)
+        {
+            Dictionary<string, ROW_ATA_TOCItem> l_Rows = new Dictionary<string, ROW_ATA_TOCItem>();
+            AddHighlights(l_Rows, i_Key);
+            return l_Rows.Count > 0;
+        }
+
+        /// <summary>
+        /// Lists the highlights of the current data unit as those of the manual are listed; its
+        /// row opens it again.
+        /// </summary>
+        public static DisplayTypesEnum ShowCurrentHighlights()
+        {
+            Dictionary<string, ROW_ATA_TOCItem> l_Rows = new Dictionary<string, ROW_ATA_TOCItem>();
+            AddHighlights(l_Rows, MRO_CONTEXT.CurrentATA_DU.Key);
+            SelectedRow = null;
+            TargetKey = "";
+            TocRecordset.Rows = l_Rows;
+            TocRecordset.XMLWrite();
+            return DisplayTypesEnum.S1000D_TOC;
         }
 
         /// <summary>
