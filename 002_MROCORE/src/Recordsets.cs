@@ -126,7 +126,13 @@ namespace MRO.CORE
 
             }
 
-            // This needs at least one job card, because indexing into an empty list throws here.
+            // A leader with no member export yet, or an input package without a card, has no card
+            // to select: the list is written empty.
+            if (m_rows.Count == 0)
+            {
+                this.XMLWrite();
+                return;
+            }
             // The colour string must match the selected value in SelectJobCard.
             m_rows[Current_Jobcard].BordVisble = true;
             m_rows[Current_Jobcard].ColorBord = "192100000";
@@ -470,7 +476,8 @@ namespace MRO.CORE
             }
             Recordsets.RecordsetJobcardsReport.Update();
 
-            this.XMLWrite();
+            // Update rebuilds the attachment rows for the selected card before writing.
+            this.Update();
         }
 
         public void SelectAttachment(int i_attachmentID)
@@ -878,6 +885,8 @@ namespace MRO.CORE
             RecordsetPdfPrint = new RS_PdfPrint();
             RecordsetDatabasesParams = new RS_DatabasesParams();
             RecordsetDatabasesParams.Init();
+            RecordsetJobcardsLeader = new RS_JobcardsLeader();
+            RecordsetJobcards.Init();
         }
 
         /// <summary>
