@@ -16,11 +16,21 @@ namespace MRO.CORE
         public string MSNcriteria = "";
         public string ACNcriteria = "";
         public bool AcAllActive = true;
-        public bool OkEnable = true;
+        private bool m_OkEnable = true;
         #endregion
 
         #region Properties ***
         public override string Name => "EFFECT_TITLE";
+
+        /// <summary>
+        /// Whether OK is shown; the row is written again when it changes, since the page is
+        /// opened without writing the other fields.
+        /// </summary>
+        public bool OkEnable
+        {
+            get { return m_OkEnable; }
+            set { m_OkEnable = value; XMLWrite(); }
+        }
         #endregion
 
         #region Constructors ***

@@ -165,8 +165,8 @@ namespace MRO.CORE
             p_RSWriter.WriteAttributeString("PRN_Ref", PrintReference);
             p_RSWriter.WriteAttributeString("PRN_CusType", l_Manual == null ? "" : l_Manual.Customer + " " + l_Manual.Type);
             p_RSWriter.WriteAttributeString("PRN_ManualRevDate", l_Manual == null ? "" : l_Manual.RevisionDate);
-            p_RSWriter.WriteAttributeString("PRN_EffectFilter", l_Effect);
-            p_RSWriter.WriteAttributeString("CurrentDate", "Date : " + DateTime.Now.ToString("MMMM dd, yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
+            p_RSWriter.WriteAttributeString("PRN_EffectFilter", l_Effect.TrimStart('*'));
+            p_RSWriter.WriteAttributeString("CurrentDate", DateTime.Now.ToString("MMMM dd, yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
             p_RSWriter.WriteEndElement();
             EndWrite();
         }

@@ -873,6 +873,7 @@ namespace MRO.CORE
             RecordSetError = new RS_Error();
             RecordsetIHM = new RS_IHM();
             RecordsetSearchPage = new RS_SearchPage();
+            RecordsetSearchPage.Init();
             RecordsetEffectivities = new RS_Effectivities();
             RecordsetActionBar = new RS_ActionBar();
             RecordsetPdfPrint = new RS_PdfPrint();
@@ -1272,13 +1273,36 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Writes the picture (APX) of every sheet met in the current text into the folder (the
-        /// working folder when empty) and returns the file of each picture, by sheet key.
+        /// Writes the pictures of the document shown (the sheets of an ATA V6 data unit, the
+        /// figures of an S1000D data module, the illustrations of a FOPS data unit; else every
+        /// sheet met in the current text) into the working folder (the folder given, for the
+        /// sheets met in the text) and returns the title of each picture, by its file.
         /// </summary>
         public static Dictionary<string, string> GenerateAllPdfPicture(string i_Folder)
         {
             Dictionary<string, string> l_Result = new Dictionary<string, string>();
             string l_Folder = (i_Folder == "") ? MRO_CONTEXT.WorkingDir : i_Folder;
+            switch (MRO_CONTEXT.CurrentPublication.Category)
+            {
+                case DataBaseCategories.ATA_100_S1000D_AIRBUS:
+                    foreach (List<ATA_V6.SHEET> l_Graphic in MRO_CONTEXT.CurrentATA_DU.GraphicList)
+                        foreach (ATA_V6.SHEET l_Sheet in l_Graphic)
+                            if (l_Sheet.ImageFile != "")
+                                l_Result[l_Sheet.ImageFile] = l_Sheet.SheetIdent;
+                    return l_Result;
+                case DataBaseCategories.ATA_iSpec2200_S1000D_BOEING:
+                    foreach (List<S1000D_ICN> l_Illustration in MRO_CONTEXT.CurrentDataModule.Illustrations)
+                        foreach (S1000D_ICN l_ICN in l_Illustration)
+                            if (l_ICN != null && l_ICN.BinaryContent != null)
+                                l_Result[Path.Combine(MRO_CONTEXT.WorkingDir, S1000D_DM.WriteICN(l_ICN))] = l_ICN.Title;
+                    return l_Result;
+                case DataBaseCategories.MECHANICAL_TASK_CARD_EMBRAER:
+                    foreach (FOPS_illustration l_Illustration in MRO_CONTEXT.CurrentDU.IllustrationList)
+                        foreach (FOPS_sheet l_Sheet in l_Illustration.SheetList)
+                            if (l_Sheet.ImageFile != "")
+                                l_Result[l_Sheet.ImageFile] = l_Sheet.Title;
+                    return l_Result;
+            }
             if (!MRO_CONTEXT.DB_Requests.ContainsKey("PICTURE_APX_BY_ID") || MRO_CONTEXT.CurrentDataConnection == null)
             {
                 return l_Result;
@@ -1288,7 +1312,7 @@ namespace MRO.CORE
             {
                 foreach (string l_Key in l_Sheets.Keys)
                 {
-                    if (l_Result.ContainsKey(l_Key))
+                    if (l_Result.ContainsKey(Path.Combine(l_Folder, TalledorServiceBuilder.TransacID + "_" + l_Key + ".apx")))
                         continue;
                     l_Request.ResetCriteria();
                     l_Request.Criteria1 = l_Key;
@@ -1298,7 +1322,7 @@ namespace MRO.CORE
                         {
                             string l_File = Path.Combine(l_Folder, TalledorServiceBuilder.TransacID + "_" + l_Key + ".apx");
                             File.WriteAllBytes(l_File, (byte[])l_Reader["BYTES"]);
-                            l_Result.Add(l_Key, l_File);
+                            l_Result.Add(l_File, l_Sheets[l_Key].TITLE);
                         }
                     }
                 }

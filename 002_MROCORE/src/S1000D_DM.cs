@@ -66,6 +66,7 @@ namespace MRO.CORE
         public List<S1000D_LINK> LinkTable { get { return m_LinkTable; } }
         public List<S1000D_Figure> FigureList { get { return m_FigureList; } }
         public List<S1000D_Multimedia> MultimediaList { get { return m_MultimediaList; } }
+        public List<List<S1000D_ICN>> Illustrations { get { return m_Illustrations; } }
         public S1000D_APPLICABILITY Applicability { get { return m_Applicability; } }
         public XmlDocument XmlSource { get { return m_XmlSource; } }
         public TalledorArea WorkingArea
@@ -586,12 +587,8 @@ namespace MRO.CORE
             S1000D_ICN l_ICN = m_Illustrations[m_IllustrationIndex][m_SheetIndex];
             if (l_ICN == null || l_ICN.BinaryContent == null) { return false; }
 
-            string l_FileName = TalledorServiceBuilder.TransacID.ToString() + "_" + l_ICN.Reference.Replace(" ", "_") + "." + l_ICN.Type.ToLowerInvariant();
-            string l_FilePath = Path.Combine(MRO_CONTEXT.WorkingDir, l_FileName);
-            if (!File.Exists(l_FilePath)) { File.WriteAllBytes(l_FilePath, l_ICN.BinaryContent); }
-
             ROW_PictureListItem l_Row = new ROW_PictureListItem();
-            l_Row.Picture = l_FileName;
+            l_Row.Picture = WriteICN(l_ICN);
             l_Row.Title = l_ICN.Title;
             l_Row.Key = l_ICN.Reference;
             l_Row.Visible = true;
@@ -599,6 +596,17 @@ namespace MRO.CORE
             Recordsets.RecordsetPictureList.XMLWrite();
             Recordsets.OpenFirstPicture();
             return true;
+        }
+
+        /// <summary>
+        /// Writes the ICN's picture to the working folder (once) and returns its file name.
+        /// </summary>
+        public static string WriteICN(S1000D_ICN i_ICN)
+        {
+            string l_FileName = TalledorServiceBuilder.TransacID.ToString() + "_" + i_ICN.Reference.Replace(" ", "_") + "." + i_ICN.Type.ToLowerInvariant();
+            string l_FilePath = Path.Combine(MRO_CONTEXT.WorkingDir, l_FileName);
+            if (!File.Exists(l_FilePath)) { File.WriteAllBytes(l_FilePath, i_ICN.BinaryContent); }
+            return l_FileName;
         }
 
         public void SelectIllustration(string i_FigureId)

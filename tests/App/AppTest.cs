@@ -36,7 +36,7 @@ namespace Tests.App
         {
         }
 
-        protected RunningApp(string i_BrokenPublication)
+        protected RunningApp(string i_BrokenPublication, Action<string> i_AddPublications = null)
         {
             Device = Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N"));
             Files = Path.Combine(Device, "files");
@@ -44,6 +44,8 @@ namespace Tests.App
             Copy(Path.Combine(AppContext.BaseDirectory, "data", "App", "MRO_DATA"), Path.Combine(Files, "MRO_DATA"));
             if (i_BrokenPublication != null)
                 File.WriteAllText(Path.Combine(Files, "MRO_DATA", "DATA", i_BrokenPublication, "AvionicsDB.xml"), "<DATABASES>");
+            if (i_AddPublications != null)
+                i_AddPublications(Path.Combine(Files, "MRO_DATA", "DATA"));
             Environment.SetEnvironmentVariable("ANDROID_EXTERNAL_FILES", Files);
             Environment.SetEnvironmentVariable("ANDROID_EXTERNAL_STORAGE", Device);
 
@@ -96,7 +98,7 @@ namespace Tests.App
             Assert.True(condition(), "the app did not answer");
         }
 
-        static void Copy(string from, string to)
+        protected static void Copy(string from, string to)
         {
             foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(dir.Replace(from, to));
@@ -151,6 +153,14 @@ namespace Tests.App
         }
 
         [Fact]
+        public void McmStatusPageBuilds()
+        {
+            string page = m_App.Request(8, "FUNCTION", (int)SendersIdEnum.MCM_DisplayStatusPage, ServicePageEnum.OTHER_SELECT).OuterXml;
+            Assert.Contains("NumberOfPages=\"1\"", page);
+            Assert.Contains("*Please Wait ...*", page);
+        }
+
+        [Fact]
         public void DbSelectOfAMissingPublicationShowsTheErrorOnThePublicationList()
         {
             string page = m_App.Request(0, "DB_SELECT", 5, ServicePageEnum.OTHER_SELECT).OuterXml;
@@ -182,6 +192,102 @@ namespace Tests.App
         public void ConnectionShowsTheInitError()
         {
             Assert.Contains(GeneralErrorEnum.AvionicsDBDataBaseConfigError.ToString(), m_App.FirstPage);
+        }
+    }
+
+    // A third publication, PUB_C: the A330 AMM of tests/data/Ata, its data bases made from the schema, data.sql
+    // and the two sheets of the first task.
+    public sealed class AtaApp : RunningApp
+    {
+        public AtaApp() : base(null, AddAtaPublication)
+        {
+        }
+
+        static void AddAtaPublication(string i_Data)
+        {
+            string l_Ata = Path.Combine(AppContext.BaseDirectory, "data", "Ata");
+            Copy(Path.Combine(l_Ata, "DATA", "PUB_A"), Path.Combine(i_Data, "PUB_C"));
+            string l_Sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(l_Ata, "data.sql"));
+            // The sheets' picture, zipped as the data bases keep it.
+            var l_Picture = new MemoryStream();
+            using (var l_Zip = new System.IO.Compression.ZLibStream(l_Picture, System.IO.Compression.CompressionMode.Compress, true))
+                l_Zip.Write(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "Talledor", "picture.apx")));
+            foreach (string l_Db in new[] { "AMM.db3", "INDEXES.db3" })
+            {
+                using (var l_Connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(i_Data, "PUB_C", "A330", l_Db)))
+                {
+                    l_Connection.Open();
+                    new Mono.Data.Sqlite.SqliteCommand(l_Sql, l_Connection).ExecuteNonQuery();
+                    var l_Sheets = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO SHEETS (KEY, GNBR, MANUAL, TYPE_CONTENT, BIN_CONTENT) VALUES ('21-51-00-991-001-S1', 'GA2151001', 'AMM', '.apx', @bin), ('21-51-00-991-001-S2', 'GA2151002', 'AMM', '.apx', @bin)", l_Connection);
+                    l_Sheets.Parameters.AddWithValue("@bin", l_Picture.ToArray());
+                    l_Sheets.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    [Collection("App")]
+    public class TaskPageTest : IClassFixture<AtaApp>
+    {
+        readonly AtaApp m_App;
+
+        public TaskPageTest(AtaApp i_App)
+        {
+            m_App = i_App;
+        }
+
+        // The user opens the A330 publication, validates the aircraft, opens the manual and follows its TOC
+        // (chapter 21, section 21-51) to the first task.
+        string OpenTask()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            m_App.Request(3, "DOC_SELECT", 0, ServicePageEnum.DOCUMENTS);
+            m_App.Request(4, "TOC_S1000D_SELECT", 61001, ServicePageEnum.TOC_S1000D);
+            m_App.Request(5, "TOC_S1000D_SELECT", 62002, ServicePageEnum.TOC_S1000D);
+            return m_App.Request(6, "TOC_S1000D_SELECT", 63003, ServicePageEnum.TOC_S1000D).OuterXml;
+        }
+
+        [Fact]
+        public void TaskOpenedFromTheTocShowsItsTextHeaderAndFirstSheet()
+        {
+            string page = OpenTask();
+            Assert.Contains("NumberOfPages=\"1\"", page);
+            Assert.Contains("*OPERATIONAL TEST OF THE PACK*", page);
+            Assert.Contains("*Make sure that the pack valve opens.*", page);
+            Assert.Contains("*A330 TEST - AIRCRAFT MAINTENANCE MANUAL*", page);
+            Assert.Contains("*1*1*0*0*0**SCRIPT*0*BACK**", page);
+            Assert.Contains("_GA2151001.apx*SCRIPT*0*PROCESS**", page);
+        }
+
+        // The effectivity page opened again once the aircraft were validated: its column titles and OK.
+        [Fact]
+        public void EffectivityPageShowsTheColumnTitlesAndOk()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            string page = m_App.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS).OuterXml;
+            Assert.Contains("*FSN*NONE*", page);
+            Assert.Contains("*MSN*NONE*", page);
+            Assert.Contains("*ACN*NONE*", page);
+            Assert.Contains("*OK*NONE*", page);
+            Assert.Contains("*SCRIPT*2160*FUNCTION**", page);
+        }
+
+        // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
+        [Fact]
+        public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()
+        {
+            OpenTask();
+            string page = m_App.Request(7, "FUNCTION", (int)SendersIdEnum.FunctionPdfPrint, ServicePageEnum.TEXT_PICTURE).OuterXml;
+            string pdf = Path.Combine(m_App.Work, System.Text.RegularExpressions.Regex.Match(page, @"\*(7_MRO_\d+\.pdf)\*").Groups[1].Value);
+            var document = new TALLEDOR.WRTL.WPDF_Document();
+            Assert.True(document.Load(pdf));
+            Assert.Equal(3, document.NbPages);
+            Assert.Contains("Make sure that the pack valve opens.", document.InnerText);
+            var pages = PdfSharpCore.Pdf.IO.PdfReader.Open(pdf, PdfSharpCore.Pdf.IO.PdfDocumentOpenMode.Import).Pages;
+            Assert.NotNull(pages[1].Resources.Elements.GetDictionary("/XObject"));
+            Assert.NotNull(pages[2].Resources.Elements.GetDictionary("/XObject"));
         }
     }
 
