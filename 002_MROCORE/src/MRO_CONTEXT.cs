@@ -490,11 +490,14 @@ namespace MRO.CORE
                 lHeight = 800;
             }
             int lBar = lHeight / 12;
+            // The text pages show their text in a load between the templates' header (80) and action
+            // bar (60), sized on a 1280 wide screen.
+            int lText = lHeight - 140 * lWidth / 1280;
 
             ActionBarEnabledArea = new TalledorArea { Left = 0, Top = 0, Width = lWidth, Height = lBar, Zorder = 10 };
             ActionBarDisabledArea = new TalledorArea { Left = 0, Top = 0, Width = lWidth, Height = 0, Zorder = 10 };
-            TextAloneArea = new TalledorArea { Left = 10, Top = lBar, Width = lWidth - 20, Height = lHeight - lBar, Zorder = 1 };
-            TextSplittedArea = new TalledorArea { Left = 10, Top = lBar, Width = lWidth / 2 - 20, Height = lHeight - lBar, Zorder = 1 };
+            TextAloneArea = new TalledorArea { Left = 10, Top = lBar, Width = lWidth - 20, Height = lText, Zorder = 1 };
+            TextSplittedArea = new TalledorArea { Left = 10, Top = lBar, Width = lWidth / 2 - 20, Height = lText, Zorder = 1 };
             TextFullScreenArea = new TalledorArea { Left = 10, Top = 0, Width = lWidth - 20, Height = lHeight, Zorder = 1 };
             TextDefaultArea = new TalledorArea(TextAloneArea);
             TextArea = TextDefaultArea;

@@ -1166,7 +1166,7 @@ namespace MRO.CORE
             {
                 l_Bottom = Math.Max(l_Bottom, l_Row.Bottom);
             }
-            return l_Bottom - MRO_CONTEXT.TextArea.Top - MRO_CONTEXT.TextArea.Height;
+            return l_Bottom - MRO_CONTEXT.TextArea.Height;
         }
 
         /// <summary>
