@@ -107,6 +107,7 @@ namespace MRO.CORE
         public bool DisplayCurrentIllustration()
         {
             Recordsets.RecordsetPictureList.Init();
+            Recordsets.RecordsetActionBar.SetSheetButtons(m_IllustrationIndex, m_IllustrationList.Count, m_SheetIndex, m_IllustrationList.Count == 0 ? 0 : m_IllustrationList[m_IllustrationIndex].SheetList.Count);
             FOPS_sheet l_Sheet = CurrentSheet;
             if (l_Sheet == null || l_Sheet.ImageFile == "") return false;
             ROW_PictureListItem l_Row = new ROW_PictureListItem();

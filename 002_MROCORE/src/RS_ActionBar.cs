@@ -251,6 +251,17 @@ namespace MRO.CORE
         }
 
         /// <summary>
+        /// Enables the sheet and graphic buttons for the selected sheet of the selected graphic.
+        /// </summary>
+        public void SetSheetButtons(int i_Graphic, int i_Graphics, int i_Sheet, int i_Sheets)
+        {
+            PreviousGraphicEnabled = i_Graphic > 0;
+            NextGraphicEnabled = i_Graphic < i_Graphics - 1;
+            PreviousSheetEnabled = i_Sheet > 0;
+            NextSheetEnabled = i_Sheet < i_Sheets - 1;
+        }
+
+        /// <summary>
         /// Puts the bar into job-card mode. It clears the see-AMM/IPC flags in MRO_CONTEXT too, so
         /// a later Update also leaves AMMEnabled false. It does not write XML by itself.
         /// </summary>

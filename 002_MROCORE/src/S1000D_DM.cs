@@ -586,6 +586,7 @@ namespace MRO.CORE
         public bool DisplayCurrentICN()
         {
             Recordsets.RecordsetPictureList.Init();
+            Recordsets.RecordsetActionBar.SetSheetButtons(m_IllustrationIndex, m_Illustrations.Count, m_SheetIndex, m_IllustrationIndex < m_Illustrations.Count ? m_Illustrations[m_IllustrationIndex].Count : 0);
             if (m_IllustrationIndex >= m_Illustrations.Count || m_SheetIndex >= m_Illustrations[m_IllustrationIndex].Count) { return false; }
             S1000D_ICN l_ICN = m_Illustrations[m_IllustrationIndex][m_SheetIndex];
             if (l_ICN == null || l_ICN.BinaryContent == null) { return false; }

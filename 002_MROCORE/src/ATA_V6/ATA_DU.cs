@@ -148,10 +148,7 @@ namespace MRO.CORE.ATA_V6
             int l_Sheets = (m_GraphicList.Count > 0) ? m_GraphicList[m_GraphicIndex].Count : 0;
             l_Bar.SplitMode = SplitMode;
             l_Bar.ImageSwitchDisplayModeEnabled = m_GraphicList.Count > 0;
-            l_Bar.PreviousGraphicEnabled = m_GraphicIndex > 0;
-            l_Bar.NextGraphicEnabled = m_GraphicIndex < m_GraphicList.Count - 1;
-            l_Bar.PreviousSheetEnabled = m_SheetIndex > 0;
-            l_Bar.NextSheetEnabled = m_SheetIndex < l_Sheets - 1;
+            l_Bar.SetSheetButtons(m_GraphicIndex, m_GraphicList.Count, m_SheetIndex, l_Sheets);
         }
         #endregion
 
