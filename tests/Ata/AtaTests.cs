@@ -240,8 +240,9 @@ namespace Tests.Ata
         [Fact]
         public void Search_ByAtaReference_ListsTheReferencesUnderIt()
         {
-            // The search page of the header names field 10 "ATA Ref.", the key word page field 11.
-            SetTextPad("21.51.00", "");
+            // The search page of the header names field 10 "ATA Ref.", typed without dash as its help says; the
+            // key word page names field 11.
+            SetTextPad("215100", "");
             SearchManager.Perform((int)SendersIdEnum.SearchTS, false);
             Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
 
