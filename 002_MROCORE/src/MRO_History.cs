@@ -21,22 +21,22 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Lists the entries, newest first, in the text recordset: one row per entry with its
-        /// three columns.
+        /// Lists the entries, newest first, in the text recordset: one line per entry with its
+        /// three columns, in the default text style, from the top of the text.
         /// </summary>
         public DisplayTypesEnum Display()
         {
             Recordsets.RecordsetText.Clean();
+            Recordsets.RecordsetLoads.ResetPosition(TextPadIndexEnum.TextLoad);
             int l_Top = MRO_CONTEXT.TextArea.Top;
             int l_Left = MRO_CONTEXT.TextArea.Left;
             int l_Width = MRO_CONTEXT.TextArea.Width;
-            int l_Height = MRO_CONTEXT.ReferenceFontSize * 2;
             for (int i = this.Count - 1; i >= 0; i--)
             {
-                Recordsets.RecordsetText.Rows.Add(new ROW_Text { Caption = this[i].Info1, Top = l_Top, Left = l_Left, Width = l_Width / 5, Height = l_Height, FontSize = MRO_CONTEXT.ReferenceFontSize, Visible = true });
-                Recordsets.RecordsetText.Rows.Add(new ROW_Text { Caption = this[i].Info2, Top = l_Top, Left = l_Left + l_Width / 5, Width = l_Width / 5, Height = l_Height, FontSize = MRO_CONTEXT.ReferenceFontSize, Visible = true });
-                Recordsets.RecordsetText.Rows.Add(new ROW_Text { Caption = this[i].Info3, Top = l_Top, Left = l_Left + 2 * l_Width / 5, Width = 3 * l_Width / 5, Height = l_Height, FontSize = MRO_CONTEXT.ReferenceFontSize, Visible = true });
-                l_Top += l_Height;
+                int l_Bottom = Recordsets.RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, this[i].Info1, l_Top, l_Left, l_Width / 5).Bottom;
+                l_Bottom = System.Math.Max(l_Bottom, Recordsets.RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, this[i].Info2, l_Top, l_Left + l_Width / 5, l_Width / 5).Bottom);
+                l_Bottom = System.Math.Max(l_Bottom, Recordsets.RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, this[i].Info3, l_Top, l_Left + 2 * l_Width / 5, 3 * l_Width / 5).Bottom);
+                l_Top = l_Bottom + ATA_V6.StylesManager.SpaceAfter;
             }
             Recordsets.RecordsetText.XMLWrite();
             return DisplayTypesEnum.HISTORY;
