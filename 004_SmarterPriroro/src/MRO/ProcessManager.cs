@@ -1945,7 +1945,7 @@ public class ProcessManager
 		else
 		{
 			// nouveau recordset BakEffectivity (m_MemoEffectRecordset) 
-			RS_Effectivities BakEffectivity = new RS_Effectivities(m_MemoEffectRecordset, true);
+			RS_Effectivities BakEffectivity = new RS_Effectivities(m_MemoEffectRecordset, false);
 			// recuperer dans effectivity memo liste des MSN selected
 			List<string> SelectedBlkOptions = new List<string>();
 			foreach (ROW_Effectivity row in BakEffectivity.Rows)
