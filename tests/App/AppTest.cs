@@ -310,6 +310,20 @@ namespace Tests.App
             Assert.Contains("*SCRIPT*2160*FUNCTION**", page);
         }
 
+        // Cancel after choosing the aircraft: the header, and the rows on reopening, are those of before.
+        [Fact]
+        public void EffectivityCancelKeepsTheAircraftOfBefore()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            m_App.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS);
+            Assert.Contains("*ACN F-TEST*", m_App.Request(4, "EFFECTIVITY_SELECT", 10001, ServicePageEnum.EFFECTIVITY).OuterXml);
+            Assert.DoesNotContain("*ACN F-TEST*", m_App.Request(5, "FUNCTION", (int)SendersIdEnum.FunctionEffectCancel, ServicePageEnum.EFFECTIVITY).OuterXml);
+            string page = m_App.Request(6, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS).OuterXml;
+            Assert.Contains("*1***ON A/C ALL*", page);
+            Assert.Contains("*054052052*255255255*0*F-TEST*", page);
+        }
+
         // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
         [Fact]
         public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()

@@ -1936,6 +1936,7 @@ public class ProcessManager
 		// opened from OTHER_SELECT, and goes back otherwise.
 		if (!i_Validated)
 		{
+			MRO_CONTEXT.CurrentEffectivities = new Dictionary<string, EFFECTIVITY>(m_MemoSelectedEffect);
 			RecordsetEffectivities = new RS_Effectivities(m_MemoEffectRecordset, true);
 			RecordsetEffectivities.UpdateDisplay();
 			if (m_OpenEffectFromPage != ServicePageEnum.OTHER_SELECT)
