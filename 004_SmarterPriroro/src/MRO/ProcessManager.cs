@@ -1819,10 +1819,10 @@ public class ProcessManager
 						}
 						else
 						{
-							// Without a ready filter, stale effectivities from a previous
-							// publication are cleared before the selection page opens.
+							// Without a ready filter, aircraft chosen and never validated are
+							// cleared, with the rows marked for them, before the selection page opens.
 							if (!MRO_CONTEXT.CurrentPublication.EffectFilterReady)
-								MRO_CONTEXT.CurrentEffectivities.Clear();
+								RecordsetEffectivities.SelectAll();
 							value = OpenEffectPage(ServicePageEnum.OTHER_SELECT);
 						}
 					}
