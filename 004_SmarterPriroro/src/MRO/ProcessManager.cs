@@ -1819,10 +1819,10 @@ public class ProcessManager
 						}
 						else
 						{
-							// Without a ready filter, stale effectivities from a previous
-							// publication are cleared before the selection page opens.
+							// Without a ready filter, aircraft chosen and never validated are
+							// cleared, with the rows marked for them, before the selection page opens.
 							if (!MRO_CONTEXT.CurrentPublication.EffectFilterReady)
-								MRO_CONTEXT.CurrentEffectivities.Clear();
+								RecordsetEffectivities.SelectAll();
 							value = OpenEffectPage(ServicePageEnum.OTHER_SELECT);
 						}
 					}
@@ -1936,6 +1936,7 @@ public class ProcessManager
 		// opened from OTHER_SELECT, and goes back otherwise.
 		if (!i_Validated)
 		{
+			MRO_CONTEXT.CurrentEffectivities = new Dictionary<string, EFFECTIVITY>(m_MemoSelectedEffect);
 			RecordsetEffectivities = new RS_Effectivities(m_MemoEffectRecordset, true);
 			RecordsetEffectivities.UpdateDisplay();
 			if (m_OpenEffectFromPage != ServicePageEnum.OTHER_SELECT)
@@ -1945,7 +1946,7 @@ public class ProcessManager
 		else
 		{
 			// nouveau recordset BakEffectivity (m_MemoEffectRecordset) 
-			RS_Effectivities BakEffectivity = new RS_Effectivities(m_MemoEffectRecordset, true);
+			RS_Effectivities BakEffectivity = new RS_Effectivities(m_MemoEffectRecordset, false);
 			// recuperer dans effectivity memo liste des MSN selected
 			List<string> SelectedBlkOptions = new List<string>();
 			foreach (ROW_Effectivity row in BakEffectivity.Rows)
