@@ -39,7 +39,7 @@ namespace MRO.CORE
         public string Company;
         public string Worker;
 
-        public string MessageReport;
+        public string MessageReport = "";
         #endregion Properties
 
     }

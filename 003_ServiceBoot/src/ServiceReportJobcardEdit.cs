@@ -607,8 +607,8 @@ namespace ServiceBoot
             int l_TaskListTop = l_Title2.Bottom + i_Designer.CommonMargin;
             
 
-            // True only on the first pass of the loop. It makes row 0 get an editable worker text
-            // pad, while the other rows get a plain label.
+            // Every row gets an editable worker text pad, as it gets the airline and company ones:
+            // the signature rows follow the task rows, so row 0 is never a signature row.
             bool l_bool = true;
             // Twenty fixed row slots are built. Every element starts invisible and is shown
             // through its "visible" or "sign_visible" binding on JOB_CARDS_REPORTS record i, so a
@@ -1124,8 +1124,7 @@ namespace ServiceBoot
                 l_LabelSignTitle.AddAttribute("Visible", "sign_visible");
                 l_template.AddObject(l_LabelSignTitle);
 
-                // Only the first row gets an editable worker text pad bound to "Worker". The other
-                // rows get a label that has no Caption binding, so they show no worker value.
+                // The worker text pad is bound to "Worker" and shown on the signature rows.
                 if (l_bool == true)
                 {
 
@@ -1148,7 +1147,6 @@ namespace ServiceBoot
                     l_LabelSignValue.AddAttribute("Caption", "Worker");
                     l_LabelSignValue.AddAttribute("Visible", "sign_visible");
                     l_template.AddObject(l_LabelSignValue);
-                    l_bool = false;
                 }
                 else
                 {

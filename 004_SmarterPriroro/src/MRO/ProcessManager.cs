@@ -202,7 +202,7 @@ public class ProcessManager
 				}
 				case "FUNCTION":
 				{
-					DisplayManager.DisplayType = ProcessFunction(serviceName);
+					DisplayManager.DisplayType = ProcessFunction(ref serviceName);
 					if (DisplayManager.DisplayType == DisplayTypesEnum.BACK)
 					{
 						ProcessBack(serviceName);
@@ -883,7 +883,7 @@ public class ProcessManager
 		return DisplayTypesEnum.READER;
 	}
 
-	private static DisplayTypesEnum ProcessFunction(ServicePageEnum i_FromPage)
+	private static DisplayTypesEnum ProcessFunction(ref ServicePageEnum i_FromPage)
 	{
 		string documentRef = "";
 
@@ -1708,6 +1708,46 @@ public class ProcessManager
 				Recordsets.GotoTextPage(GotoModeEnum.NEXT);
 				MRO_CONTEXT.HasSeeAmm = m_MemoSeeAmm;
 				return DisplayTypesEnum.ATA_DU;
+			}
+			case SendersIdEnum.FunctionJobcardsStart:
+			{
+				// The card's status is saved and exported, and the cards' page redrawn.
+				BackManager.PushEnabled = false;
+				Recordsets.RecordsetJobcards.StartJobcard();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsPause:
+			{
+				BackManager.PushEnabled = false;
+				Recordsets.RecordsetJobcards.PauseJobcard();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsFinish:
+			{
+				BackManager.PushEnabled = false;
+				Recordsets.RecordsetJobcards.FinishJobcard();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsReportEdit:
+			{
+				// The selected card's report goes to the report page (page 31, ServiceReportJobcardEdit).
+				Recordsets.RecordsetJobcardsReport.Update();
+				Recordsets.RecordsetJobcardsComment.RefreshMessageReport();
+				i_FromPage = ServicePageEnum.AJCP_PICTURE;
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsReport:
+			{
+				// Print takes fields 55 to 57 into the report and the card, and redraws the report.
+				BackManager.PushEnabled = false;
+				Recordsets.RecordsetJobcards.ReportJobcard();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsReportCancel:
+			{
+				// Back to the cards' page (page 29, ServiceJobCards).
+				i_FromPage = ServicePageEnum.AJCP_FIRSTPAGE;
+				return DisplayTypesEnum.ERROR;
 			}
 			default:
 			{
