@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using MRO.CORE;
 using Tests.App;
 using Xunit;
@@ -12,7 +13,7 @@ namespace Tests.Ajcp
     public class JobCardPagesTest
     {
         // The page numbers of the job-card templates (003 ServiceJobCards, ServiceJobcardLeader, ServiceJobcardSupervisor).
-        const ServicePageEnum CardsPage = (ServicePageEnum)29, LeaderPage = (ServicePageEnum)34, SupervisorPage = (ServicePageEnum)35;
+        const ServicePageEnum CardsPage = (ServicePageEnum)29, ReportPage = (ServicePageEnum)31, LeaderPage = (ServicePageEnum)34, SupervisorPage = (ServicePageEnum)35;
 
         [Fact]
         public void MechanicLeaderAndSupervisorSeeTheCards()
@@ -44,6 +45,26 @@ namespace Tests.Ajcp
                 page = app.Request(3, "JOBCARD", 0, CardsPage).OuterXml;
                 Assert.Contains("REPLACEMENT OF THE FUEL FILTER", page);
                 Assert.DoesNotContain("REMOVAL OF THE FUEL PUMP", page);
+
+                // The card's work buttons: each status on the cards and in the export, a finished card kept finished
+                // by Pause; Report opens the card's report, Print takes fields 55-57 into it, Cancel goes back.
+                DirectoryInfo export = new DirectoryInfo(Path.Combine(jobcards, "Export", "Mechanic", "Group0", "UserDemo@DeviceDemo"));
+                Func<string> lastExport = () => File.ReadAllText(export.GetFiles().OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
+                foreach (var (button, icon, status) in new[] { (SendersIdEnum.FunctionJobcardsStart, "job_pending", "pending"), (SendersIdEnum.FunctionJobcardsPause, "job_pause", "pause"),
+                    (SendersIdEnum.FunctionJobcardsFinish, "job_Validation", "finish"), (SendersIdEnum.FunctionJobcardsPause, "job_Validation", "finish") })
+                {
+                    Assert.Contains(icon + ".apx", app.Request(3, "FUNCTION", (int)button, CardsPage).OuterXml);
+                    Assert.Contains("<Statut>" + status + "</Statut>", lastExport());
+                }
+                Assert.Matches(@"<ValidationDate>\d{4}/\d\d/\d\d \d\d:\d\d</ValidationDate>", lastExport());
+                page = app.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsReportEdit, CardsPage).OuterXml;
+                Assert.Contains("W1_J2   ----   FUEL FILTER", page);
+                Assert.Contains("*2204*FUNCTION", page);
+                page = app.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsReport, ReportPage,
+                    "<Field FieldID=\"55\" Value=\"AIR ONE\"/><Field FieldID=\"56\" Value=\"SHOP TWO\"/><Field FieldID=\"57\" Value=\"J. DOE\"/>").OuterXml;
+                foreach (string text in new[] { "AIR ONE", "SHOP TWO", "J. DOE" })
+                    Assert.True(page.Contains(text) && lastExport().Contains(text), text);
+                Assert.Contains("*2201*FUNCTION", app.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsReportCancel, ReportPage).OuterXml);
 
                 // Team leader: a member's export that is an input package, a member with no export yet, and the
                 // mechanic's own export; each member picked shows that member's cards, one not listed none.
