@@ -92,13 +92,25 @@ namespace MRO.CORE
         public override void XMLWrite()
         {
             BeginWrite();
+            // The pop-up's box, shadow and OK button.
+            p_RSWriter.WriteStartElement("row");
+            p_RSWriter.WriteAttributeString("id", "box");
+            p_RSWriter.WriteAttributeString("visible", Visible ? "1" : "0");
+            p_RSWriter.WriteEndElement();
+            // The message, or, for an alert, its title and first three subjects in its place.
             p_RSWriter.WriteStartElement("row");
             p_RSWriter.WriteAttributeString("id", "error");
-            p_RSWriter.WriteAttributeString("visible", Visible ? "1" : "0");
+            p_RSWriter.WriteAttributeString("visible", Visible && LinksList.Count == 0 ? "1" : "0");
             p_RSWriter.WriteAttributeString("code", ((int)ErrorCode).ToString());
-            p_RSWriter.WriteAttributeString("TrWarningTitle", Title);
             p_RSWriter.WriteAttributeString("msg", Message);
             p_RSWriter.WriteAttributeString("msg_internal", InternalMessage);
+            p_RSWriter.WriteEndElement();
+            p_RSWriter.WriteStartElement("row");
+            p_RSWriter.WriteAttributeString("id", "TrPopup");
+            p_RSWriter.WriteAttributeString("visible", Visible && LinksList.Count > 0 ? "1" : "0");
+            p_RSWriter.WriteAttributeString("TrWarningTitle", Title);
+            for (int i = 0; i < 3; i++)
+                p_RSWriter.WriteAttributeString("TrSubject_" + (i + 1), i < LinksList.Count ? LinksList[i] : "");
             p_RSWriter.WriteEndElement();
             EndWrite();
         }

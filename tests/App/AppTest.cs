@@ -310,6 +310,21 @@ namespace Tests.App
             Assert.Contains("*SCRIPT*2160*FUNCTION**", page);
         }
 
+        // A search with no criteria shows the error pop-up with its OK button; OK closes it on the search page.
+        [Fact]
+        public void EmptySearchShowsTheErrorPopupWhichOkCloses()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            m_App.Request(3, "DOC_SELECT", 0, ServicePageEnum.DOCUMENTS);
+            string page = m_App.Request(4, "SEARCH", (int)SendersIdEnum.SearchByKeywords, ServicePageEnum.SEARCH_ALL).OuterXml;
+            Assert.Contains("*ERROR_1E*", page);
+            Assert.Contains("*SCRIPT*76000*ERROR_MANAGEMENT**", page);
+            page = m_App.Request(5, "ERROR_MANAGEMENT", (int)SendersIdEnum.HideError, ServicePageEnum.SEARCH_ALL).OuterXml;
+            Assert.DoesNotContain("ERROR_1E", page);
+            Assert.DoesNotContain("*SCRIPT*76000*ERROR_MANAGEMENT**", page);
+        }
+
         // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
         [Fact]
         public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()
