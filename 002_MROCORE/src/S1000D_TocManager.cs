@@ -350,6 +350,9 @@ namespace MRO.CORE
 		/// </summary>
 		public static DisplayTypesEnum OpenTocOnCurrentDocument()
 		{
+			// Before a module is opened, or on a list such as search results, the TOC opens at its top.
+			if (MRO_CONTEXT.CurrentDataModule == null || MRO_CONTEXT.CurrentDataModule.SystemReference == "")
+				return ProcessTocSelect();
 			Dictionary<int, string> l_LevelReference = new Dictionary<int, string>();
 			// A reference like 21-3X-XX stops at level 2; each X or XX part ends the descent.
 			string[] l_RefBreackUp = MRO_CONTEXT.CurrentDataModule.SystemReference.Split('-');
