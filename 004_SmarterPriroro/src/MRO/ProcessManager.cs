@@ -491,6 +491,13 @@ public class ProcessManager
 					nextPage = ServicePageEnum.SEARCH_PAGE;
 					break;
 				}
+				case DisplayTypesEnum.HISTORY:
+				{
+					// The history is written in the text recordset, which a list page does not show.
+					DisplayManager.DisplayMode = DisplayModesEnum.TEXT;
+					nextPage = ServicePageEnum.NAVIGATION;
+					break;
+				}
 				case DisplayTypesEnum.CROSS_SOLR_SEARCH:
 				case DisplayTypesEnum.NO_NAV:
 				{
