@@ -30,7 +30,7 @@ namespace MRO.CORE
         {
             Title = "";
             PdfFileName = "";
-            PrintEnabled = true;
+            PrintEnabled = false;
         }
 
         public override void Init()
@@ -58,6 +58,7 @@ namespace MRO.CORE
             p_RSWriter.WriteAttributeString("pdf", PdfFileName);
             p_RSWriter.WriteAttributeString("pdfVisile", PdfFileName != "" ? "1" : "0");
             p_RSWriter.WriteAttributeString("aprint", PrintEnabled ? PdfFileName : "");
+            p_RSWriter.WriteAttributeString("aprintVisible", PrintEnabled && PdfFileName != "" ? "1" : "0");
             p_RSWriter.WriteEndElement();
             EndWrite();
         }

@@ -694,7 +694,8 @@ public class ProcessManager
 					MRO_CONTEXT.HasSeeAmm = m_MemoSeeAmm;
 					DisplayManager.DisplayMode = DisplayModesEnum.TEXT;
 					RecordsetMasterPage.DisplayFile = RecordsetPdfViewer.PdfFileName;
-					nextPage = serviceName;
+					// A PDF to print goes to the PDF page, whose print load hands it to print.
+					nextPage = RecordsetPdfViewer.PrintEnabled ? ServicePageEnum.PDF_VIEWER : serviceName;
 					break;
 				}
 				case DisplayTypesEnum.ACTION:
@@ -1638,6 +1639,7 @@ public class ProcessManager
 
 				RecordsetPdfViewer.Title = "PRINT RESULT";
 				RecordsetPdfViewer.PdfFileName = fileName;
+				RecordsetPdfViewer.PrintEnabled = true;
 				RecordsetPdfViewer.XMLWrite();
 
 				/* back to working state */
