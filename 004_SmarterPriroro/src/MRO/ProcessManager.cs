@@ -491,6 +491,13 @@ public class ProcessManager
 					nextPage = ServicePageEnum.SEARCH_PAGE;
 					break;
 				}
+				case DisplayTypesEnum.HISTORY:
+				{
+					// The history is written in the text recordset, which a list page does not show.
+					DisplayManager.DisplayMode = DisplayModesEnum.TEXT;
+					nextPage = ServicePageEnum.NAVIGATION;
+					break;
+				}
 				case DisplayTypesEnum.CROSS_SOLR_SEARCH:
 				case DisplayTypesEnum.NO_NAV:
 				{
@@ -687,7 +694,8 @@ public class ProcessManager
 					MRO_CONTEXT.HasSeeAmm = m_MemoSeeAmm;
 					DisplayManager.DisplayMode = DisplayModesEnum.TEXT;
 					RecordsetMasterPage.DisplayFile = RecordsetPdfViewer.PdfFileName;
-					nextPage = serviceName;
+					// A PDF to print goes to the PDF page, whose print load hands it to print.
+					nextPage = RecordsetPdfViewer.PrintEnabled ? ServicePageEnum.PDF_VIEWER : serviceName;
 					break;
 				}
 				case DisplayTypesEnum.ACTION:
@@ -1631,6 +1639,7 @@ public class ProcessManager
 
 				RecordsetPdfViewer.Title = "PRINT RESULT";
 				RecordsetPdfViewer.PdfFileName = fileName;
+				RecordsetPdfViewer.PrintEnabled = true;
 				RecordsetPdfViewer.XMLWrite();
 
 				/* back to working state */
