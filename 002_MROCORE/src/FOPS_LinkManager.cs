@@ -45,7 +45,8 @@ namespace MRO.CORE
 					return DisplayTypesEnum.UD;
 
 				case FOPS_LinkTypes.RefInt:
-					// The target is placed a quarter of the way down the text area.
+					// The target is placed a quarter of the way down the text area, within the pages of
+					// the DU: a scroll of the page shown, which BACK does not keep.
 					if (MRO_CONTEXT.CurrentDU.TagetRefIntTable.ContainsKey(l_Link.TargetCode))
 					{
 						int l_Target = MRO_CONTEXT.CurrentDU.TagetRefIntTable[l_Link.TargetCode];
@@ -55,7 +56,10 @@ namespace MRO.CORE
 							l_PositionOffset = l_Target - l_PositionOffset;
 						}
 						Recordsets.RecordsetLoads.SetVerticalPosition(TextPadIndexEnum.TextLoad, l_PositionOffset);
+						Recordsets.GotoTextPage(GotoModeEnum.SAME);
+						Recordsets.UpdateTextPages();
 					}
+					BackManager.PushEnabled = false;
 					return DisplayTypesEnum.UD;
 
 				case FOPS_LinkTypes.Liminaryref:
