@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 using Mono.Data.Sqlite;
@@ -13,6 +15,7 @@ namespace MRO.CORE
     /// A named SQL request of a request file. Its criteria go into the SQL as the parameters
     /// @Criteria1…@Criteria6; a {CustomCriteria} mark in the text takes the caller's condition
     /// (or 1=1 when there is none), and {Macro} or {Macro:a1:…} marks take the file's macros.
+    /// A Keywords attribute names the criterion that takes the key words of a search page.
     /// </summary>
     public class MRO_DB_REQUEST
     {
@@ -20,6 +23,12 @@ namespace MRO.CORE
         public string Name { get { return m_Name; } }
 
         private string m_Text = "";
+        private int m_Keywords = 0;
+
+        /// <summary>
+        /// The search pages' operators between key words: "AND" (every word) and "OR" (either).
+        /// </summary>
+        private const string KeywordsOperators = " (AND|OR) ";
 
         public string Criteria1 = "";
         public string Criteria2 = "";
@@ -41,6 +50,7 @@ namespace MRO.CORE
 
             m_Name = i_RequestNode.Attributes["Name"].Value;
             m_Text = i_RequestNode.InnerText;
+            m_Keywords = i_RequestNode.Attributes["Keywords"] == null ? 0 : int.Parse(i_RequestNode.Attributes["Keywords"].Value);
             // Macros may call other macros: expand until no call is left.
             bool l_Expanded = true;
             while (l_Expanded)
@@ -65,6 +75,7 @@ namespace MRO.CORE
         {
             m_Name = i_Source.m_Name;
             m_Text = i_Source.m_Text;
+            m_Keywords = i_Source.m_Keywords;
             Criteria1 = i_Source.Criteria1;
             Criteria2 = i_Source.Criteria2;
             Criteria3 = i_Source.Criteria3;
@@ -143,7 +154,20 @@ namespace MRO.CORE
                 lConnection.Open();
             }
             string lCustom = (CustomCriteria == null || CustomCriteria.Trim() == "") ? "1=1" : CustomCriteria;
-            SqliteCommand lCommand = new SqliteCommand(m_Text.Replace("{CustomCriteria}", lCustom), lConnection);
+            string lText = m_Text.Replace("{CustomCriteria}", lCustom);
+            // Key words joined by the operators: the request runs once per word, and keeps, read from
+            // left to right, the rows of both sides (AND) or of either (OR), in the request's order.
+            string[] lWords = Regex.Split(m_Keywords == 0 ? "" : new[] { Criteria1, Criteria2, Criteria3, Criteria4, Criteria5, Criteria6 }[m_Keywords - 1] ?? "", KeywordsOperators);
+            string lSql = "";
+            for (int i = 0; i < lWords.Length - 1; i += 2)
+            {
+                lSql += "SELECT * FROM (" + lText.Replace("@Criteria" + m_Keywords, "@Keywords" + i) + (lWords[i + 1] == "AND" ? ") INTERSECT " : ") UNION ");
+            }
+            SqliteCommand lCommand = new SqliteCommand(lSql + lText.Replace("@Criteria" + m_Keywords, "@Keywords" + (lWords.Length - 1)), lConnection);
+            for (int i = 0; i < lWords.Length; i += 2)
+            {
+                lCommand.Parameters.AddWithValue("@Keywords" + i, lWords[i]);
+            }
             lCommand.Parameters.AddWithValue("@Criteria1", Criteria1 ?? "");
             lCommand.Parameters.AddWithValue("@Criteria2", Criteria2 ?? "");
             lCommand.Parameters.AddWithValue("@Criteria3", Criteria3 ?? "");
@@ -179,10 +203,14 @@ namespace MRO.CORE
 
         /// <summary>
         /// Turns the words of a full text search into one LIKE pattern: "fuel  pump*" gives
-        /// "%FUEL%PUMP%".
+        /// "%FUEL%PUMP%"; words joined by the operators give one each: "fuel AND pump*" gives
+        /// "%FUEL% AND %PUMP%".
         /// </summary>
         public static string FormatFullTextSearchCriteria(string i_Text)
         {
+            string[] lParts = Regex.Split(GetCleanedText(i_Text), KeywordsOperators);
+            if (lParts.Length > 1)
+                return String.Join(" ", lParts.Select((p, i) => i % 2 == 0 ? FormatFullTextSearchCriteria(p) : p));
             string[] lWords = GetCleanedText(i_Text).Replace("*", " ").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             return "%" + String.Join("%", lWords).ToUpperInvariant() + (lWords.Length > 0 ? "%" : "");
         }

@@ -252,6 +252,19 @@ namespace Tests.Ata
         }
 
         [Fact]
+        public void Search_ByKeywordsJoinedByAndOr_ListsTheDataUnitsHoldingEveryWordOrEither()
+        {
+            // "valve" and "flow" are both in the functional test only, and not side by side.
+            SetTextPad("valve AND flow", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+
+            SetTextPad("opens OR outlet", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
+            Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+        }
+
+        [Fact]
         public void Search_WithNoCriteria_StaysOnTheSearchPageWithAnError()
         {
             SetTextPad("", "");
