@@ -362,6 +362,8 @@ public class ProcessManager
 					// The attachment blocks of the job-card page send their place in the list; the
 					// attachment's text goes to the job-card text page (page 32, ServiceTextJobCards).
 					RecordsetJobcards.SelectAttachment(m_CurrentSenderId);
+					// The steps already taken are shown again.
+					RecordsetText.StepOpenTask();
 					DisplayManager.DisplayType = DisplayTypesEnum.ERROR;
 					serviceName = ServicePageEnum.AJCP_PICTURE_A3;
 					break;
@@ -1708,6 +1710,39 @@ public class ProcessManager
 				Recordsets.GotoTextPage(GotoModeEnum.NEXT);
 				MRO_CONTEXT.HasSeeAmm = m_MemoSeeAmm;
 				return DisplayTypesEnum.ATA_DU;
+			}
+			// The job-card buttons change the cards and answer the page they come from; a replay
+			// must not repeat them, so they are not pushed.
+			case SendersIdEnum.FunctionJobcardsNextStep:
+			{
+				BackManager.PushEnabled = false;
+				RecordsetText.NextStep();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardsSaveComment:
+			{
+				BackManager.PushEnabled = false;
+				RecordsetJobcardsComment.TextpadToComment(RecordsetText.CurrentStep, RecordsetText.MaxStep);
+				RecordsetJobcardsComment.RefreshMessageReport();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardExportList:
+			{
+				BackManager.PushEnabled = false;
+				job_UpdateManager.Export();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardUpdateList:
+			{
+				BackManager.PushEnabled = false;
+				job_UpdateManager.Import();
+				return DisplayTypesEnum.ERROR;
+			}
+			case SendersIdEnum.FunctionJobcardExpertHelp:
+			{
+				BackManager.PushEnabled = false;
+				job_UpdateManager.ExportHelpExpert();
+				return DisplayTypesEnum.ERROR;
 			}
 			default:
 			{
