@@ -372,6 +372,7 @@ namespace MRO.CORE
                     if (currentTop < row.Top)
                     {
                         currentTop = row.Top;
+                        currentHeight = row.Height;
                     }
                     if (Split)
                     {
