@@ -32,14 +32,15 @@ namespace Tests.Ajcp
                 // The first step opens the comment pad and its save icon, the comment is saved, the second step
                 // ends the task; the export then holds both.
                 Assert.Contains("*2209*FUNCTION", app.Request(4, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsNextStep, TextPage).OuterXml);
-                app.Request(5, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsSaveComment, TextPage);
+                app.Request(5, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsSaveComment, TextPage, "<Field FieldID=\"49\" Value=\"Seal has no cuts\"/>");
                 Assert.Contains(GeneralErrorEnum.JobCardTaskFinish.ToString(), app.Request(6, "FUNCTION", (int)SendersIdEnum.FunctionJobcardsNextStep, TextPage).OuterXml);
                 string team = Path.Combine(jobcards, "Export", "Team Leader", "Group0", "UserDemo@DeviceDemo");
                 Action clear = () => { foreach (string file in Directory.GetFiles(team)) File.Delete(file); };
                 clear();
                 app.Request(7, "FUNCTION", (int)SendersIdEnum.FunctionJobcardExportList, CardsPage);
                 string export = File.ReadAllText(Directory.GetFiles(team, "JCS_F-WXYZ_UserDemo@DeviceDemo_*.xml")[0]);
-                Assert.Contains("Step 1/1", export);
+                Assert.Contains("Step 1/1 :", export);
+                Assert.Contains("Seal has no cuts", export);
                 Assert.Contains("<CurrentStep>42</CurrentStep>", export);
                 Assert.Single(Directory.GetFiles(Path.Combine(jobcards, "Export", "Supervisor", "F-WXYZ")));
 
