@@ -15,19 +15,27 @@ namespace Tests.Ajcp
         // The page numbers of the job-card templates (003 ServiceJobCards, ServiceJobcardLeader, ServiceJobcardSupervisor).
         const ServicePageEnum CardsPage = (ServicePageEnum)29, ReportPage = (ServicePageEnum)31, LeaderPage = (ServicePageEnum)34, SupervisorPage = (ServicePageEnum)35;
 
+        // The job cards of the test data, put in the app's repository; returns their folder.
+        internal static string AddJobCards(RunningApp app)
+        {
+            string data = Path.Combine(AppContext.BaseDirectory, "data", "Ajcp", "jobcards");
+            string jobcards = Path.Combine(app.Files, "MRO_DATA", "JOBCARDS");
+            foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(jobcards, Path.GetRelativePath(data, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            return jobcards;
+        }
+
         [Fact]
         public void MechanicLeaderAndSupervisorSeeTheCards()
         {
             using (RunningApp app = new RunningApp())
             {
                 string data = Path.Combine(AppContext.BaseDirectory, "data", "Ajcp", "jobcards");
-                string jobcards = Path.Combine(app.Files, "MRO_DATA", "JOBCARDS");
-                foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
-                {
-                    string target = Path.Combine(jobcards, Path.GetRelativePath(data, file));
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(file, target);
-                }
+                string jobcards = AddJobCards(app);
                 string config = Path.Combine(jobcards, "Config", "JobCardsUsersConfig.xml");
 
                 // A team leader before any member exported: the start goes on, the list is empty.

@@ -17,14 +17,7 @@ namespace Tests.Ajcp
         {
             using (RunningApp app = new RunningApp())
             {
-                string data = Path.Combine(AppContext.BaseDirectory, "data", "Ajcp", "jobcards");
-                string jobcards = Path.Combine(app.Files, "MRO_DATA", "JOBCARDS");
-                foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
-                {
-                    string target = Path.Combine(jobcards, Path.GetRelativePath(data, file));
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(file, target);
-                }
+                string jobcards = JobCardPagesTest.AddJobCards(app);
                 app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 app.Request(2, "JOBCARD_SELECT", 0, CardsPage);
                 app.Request(3, "JOBCARD", 0, CardsPage);
