@@ -55,7 +55,8 @@ namespace Tests.Ajcp
                 Assert.DoesNotContain("REMOVAL OF THE FUEL PUMP", page);
 
                 // The card's work buttons: each status on the cards and in the export, a finished card kept finished
-                // by Pause; Report opens the card's report, Print takes fields 55-57 into it, Cancel goes back.
+                // by Pause; Report opens the card's report, Print takes fields 55-57 into it, Cancel goes back to the cards.
+                app.Request(3, "BACK", 0, (ServicePageEnum)32);
                 DirectoryInfo export = new DirectoryInfo(Path.Combine(jobcards, "Export", "Mechanic", "Group0", "UserDemo@DeviceDemo"));
                 Func<string> lastExport = () => File.ReadAllText(export.GetFiles().OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
                 foreach (var (button, icon, status) in new[] { (SendersIdEnum.FunctionJobcardsStart, "job_pending", "pending"), (SendersIdEnum.FunctionJobcardsPause, "job_pause", "pause"),

@@ -364,6 +364,11 @@ namespace Tests.App
             var pages = PdfSharpCore.Pdf.IO.PdfReader.Open(pdf, PdfSharpCore.Pdf.IO.PdfDocumentOpenMode.Import).Pages;
             Assert.NotNull(pages[1].Resources.Elements.GetDictionary("/XObject"));
             Assert.NotNull(pages[2].Resources.Elements.GetDictionary("/XObject"));
+            // The PDF page hands it to print; BACK returns to the task, and hands nothing to print.
+            Assert.Contains("*1*1*7_MRO_", page);
+            page = m_App.Request(8, "BACK", 0, ServicePageEnum.PDF_VIEWER).OuterXml;
+            Assert.Contains("*OPERATIONAL TEST OF THE PACK*", page);
+            Assert.DoesNotContain("_MRO_", page);
         }
     }
 

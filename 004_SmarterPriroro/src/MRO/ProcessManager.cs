@@ -1467,7 +1467,9 @@ public class ProcessManager
 			{
 				m_SwitchDisplayPosition = RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.Text_Area_3);
 				RecordsetPdfGenSettings.Hide();
-				BackManager.PushEnabled = false;
+				// The PDF page is kept for BACK, which returns to the page printed; replayed, the print
+				// shows that page again and prints nothing.
+				BackManager.PushEnabled = true;
 				if (MRO_CONTEXT.CurrentPublication == null)
 					return DisplayTypesEnum.ERROR;
 				/* PDF Text*/
@@ -1641,7 +1643,7 @@ public class ProcessManager
 
 				RecordsetPdfViewer.Title = "PRINT RESULT";
 				RecordsetPdfViewer.PdfFileName = fileName;
-				RecordsetPdfViewer.PrintEnabled = true;
+				RecordsetPdfViewer.PrintEnabled = !BackManager.Replay;
 				RecordsetPdfViewer.XMLWrite();
 
 				/* back to working state */
@@ -1756,9 +1758,8 @@ public class ProcessManager
 			}
 			case SendersIdEnum.FunctionJobcardsReportCancel:
 			{
-				// Back to the cards' page (page 29, ServiceJobCards).
-				i_FromPage = ServicePageEnum.AJCP_FIRSTPAGE;
-				return DisplayTypesEnum.ERROR;
+				// Back to the cards' page (page 29, ServiceJobCards), as BACK does, so the report is left behind.
+				return DisplayTypesEnum.BACK;
 			}
 			// The job-card buttons change the cards and answer the page they come from; a replay
 			// must not repeat them, so they are not pushed.
