@@ -283,13 +283,26 @@ namespace Tests.App
             m_App = i_App;
         }
 
-        // The user opens the A330 publication, validates the aircraft, opens the manual and follows its TOC
-        // (chapter 21, section 21-51) to the first task.
-        string OpenTask()
+        // The user opens the A330 publication, validates the aircraft and opens the manual.
+        void OpenManual()
         {
             m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
             m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
             m_App.Request(3, "DOC_SELECT", 0, ServicePageEnum.DOCUMENTS);
+        }
+
+        // The effectivity page opened again once the aircraft were validated.
+        string OpenEffectivityPage()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            return m_App.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS).OuterXml;
+        }
+
+        // The manual opened, the user follows its TOC (chapter 21, section 21-51) to the first task.
+        string OpenTask()
+        {
+            OpenManual();
             m_App.Request(4, "TOC_S1000D_SELECT", 61001, ServicePageEnum.TOC_S1000D);
             m_App.Request(5, "TOC_S1000D_SELECT", 62002, ServicePageEnum.TOC_S1000D);
             return m_App.Request(6, "TOC_S1000D_SELECT", 63003, ServicePageEnum.TOC_S1000D).OuterXml;
@@ -311,9 +324,7 @@ namespace Tests.App
         [Fact]
         public void EffectivityPageShowsTheColumnTitlesAndOk()
         {
-            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
-            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
-            string page = m_App.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS).OuterXml;
+            string page = OpenEffectivityPage();
             Assert.Contains("*FSN*NONE*", page);
             Assert.Contains("*MSN*NONE*", page);
             Assert.Contains("*ACN*NONE*", page);
@@ -325,9 +336,7 @@ namespace Tests.App
         [Fact]
         public void EffectivityCancelKeepsTheAircraftOfBefore()
         {
-            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
-            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
-            m_App.Request(3, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS);
+            OpenEffectivityPage();
             Assert.Contains("*ACN F-TEST*", m_App.Request(4, "EFFECTIVITY_SELECT", 10001, ServicePageEnum.EFFECTIVITY).OuterXml);
             Assert.DoesNotContain("*ACN F-TEST*", m_App.Request(5, "FUNCTION", (int)SendersIdEnum.FunctionEffectCancel, ServicePageEnum.EFFECTIVITY).OuterXml);
             string page = m_App.Request(6, "FUNCTION", (int)SendersIdEnum.FunctionOpenEffectSelector, ServicePageEnum.DOCUMENTS).OuterXml;
@@ -339,9 +348,7 @@ namespace Tests.App
         [Fact]
         public void EmptySearchShowsTheErrorPopupWhichOkCloses()
         {
-            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
-            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
-            m_App.Request(3, "DOC_SELECT", 0, ServicePageEnum.DOCUMENTS);
+            OpenManual();
             string page = m_App.Request(4, "SEARCH", (int)SendersIdEnum.SearchByKeywords, ServicePageEnum.SEARCH_ALL).OuterXml;
             Assert.Contains("*ERROR_1E*", page);
             Assert.Contains("*SCRIPT*76000*ERROR_MANAGEMENT**", page);

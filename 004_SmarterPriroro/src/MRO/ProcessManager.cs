@@ -1722,30 +1722,31 @@ public class ProcessManager
 				MRO_CONTEXT.HasSeeAmm = m_MemoSeeAmm;
 				return DisplayTypesEnum.ATA_DU;
 			}
+			// The job-card buttons change the cards and answer the page they come from (the card's status is
+			// saved and exported, and the cards' page redrawn); a replay must not repeat them, so they are not pushed.
 			case SendersIdEnum.FunctionJobcardsStart:
 			{
-				// The card's status is saved and exported, and the cards' page redrawn.
 				BackManager.PushEnabled = false;
-				Recordsets.RecordsetJobcards.StartJobcard();
+				RecordsetJobcards.StartJobcard();
 				return DisplayTypesEnum.ERROR;
 			}
 			case SendersIdEnum.FunctionJobcardsPause:
 			{
 				BackManager.PushEnabled = false;
-				Recordsets.RecordsetJobcards.PauseJobcard();
+				RecordsetJobcards.PauseJobcard();
 				return DisplayTypesEnum.ERROR;
 			}
 			case SendersIdEnum.FunctionJobcardsFinish:
 			{
 				BackManager.PushEnabled = false;
-				Recordsets.RecordsetJobcards.FinishJobcard();
+				RecordsetJobcards.FinishJobcard();
 				return DisplayTypesEnum.ERROR;
 			}
 			case SendersIdEnum.FunctionJobcardsReportEdit:
 			{
 				// The selected card's report goes to the report page (page 31, ServiceReportJobcardEdit).
-				Recordsets.RecordsetJobcardsReport.Update();
-				Recordsets.RecordsetJobcardsComment.RefreshMessageReport();
+				RecordsetJobcardsReport.Update();
+				RecordsetJobcardsComment.RefreshMessageReport();
 				i_FromPage = ServicePageEnum.AJCP_PICTURE;
 				return DisplayTypesEnum.ERROR;
 			}
@@ -1753,7 +1754,7 @@ public class ProcessManager
 			{
 				// Print takes fields 55 to 57 into the report and the card, and redraws the report.
 				BackManager.PushEnabled = false;
-				Recordsets.RecordsetJobcards.ReportJobcard();
+				RecordsetJobcards.ReportJobcard();
 				return DisplayTypesEnum.ERROR;
 			}
 			case SendersIdEnum.FunctionJobcardsReportCancel:
@@ -1761,8 +1762,6 @@ public class ProcessManager
 				// Back to the cards' page (page 29, ServiceJobCards), as BACK does, so the report is left behind.
 				return DisplayTypesEnum.BACK;
 			}
-			// The job-card buttons change the cards and answer the page they come from; a replay
-			// must not repeat them, so they are not pushed.
 			case SendersIdEnum.FunctionJobcardsNextStep:
 			{
 				BackManager.PushEnabled = false;
