@@ -1,6 +1,6 @@
 // Stand-in of the Android host's own work for the app (004_SmarterPriroro), done plainly with .NET: the main looper
 // (ActivityThread) that starts the activities and services named in Intents (with their extras) and calls their
-// lifecycle; Handler.PostDelayed on that looper; FileObserver (CloseWrite events, by FileSystemWatcher); the external
+// lifecycle; Handler.PostDelayed on that looper; FileObserver (CloseWrite events, by inotify); the external
 // files folders (setting ANDROID_EXTERNAL_FILES) and external storage (ANDROID_EXTERNAL_STORAGE); assets read from the
 // app's Assets folder; layouts inflated from the app's Resources/layout XML; dialogs written to the console; wake
 // locks as no-ops; a VIEW Intent with a link (Android.Net.Uri) started in the app's activity whose [IntentFilter]
@@ -10,6 +10,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
 using System.Xml;
 using Android.Content;
 using Android.OS;
@@ -523,12 +527,15 @@ namespace Android.OS {
 		CloseWrite = 8,
 	}
 
-	// CloseWrite is reported once a file written in the folder can be opened alone, i.e. its writer closed it.
+	// Android's FileObserver is the kernel's inotify, whose event values it keeps: the same here, through libc. A
+	// thread reads the events of the folder; an exception in OnEvent ends the app, as on a device.
 	public abstract partial class FileObserver : Java.Lang.Object {
+		[DllImport ("libc", SetLastError = true)] static extern int inotify_init ();
+		[DllImport ("libc", SetLastError = true)] static extern int inotify_add_watch (int fd, string path, uint mask);
+		[DllImport ("libc", SetLastError = true)] static extern nint read (int fd, byte[] buf, nint count);
+
 		readonly string m_Path;
 		readonly FileObserverEvents m_Mask;
-		FileSystemWatcher m_Watcher;
-		readonly Dictionary<string, DateTime> m_Reported = new Dictionary<string, DateTime> ();
 
 		protected FileObserver (string path, FileObserverEvents mask)
 		{
@@ -540,35 +547,27 @@ namespace Android.OS {
 
 		public void StartWatching ()
 		{
-			m_Watcher = new FileSystemWatcher (m_Path);
-			m_Watcher.Created += Written;
-			m_Watcher.Changed += Written;
-			m_Watcher.EnableRaisingEvents = true;
+			int fd = inotify_init ();
+			if (fd < 0 || inotify_add_watch (fd, m_Path, (uint) m_Mask) < 0)
+				throw new IOException ("inotify on " + m_Path + ": error " + Marshal.GetLastWin32Error ());
+			new Thread (() => Watch (fd)) { IsBackground = true }.Start ();
 		}
 
-		void Written (object sender, FileSystemEventArgs e)
+		// Each event is: watch descriptor, mask, cookie, length of the name, then the name padded with zeros.
+		void Watch (int fd)
 		{
-			lock (m_Reported) {
-				// The write is over when the writer has closed the file: wait for that, a few seconds at most.
-				for (int i = 0; ; i++) {
+			var buffer = new byte[4096];
+			for (int length; (length = (int) read (fd, buffer, buffer.Length)) > 0 || Marshal.GetLastWin32Error () == 4 /* EINTR */; )
+				for (int i = 0; i < length; i += 16 + BitConverter.ToInt32 (buffer, i + 12)) {
+					var e = (FileObserverEvents) BitConverter.ToUInt32 (buffer, i + 4) & m_Mask;
+					string name = Encoding.UTF8.GetString (buffer, i + 16, BitConverter.ToInt32 (buffer, i + 12)).TrimEnd ('\0');
 					try {
-						using (File.Open (e.FullPath, FileMode.Open, FileAccess.Read, FileShare.None)) { }
-						break;
-					} catch (FileNotFoundException) {
+						OnEvent (e, name);
+					} catch (Exception crash) {
+						Android.App.ActivityThread.Post (() => ExceptionDispatchInfo.Throw (crash), 0);
 						return;
-					} catch (IOException) {
-						if (i == 100)
-							return;
-						System.Threading.Thread.Sleep (20);
 					}
 				}
-				var stamp = File.GetLastWriteTimeUtc (e.FullPath);
-				if (m_Reported.TryGetValue (e.Name, out var last) && last == stamp)
-					return;
-				m_Reported[e.Name] = stamp;
-				if (m_Mask.HasFlag (FileObserverEvents.CloseWrite))
-					OnEvent (FileObserverEvents.CloseWrite, e.Name);
-			}
 		}
 	}
 }

@@ -90,27 +90,16 @@ namespace Tests.App
             string dcfDir = Path.Combine(Work, "FileObserverDCF");
             string ready = Path.Combine(Work, "FileObserverSER", "FileObserverSER.txt");
             File.Delete(ready);
-            Write(Path.Combine(dcfDir, "dcf.xml"),
+            File.WriteAllText(Path.Combine(dcfDir, "dcf.xml"),
                 "<Context><TransacID>" + transacId + "</TransacID><SerName>MRO</SerName><ProcessName>" + process
                 + "</ProcessName><SenderID>" + senderId + "</SenderID><CurPage>0</CurPage><PageInit>0</PageInit>"
                 + "<PageMax>100</PageMax><RootNbPages>0</RootNbPages><UserAgent>Android;;;1280*800</UserAgent>"
                 + "<DeviceLanguage>ENU</DeviceLanguage><Form><Field FieldID=\"99\" Value=\"" + (int)fromPage + "\"/>" + fields + "</Form></Context>");
-            Write(Path.Combine(dcfDir, "FileObserverDCF.txt"), "DCF");
+            File.WriteAllText(Path.Combine(dcfDir, "FileObserverDCF.txt"), "DCF");
             WaitFor(() => File.Exists(ready));
             var page = new XmlDocument();
             page.Load(Path.Combine(Work, "ser" + transacId + ".srx"));
             return page;
-        }
-
-        // The host's FileObserver stand-in locks a written file for an instant to see it closed: a write that
-        // meets that lock is tried again.
-        static void Write(string path, string text)
-        {
-            for (int i = 0; ; i++)
-            {
-                try { File.WriteAllText(path, text); return; }
-                catch (IOException) when (i < 50) { Thread.Sleep(20); }
-            }
         }
 
         void WaitFor(Func<bool> condition)
