@@ -533,6 +533,7 @@ namespace Android.OS {
 		[DllImport ("libc", SetLastError = true)] static extern int inotify_init ();
 		[DllImport ("libc", SetLastError = true)] static extern int inotify_add_watch (int fd, string path, uint mask);
 		[DllImport ("libc", SetLastError = true)] static extern nint read (int fd, byte[] buf, nint count);
+		[DllImport ("libc")] static extern int close (int fd);
 
 		readonly string m_Path;
 		readonly FileObserverEvents m_Mask;
@@ -553,13 +554,21 @@ namespace Android.OS {
 			new Thread (() => Watch (fd)) { IsBackground = true }.Start ();
 		}
 
-		// Each event is: watch descriptor, mask, cookie, length of the name, then the name padded with zeros.
+		// Each event is: watch descriptor, mask, cookie, length of the name, then the name padded with zeros. The watch
+		// ends when its folder is deleted (IN_IGNORED, 0x8000): the descriptor is closed and the thread ends.
 		void Watch (int fd)
 		{
 			var buffer = new byte[4096];
 			for (int length; (length = (int) read (fd, buffer, buffer.Length)) > 0 || Marshal.GetLastWin32Error () == 4 /* EINTR */; )
 				for (int i = 0; i < length; i += 16 + BitConverter.ToInt32 (buffer, i + 12)) {
-					var e = (FileObserverEvents) BitConverter.ToUInt32 (buffer, i + 4) & m_Mask;
+					uint mask = BitConverter.ToUInt32 (buffer, i + 4);
+					if ((mask & 0x8000) != 0) {
+						close (fd);
+						return;
+					}
+					var e = (FileObserverEvents) mask & m_Mask;
+					if (e == 0)
+						continue;
 					string name = Encoding.UTF8.GetString (buffer, i + 16, BitConverter.ToInt32 (buffer, i + 12)).TrimEnd ('\0');
 					try {
 						OnEvent (e, name);
