@@ -98,7 +98,7 @@ namespace MRO.CORE
 
                 default:// Link anchor
                     // A TopReference of zero or less means no known position, so the text is left
-                    // where it is.
+                    // where it is. At most a scroll of the module shown, which BACK does not keep.
                     if (m_AnchoredElement != null && m_AnchoredElement.TopReference > 0)
                     {
                         // The anchor is placed a quarter of the way down the text area; full
@@ -117,6 +117,7 @@ namespace MRO.CORE
                         }
                         Recordsets.RecordsetLoads.SetVerticalPosition(TextPadIndexEnum.TextLoad, l_PositionOffset);
                     }
+                    BackManager.PushEnabled = false;
                     return DisplayTypesEnum.UD;
             }
         }
