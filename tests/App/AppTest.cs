@@ -368,6 +368,61 @@ namespace Tests.App
         }
     }
 
+    // A third publication, PUB_S: the S1000D AMM of tests/data/S1000D, its CIR data base made from the schema,
+    // data.sql and the modules of dm/.
+    public sealed class S1000DApp : RunningApp
+    {
+        public S1000DApp() : base(null, AddS1000DPublication)
+        {
+        }
+
+        static void AddS1000DPublication(string i_Data)
+        {
+            string l_S1000D = Path.Combine(AppContext.BaseDirectory, "data", "S1000D");
+            Copy(Path.Combine(l_S1000D, "DATA", "PUB_S"), Path.Combine(i_Data, "PUB_S"));
+            Directory.CreateDirectory(Path.Combine(i_Data, "PUB_S", "S1K"));
+            using (var l_Connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(i_Data, "PUB_S", "S1K", "CIR.db3")))
+            {
+                l_Connection.Open();
+                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(l_S1000D, "data.sql")), l_Connection).ExecuteNonQuery();
+                foreach (string l_File in Directory.GetFiles(Path.Combine(l_S1000D, "dm")))
+                {
+                    var l_Content = new Mono.Data.Sqlite.SqliteCommand("UPDATE S1000D_DM SET CONTENT = @Content WHERE DMC = @Dmc", l_Connection);
+                    l_Content.Parameters.AddWithValue("@Content", File.ReadAllText(l_File));
+                    l_Content.Parameters.AddWithValue("@Dmc", Path.GetFileNameWithoutExtension(l_File));
+                    l_Content.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    [Collection("App")]
+    public class S1000DPageTest : IClassFixture<S1000DApp>
+    {
+        readonly S1000DApp m_App;
+
+        public S1000DPageTest(S1000DApp i_App)
+        {
+            m_App = i_App;
+        }
+
+        // The description opened from the TOC, its reference to its own figure followed (a jump inside the module
+        // shown), then the installation opened from the TOC: BACK shows the description, then the TOC.
+        [Fact]
+        public void BackAfterAJumpInsideTheModuleShowsThatModuleThenTheToc()
+        {
+            m_App.Request(1, "DB_SELECT", 2, ServicePageEnum.OTHER_SELECT);
+            m_App.Request(2, "FUNCTION", (int)SendersIdEnum.FunctionEffectValid, ServicePageEnum.EFFECTIVITY);
+            m_App.Request(3, "DOC_SELECT", 0, ServicePageEnum.DOCUMENTS);
+            m_App.Request(4, "TOC_S1000D_SELECT", 61001, ServicePageEnum.TOC_S1000D);
+            Assert.Contains("\\lFigure 1\\-\\SCRIPT\\-\\1000000\\-\\PROCESS", m_App.Request(5, "TOC_S1000D_SELECT", 61002, ServicePageEnum.TOC_S1000D).OuterXml);
+            m_App.Request(6, "PROCESS", 1000000, ServicePageEnum.TEXT_PICTURE);
+            Assert.Contains("*TSTA-A-21-31-00-00A-720A-A*", m_App.Request(7, "TOC_S1000D_SELECT", 61003, ServicePageEnum.TOC_S1000D).OuterXml);
+            Assert.Contains("*TSTA-A-21-31-00-00A-040A-A*", m_App.Request(8, "BACK", 0, ServicePageEnum.TEXT_PICTURE).OuterXml);
+            Assert.Contains("- CABIN PRESSURE CONTROLLER - INSTALLATION*", m_App.Request(9, "BACK", 0, ServicePageEnum.TEXT_PICTURE).OuterXml);
+        }
+    }
+
     // Each app reads the device folder from the environment when it starts: one app starts at a time.
     [CollectionDefinition("App")]
     public class AppCollection
