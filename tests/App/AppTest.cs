@@ -346,6 +346,19 @@ namespace Tests.App
             Assert.DoesNotContain("*SCRIPT*76000*ERROR_MANAGEMENT**", page);
         }
 
+        // The FIN tab of the search page shows its mode, whose search lists the task that holds the FIN.
+        [Fact]
+        public void FinTabOfTheSearchPageFindsTheTaskOfTheFin()
+        {
+            OpenManual();
+            string page = m_App.Request(4, "FUNCTION", (int)SendersIdEnum.CONSO_SEARCH_FIN_ACTION, ServicePageEnum.SEARCH_ALL).OuterXml;
+            Assert.Contains("*FIN*NONE*", page);
+            Assert.Contains("*SCRIPT*26001*SEARCH**", page);
+            page = m_App.Request(5, "SEARCH", (int)SendersIdEnum.SearchByFin, ServicePageEnum.SEARCH_ALL, "<Field FieldID=\"10\" Value=\"10HB\"/>").OuterXml;
+            Assert.Contains("*TASK 21-51-00-720-801 - FUNCTIONAL TEST OF THE PACK VALVE*", page);
+            Assert.DoesNotContain("710-801", page);
+        }
+
         // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
         [Fact]
         public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()

@@ -12,8 +12,9 @@ namespace MRO.CORE.ATA_V6
     {
         /// <summary>
         /// The search page, read as it names its fields: the key word page (SearchFullTextAndAta)
-        /// has the key words in field 10 and an ATA reference in field 11, the other pages an ATA
-        /// reference in field 10 and the message (key words) in field 11.
+        /// has the key words in field 10 and an ATA reference in field 11, the FIN and part number
+        /// pages the FIN or part number in field 10, the other pages (and those two when field 10
+        /// is empty) an ATA reference in field 10 and the message (key words) in field 11.
         /// </summary>
         public static DisplayTypesEnum Perform(int i_SenderId, bool i_isReplay)
         {
@@ -26,6 +27,14 @@ namespace MRO.CORE.ATA_V6
             if (i_SenderId == (int)SendersIdEnum.SearchFullTextAndAta)
             {
                 return KeywordsAtaRefAccess(l_Fields.Criteria1, l_Fields.Criteria2, MRO_CONTEXT.CurrentManual.Type);
+            }
+            if (i_SenderId == (int)SendersIdEnum.SearchByFin && l_Fields.Criteria1 != "")
+            {
+                return FinAccess(l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type);
+            }
+            if (i_SenderId == (int)SendersIdEnum.SearchByRefNumber && l_Fields.Criteria1 != "")
+            {
+                return PartNumberAccess(l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type, "");
             }
             return KeywordsAtaRefAccess(l_Fields.Criteria2, l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type);
         }

@@ -1252,6 +1252,7 @@ public class ProcessManager
 				return DisplayTypesEnum.ERROR;
 			}
 			case SendersIdEnum.OTHER_SELECT_SEARCH:
+			case SendersIdEnum.CONSO_SEARCH_TROUBLE_ACTION:
 			{
 				DisplayManager.DisplayMode = DisplayModesEnum.TEXT;
 				if (!BackManager.Replay)
@@ -1261,7 +1262,8 @@ public class ProcessManager
 					RecordsetSearchPage.FieldValue_3 = "";
 					RecordsetSearchPage.FieldValue_4 = "";
 
-					if (MRO_CONTEXT.CurrentPublication.Category == DataBaseCategories.MECHANICAL_TASK_CARD_EMBRAER)
+					// On FOPS the header's button opens the key-word search of the document, the tab its mode.
+					if (MRO_CONTEXT.CurrentPublication.Category == DataBaseCategories.MECHANICAL_TASK_CARD_EMBRAER && m_CurrentSenderId == (int)SendersIdEnum.OTHER_SELECT_SEARCH)
 						RecordsetSearchPage.Mode = "FOPS_SEARCH";
 					else
 						RecordsetSearchPage.Mode = "TS_SEARCH";
@@ -1269,6 +1271,7 @@ public class ProcessManager
 				return DisplayTypesEnum.SEARCH_PAGE;
 			}
 			case SendersIdEnum.OTHER_SELECT_EIN_CROSS_SEARCH:
+			case SendersIdEnum.CONSO_SEARCH_FIN_ACTION:
 			{
 				if (!BackManager.Replay)
 				{
@@ -1282,6 +1285,7 @@ public class ProcessManager
 				return DisplayTypesEnum.SEARCH_PAGE;
 			}
 			case SendersIdEnum.OTHER_SELECT_PART_CROSS_SEARCH:
+			case SendersIdEnum.CONSO_SEARCH_PARTNO_ACTION:
 			{
 				if (!BackManager.Replay)
 				{
@@ -1295,6 +1299,7 @@ public class ProcessManager
 				return DisplayTypesEnum.SEARCH_PAGE;
 			}
 			case SendersIdEnum.OTHER_SELECT_FTXT_SEARCH:
+			case SendersIdEnum.CONSO_SEARCH_KEYWORD_ACTION:
 			{
 				if (!BackManager.Replay)
 				{

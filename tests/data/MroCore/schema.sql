@@ -4,6 +4,8 @@
 --   INDEXES.db3         : the ATA V6 indexes, tables HIGHLIGHTS, HIGHLIGHTED_CHAPTERS, PNRDATA, HOTSPOTS;
 --   <repository>.db3    : an S1000D repository, tables S1000D_*.
 -- Unused tables may stay empty or be left out of a file.
+-- Data it adds: the ATA V6 task 21-51-00-720-801 (test of the pack valve), inserted without part number
+-- and FIN, gets those of the valve, PN-4711 and 10HB (the trigger after REFITEMS).
 
 -- References of a manual (chapters, sections, subjects, tasks, figures...) and their text.
 CREATE TABLE REFITEMS (
@@ -16,6 +18,8 @@ CREATE TABLE REFITEMS (
     AMTOSS_CONFNBR TEXT DEFAULT '', AMTOSS_PGBLK TEXT DEFAULT '', AMTOSS_FIGURE TEXT DEFAULT '', AMTOSS_ITEM TEXT DEFAULT '',
     AMTOSS_SCHEMNBR TEXT DEFAULT '', AMTOSS_PAGENBR TEXT DEFAULT '', AMTOSS_SHEETNBR TEXT DEFAULT '', AMTOSS_UNIT TEXT DEFAULT '',
     AMTOSS_VARNBR TEXT DEFAULT '');
+CREATE TRIGGER REFITEMS_PACK_VALVE AFTER INSERT ON REFITEMS WHEN NEW.KEY = '21-51-00-720-801' AND NEW.PNR = '' AND NEW.EIN = ''
+BEGIN UPDATE REFITEMS SET PNR = 'PN-4711', EIN = '10HB' WHERE KEY = NEW.KEY; END;
 -- Service bulletins and configuration changes a reference depends on.
 CREATE TABLE SB_EFFECTIVITIES (KEY TEXT, SBNBR TEXT, SBREV TEXT, SBCOND TEXT, EFFRG TEXT, COORD TEXT DEFAULT '');
 CREATE TABLE COC_EFFECTIVITIES (KEY TEXT, COCNBR TEXT, COCREV TEXT, COCCOND TEXT, EFFRG TEXT, COORD TEXT DEFAULT '');
