@@ -12,11 +12,18 @@ namespace MRO.CORE
     public class S1000D_SearchManager
     {
         /// <summary>
-        /// A search of the search page: the criteria are its fields 10 to 12.
+        /// A search of the search page: the criteria are its fields 10 to 12; with all three empty
+        /// the page stays, with the error ERROR_1E.
         /// </summary>
         public static DisplayTypesEnum Perform(int i_SenderId, bool i_isReplay)
         {
             string l_Criteria1 = Field(10);
+            if (l_Criteria1 == "" && Field(11) == "" && Field(12) == "")
+            {
+                Recordsets.RecordSetError.ShowError(GeneralErrorEnum.ERROR_1E);
+                BackManager.PushEnabled = false;
+                return DisplayTypesEnum.SEARCH_PAGE;
+            }
             switch ((SendersIdEnum)i_SenderId)
             {
                 case SendersIdEnum.SearchByFin:

@@ -265,6 +265,19 @@ namespace Tests.Ata
         }
 
         [Fact]
+        public void Search_ByPartNumberOrAWordEndingInAWildcard_ListsTheTasksHoldingThem()
+        {
+            // The part number page has the part number in field 10, not an ATA reference.
+            SetTextPad("PN-4711", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchByRefNumber, false);
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+
+            SetTextPad("pack*", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
+            Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
+        }
+
+        [Fact]
         public void Search_WithNoCriteria_StaysOnTheSearchPageWithAnError()
         {
             SetTextPad("", "");

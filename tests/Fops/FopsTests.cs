@@ -220,6 +220,14 @@ namespace Tests.Fops
         }
 
         [Fact]
+        public void Search_WithAWildcardAtTheEndOfAWordFindsWhatTheWordFinds()
+        {
+            SetTextPad("volt*", "", "");
+            FOPS_SearchManager.Perform(0, false);
+            Assert.Equal(new List<string> { "BATTERY CHECK" }, TocTitles());
+        }
+
+        [Fact]
         public void Search_WithoutCriteriaStaysOnTheSearchPage()
         {
             SetTextPad("", "", "");

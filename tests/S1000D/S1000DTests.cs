@@ -203,6 +203,16 @@ namespace Tests.S1000D
         }
 
         [Fact]
+        public void SearchWithItsFieldsEmptyStaysOnTheSearchPageWithAnError()
+        {
+            Open("0101");
+
+            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, S1000D_SearchManager.Perform((int)SendersIdEnum.SearchByKeywords, false));
+
+            Assert.Equal(GeneralErrorEnum.ERROR_1E, Recordsets.RecordSetError.ErrorCode);
+        }
+
+        [Fact]
         public void FigureOfTheDescriptionIsWrittenOutAsItsIllustration()
         {
             Open("0101");

@@ -51,7 +51,7 @@ namespace MRO.CORE.ATA_V6
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.ATA_V6_DU_BY_ATAREF_AND_KEYWORDS];
             l_Request.ResetCriteria();
             l_Request.Criteria1 = i_AtaRef;
-            l_Request.Criteria2 = i_Keywords;
+            l_Request.Criteria2 = i_Keywords == "" ? "" : MRO_DB_REQUEST.FormatFullTextSearchCriteria(i_Keywords);
             l_Request.Criteria3 = i_Type;
             l_Request.Criteria5 = i_Manual;
             return ShowResults(l_Request, (i_Keywords + " " + i_AtaRef).Trim());
