@@ -324,6 +324,7 @@ namespace Tests.MroCore
         {
             Recordsets.GetAllDocuments(m_Fixture.PublicationId("A320"));
             Recordsets.SetDocumentationType(0);
+            MRO_CONTEXT.WordsToHighlight = "";
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests["FULL_TEXT_CROSS_SEARCH"];
             l_Request.ResetCriteria();
             l_Request.Criteria1 = MRO_DB_REQUEST.FormatFullTextSearchCriteria("pack valve*");
