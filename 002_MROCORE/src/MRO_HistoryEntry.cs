@@ -24,8 +24,8 @@ namespace MRO.CORE
         private string m_TargetKey = "";
 
         /// <summary>
-        /// Position in the history list; the ascending comparer sorts on it alone, so equal values
-        /// leave order undefined.
+        /// Order in the history list, one more than the entry added before; the ascending comparer
+        /// sorts on it alone.
         /// </summary>
         public int Index;
         /// <summary>

@@ -346,6 +346,24 @@ namespace Tests.App
             Assert.DoesNotContain("*SCRIPT*76000*ERROR_MANAGEMENT**", page);
         }
 
+        // History (2130), newest first: the key word search, then the two tasks, the first once although BACK redrew it;
+        // a row reopens its task, the search's row shows its results again.
+        [Fact]
+        public void HistoryListsTheSearchAndTasksOpened_AndARowOpensThemAgain()
+        {
+            OpenTask();
+            m_App.Request(7, "PROCESS", 1000000, ServicePageEnum.TEXT_PICTURE);
+            m_App.Request(8, "BACK", 0, ServicePageEnum.TEXT_PICTURE);
+            m_App.Request(9, "SEARCH", (int)SendersIdEnum.SearchFullTextAndAta, ServicePageEnum.SEARCH_ALL, "<Field FieldID=\"10\" Value=\"pack\"/>");
+            string page = m_App.Request(10, "FUNCTION", (int)SendersIdEnum.FunctionSmartHisto, ServicePageEnum.TOC_S1000D).OuterXml;
+            int search = page.IndexOf("*pack*"), second = page.IndexOf("*TASK 21-51-00-720-801*"), first = page.IndexOf("*TASK 21-51-00-710-801*");
+            Assert.True(search > 0 && search < second && second < first);
+            string row = System.Text.RegularExpressions.Regex.Match(page.Substring(first), @"\*SCRIPT\*(2\d{6})\*PROCESS\*").Groups[1].Value;
+            Assert.Contains("*Make sure that the pack valve opens.*", m_App.Request(11, "PROCESS", int.Parse(row), ServicePageEnum.NAVIGATION).OuterXml);
+            row = System.Text.RegularExpressions.Regex.Match(page.Substring(search), @"\*SCRIPT\*(2\d{6})\*PROCESS\*").Groups[1].Value;
+            Assert.Contains("*TASK 21-51-00-720-801 - FUNCTIONAL TEST OF THE PACK VALVE*", m_App.Request(12, "PROCESS", int.Parse(row), ServicePageEnum.NAVIGATION).OuterXml);
+        }
+
         // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
         [Fact]
         public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()

@@ -223,6 +223,16 @@ namespace Tests.Ata
             Assert.Equal("21-51-00-710-801", MRO_CONTEXT.CurrentATA_DU.Key);
         }
 
+        // Past 64 entries the history drops the oldest; each entry keeps an Index of its own, which its row's link sends.
+        [Fact]
+        public void History_KeepsThe64Newest_EachWithAnIndexOfItsOwn()
+        {
+            for (int i = 0; i < 66; i++)
+                DuManager.DisplayDU_FromKey("21-51-00-720-801");
+
+            Assert.Equal(64, MRO_CONTEXT.CurrentPublication.SmartHistory.Select(e => e.Index).Distinct().Count());
+        }
+
         [Fact]
         public void Search_ByKeywords_ListsTheDataUnitsThatApply_AndOneOpens()
         {

@@ -24,7 +24,8 @@ namespace MRO.CORE.ATA_V6
             ATA_DU l_DU = new ATA_DU(l_Item);
             MRO_CONTEXT.CurrentATA_DU = l_DU;
             MRO_CONTEXT.HasHilights = TocManager.HasHighlights(l_Item.KEY);
-            MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(MRO_CONTEXT.CurrentManual, l_Item.KEY, l_Item.FORMATTEDKEY, l_Item.TITLE));
+            // A page redrawn by BACK (a replay) is in the history already.
+            if (!BackManager.Replay) MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(MRO_CONTEXT.CurrentManual, l_Item.KEY, l_Item.FORMATTEDKEY, l_Item.TITLE));
             Recordsets.RecordsetTextItem.Key = l_Item.KEY;
             Recordsets.RecordsetTextItem.Reference = l_Item.FORMATTEDKEY;
             Recordsets.RecordsetTextItem.Title = l_Item.TITLE;

@@ -368,6 +368,12 @@ public class ProcessManager
 					serviceName = ServicePageEnum.AJCP_PICTURE_A3;
 					break;
 				}
+				case "PROCESS" when m_CurrentSenderId >= 2000000:
+				{
+					// A history row sends 2000000 plus its entry's Index: the entry is opened or searched again.
+					DisplayManager.DisplayType = MRO_CONTEXT.CurrentPublication.SmartHistory.Find(e => e.Index == m_CurrentSenderId - 2000000).Replay();
+					break;
+				}
 				default:
 				{
 					// A fresh link leaves picture mode. A replay keeps it.
