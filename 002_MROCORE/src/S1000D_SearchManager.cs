@@ -17,6 +17,8 @@ namespace MRO.CORE
         public static DisplayTypesEnum Perform(int i_SenderId, bool i_isReplay)
         {
             string l_Criteria1 = Field(10);
+            // The search enters the history in the mode whose Replay runs it again; BACK runs it again without.
+            if (!i_isReplay) MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry((SendersIdEnum)i_SenderId switch { SendersIdEnum.SearchByFin => HistoryModeEnum.SEARCH_FIN, SendersIdEnum.SearchByRefNumber => HistoryModeEnum.SEARCH_PNR, SendersIdEnum.SearchTS => HistoryModeEnum.SEARCH_TSM, SendersIdEnum.SearchByKeywords => HistoryModeEnum.SEARCH_KWD, _ => HistoryModeEnum.UNKNOWN }));
             switch ((SendersIdEnum)i_SenderId)
             {
                 case SendersIdEnum.SearchByFin:

@@ -189,6 +189,28 @@ namespace Tests.S1000D
             Assert.Contains(Captions(), c => c.StartsWith("The controller keeps the cabin altitude"));
         }
 
+        // The modules opened and the search page's searches enter the history, not again when BACK redraws them;
+        // an entry opens its module again.
+        [Fact]
+        public void ModulesAndSearchesEnterTheHistoryOnceAndAnEntryOpensItsModule()
+        {
+            Open("0101");
+            OpenProcedure();
+            S1000D_LinkManager.OpenLink(MRO_CONTEXT.CurrentDataModule.LinkTable.Single(l => l.Type == S1000D_LinkTypes.DmRef).SenderId, false);
+            TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID><Form><Field FieldID=\"10\" Value=\"keeps the cabin\"/></Form></Context>"), m_WorkingDir);
+            S1000D_SearchManager.Perform((int)SendersIdEnum.SearchByKeywords, false);
+            BackManager.Replay = true;
+            S1000D_SearchManager.Perform((int)SendersIdEnum.SearchByKeywords, true);
+            S1000D_TocManager.ProcessTocSelect(0, true);
+            BackManager.Replay = false;
+
+            MRO_History l_History = MRO_CONTEXT.CurrentPublication.SmartHistory;
+            Assert.Equal(new[] { PROCEDURE, DESCRIPTION, "KEYWORD", DESCRIPTION }, l_History.Select(e => e.Info2));
+            Assert.Equal("keeps the cabin", l_History[2].Info3);
+            Assert.Equal(DisplayTypesEnum.ATA_DU, l_History[0].Replay());
+            Assert.Equal(PROCEDURE, MRO_CONTEXT.CurrentDataModule.FormattedReference);
+        }
+
         [Fact]
         public void SearchThatFindsNothingShowsAnErrorAndKeepsTheModuleShown()
         {
