@@ -51,14 +51,14 @@ namespace MRO.CORE
 			l_Request.ResetCriteria();
 			l_Request.Criteria1 = i_Section;
 			l_Request.Criteria2 = i_Criteria;
-			return DisplayDU(l_Request);
+			return DisplayDU(l_Request, false);
 		}
 
 		/// <summary>
 		/// Reads the first row of the request (ID, PARENT_ID, CODE, XML, MU_XML)
-		/// and displays it as the current DU.
+		/// and displays it as the current DU; a unit (not a front-matter page) enters the history.
 		/// </summary>
-		private static DisplayTypesEnum DisplayDU(MRO_DB_REQUEST i_Request)
+		private static DisplayTypesEnum DisplayDU(MRO_DB_REQUEST i_Request, bool i_isUnit = true)
 		{
 			SqliteDataReader l_Reader = i_Request.GetReader(MRO_CONTEXT.CurrentDocument.DBConnection);
 			if (!l_Reader.Read())
@@ -71,6 +71,8 @@ namespace MRO.CORE
 			l_DU.ID = l_Reader["ID"].ToString();
 			l_DU.ParentID = l_Reader["PARENT_ID"].ToString();
 			l_DU.Code = l_Reader["CODE"].ToString();
+			// BACK redraws a unit that is in the history already.
+			if (i_isUnit && !BackManager.Replay) MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(MRO_CONTEXT.CurrentManual, l_DU.Code, l_Reader["REF"].ToString(), l_Reader["TITLE"].ToString()));
 			l_Reader.Close();
 
 			MRO_CONTEXT.CurrentDU = l_DU;

@@ -19,6 +19,8 @@ namespace MRO.CORE
 			}
 			MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.FOPS_SEARCH];
 			l_Request.SetCriteriaFromTextPad();
+			// The key word search enters the history, whose Replay runs it again.
+			MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(HistoryModeEnum.SEARCH_KWD));
 			return Search(l_Request);
 		}
 

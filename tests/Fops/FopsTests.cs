@@ -219,6 +219,23 @@ namespace Tests.Fops
             Assert.Equal(new List<string> { "ENGINE START", "BATTERY CHECK" }, TocTitles());
         }
 
+        // The units opened and the key word searches enter the history, front matter does not; an entry opens its
+        // unit again.
+        [Fact]
+        public void History_KeepsTheUnitsAndSearches_AndAnEntryOpensItsUnit()
+        {
+            OpenEngineStart();
+            FOPS_LinkManager.OpenLink(1000000 + MRO_CONTEXT.CurrentDU.LinkTable.FindIndex(l => l.Type == FOPS_LinkTypes.DU_BY_InvId), false);
+            SetTextPad("voltage", "", "");
+            FOPS_SearchManager.Perform(0, false);
+            FOPS_DUManager.Display_LOM();
+
+            MRO_History l_History = MRO_CONTEXT.CurrentPublication.SmartHistory;
+            Assert.Equal(new List<string> { "ENGINE START", "BATTERY CHECK", "voltage" }, l_History.Select(e => e.Info3).ToList());
+            Assert.Equal(DisplayTypesEnum.ATA_DU, l_History[0].Replay());
+            Assert.Equal("NP-001", MRO_CONTEXT.CurrentDU.Code);
+        }
+
         [Fact]
         public void Search_WithoutCriteriaStaysOnTheSearchPage()
         {
