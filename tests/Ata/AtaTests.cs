@@ -288,12 +288,14 @@ namespace Tests.Ata
         }
 
         [Fact]
-        public void Search_WithNoCriteria_StaysOnTheSearchPageWithAnError()
+        public void Search_WithNoCriteria_StaysOnTheSearchPageWithAnError_AndEntersNoHistory()
         {
             SetTextPad("", "");
+            int l_Entries = MRO_CONTEXT.CurrentPublication.SmartHistory.Count;
 
-            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, SearchManager.Perform((int)SendersIdEnum.SearchTS, false));
+            Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false));
             Assert.True(Recordsets.RecordSetError.Visible);
+            Assert.Equal(l_Entries, MRO_CONTEXT.CurrentPublication.SmartHistory.Count);
         }
 
         [Fact]

@@ -245,11 +245,13 @@ namespace Tests.Fops
         }
 
         [Fact]
-        public void Search_WithoutCriteriaStaysOnTheSearchPage()
+        public void Search_WithoutCriteriaStaysOnTheSearchPageAndEntersNoHistory()
         {
             SetTextPad("", "", "");
+            int l_Entries = MRO_CONTEXT.CurrentPublication.SmartHistory.Count;
             Assert.Equal(DisplayTypesEnum.SEARCH_PAGE, FOPS_SearchManager.Perform(0, false));
             Assert.Equal(GeneralErrorEnum.ERROR_1E, Recordsets.RecordSetError.ErrorCode);
+            Assert.Equal(l_Entries, MRO_CONTEXT.CurrentPublication.SmartHistory.Count);
         }
 
         [Fact]

@@ -1274,6 +1274,9 @@ public class ProcessManager
 					else
 						RecordsetSearchPage.Mode = "TS_SEARCH";
 				}
+				// The tab switches the mode of the page shown, as the other tabs do, with no back entry.
+				if (m_CurrentSenderId == (int)SendersIdEnum.CONSO_SEARCH_TROUBLE_ACTION)
+					BackManager.PushEnabled = false;
 				return DisplayTypesEnum.SEARCH_PAGE;
 			}
 			case SendersIdEnum.OTHER_SELECT_EIN_CROSS_SEARCH:
