@@ -505,11 +505,12 @@ namespace MRO.CORE
             // The supervisor details take the right two thirds, as the JobcardSuperView area of the templates.
             AreaJobSupervisorDetails = new TalledorArea { Left = lWidth / 3, Top = lBar * 2, Width = lWidth / 3 * 2, Height = lBar / 2, Zorder = ReferenceFontSize };
             EoSeparatorLine = new TalledorArea { Left = 0, Top = 0, Width = 1, Height = lWidth - 20, Zorder = 1 };
-            // Printed pages at 96 dpi with 40 px side margins. The text runs 5 px under the print templates'
-            // header separator (header 100, common margin 10 on a 1280 wide screen, the line 1) as their
-            // pictures do, and 5 px above their footer box (41 high, 28 above the bottom of the page).
-            int lPrintTop = 100 + 10 * lWidth / 1280 + 1 + 5;
-            int lPrintBottom = 41 + 28 + 5;
+            // Printed pages at 96 dpi with 40 px side margins. The text runs from the top and above the bottom band
+            // of the print areas that the boot writes in TEXT_PARAMS.xml (header 100 and two common margins, 10 on a
+            // 1280 wide screen; 61 and one margin): under the print templates' header separator and above their
+            // footer box (41 high, 28 above the bottom of the page).
+            int lPrintTop = 100 + 2 * (10 * lWidth / 1280);
+            int lPrintBottom = 61 + 10 * lWidth / 1280;
             Print_PDF_A4 = new TalledorArea { Left = 40, Top = lPrintTop, Width = 794 - 80, Height = 1123 - lPrintTop - lPrintBottom, Zorder = 1 };
             Print_PDF_A4_Landscape = new TalledorArea { Left = 40, Top = lPrintTop, Width = 1123 - 80, Height = 794 - lPrintTop - lPrintBottom, Zorder = 1 };
             Print_PDF_A3 = new TalledorArea { Left = 40, Top = lPrintTop, Width = 1123 - 80, Height = 1587 - lPrintTop - lPrintBottom, Zorder = 1 };
