@@ -275,11 +275,15 @@ namespace Tests.Ata
         }
 
         [Fact]
-        public void Search_ByPartNumberOrAWordEndingInAWildcard_ListsTheTasksHoldingThem()
+        public void Search_ByPartNumberFinOrWordEndingInAWildcard_ListsTheTasksHoldingThem()
         {
-            // The part number page has the part number in field 10, not an ATA reference.
-            SetTextPad("PN-4711", "");
+            // The part number and FIN pages have the part number or FIN in field 10, not an ATA reference.
+            SetTextPad("PN-47*", "");
             SearchManager.Perform((int)SendersIdEnum.SearchByRefNumber, false);
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+
+            SetTextPad("10H*", "");
+            SearchManager.Perform((int)SendersIdEnum.SearchByFin, false);
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
 
             SetTextPad("pack*", "");

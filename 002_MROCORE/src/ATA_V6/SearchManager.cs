@@ -64,8 +64,10 @@ namespace MRO.CORE.ATA_V6
         {
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.EIN_CROSS_SEARCH];
             l_Request.ResetCriteria();
-            l_Request.Criteria1 = i_Fin;
+            // A "*" at the end, as the page offers, looks up the FINs that begin so (the FAMILY criterion).
+            l_Request.Criteria1 = i_Fin.TrimEnd('*');
             l_Request.Criteria2 = i_Manual.ToUpperInvariant();
+            l_Request.Criteria3 = i_Fin.EndsWith("*") ? "FAMILY" : "";
             return ShowResults(l_Request, i_Fin);
         }
 
@@ -73,7 +75,7 @@ namespace MRO.CORE.ATA_V6
         {
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.PART_CROSS_SEARCH_WITH_ONLY_PNR];
             l_Request.ResetCriteria();
-            l_Request.Criteria1 = i_PartNumber.ToUpperInvariant();
+            l_Request.Criteria1 = i_PartNumber.ToUpperInvariant().Replace("*", "%");
             l_Request.Criteria3 = i_Manual;
             return ShowResults(l_Request, i_PartNumber);
         }
