@@ -25,7 +25,17 @@ namespace MRO.CORE
                 return DisplayTypesEnum.SEARCH_PAGE;
             }
             // The search enters the history in the mode whose Replay runs it again; BACK runs it again without.
-            if (!i_isReplay) MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry((SendersIdEnum)i_SenderId switch { SendersIdEnum.SearchByFin => HistoryModeEnum.SEARCH_FIN, SendersIdEnum.SearchByRefNumber => HistoryModeEnum.SEARCH_PNR, SendersIdEnum.SearchTS => HistoryModeEnum.SEARCH_TSM, SendersIdEnum.SearchByKeywords => HistoryModeEnum.SEARCH_KWD, _ => HistoryModeEnum.UNKNOWN }));
+            if (!i_isReplay)
+            {
+                MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry((SendersIdEnum)i_SenderId switch
+                {
+                    SendersIdEnum.SearchByFin => HistoryModeEnum.SEARCH_FIN,
+                    SendersIdEnum.SearchByRefNumber => HistoryModeEnum.SEARCH_PNR,
+                    SendersIdEnum.SearchTS => HistoryModeEnum.SEARCH_TSM,
+                    SendersIdEnum.SearchByKeywords => HistoryModeEnum.SEARCH_KWD,
+                    _ => HistoryModeEnum.UNKNOWN,
+                }));
+            }
             switch ((SendersIdEnum)i_SenderId)
             {
                 case SendersIdEnum.SearchByFin:

@@ -399,8 +399,7 @@ namespace Tests.App
         }
     }
 
-    // A third publication, PUB_S: the S1000D AMM of tests/data/S1000D, its CIR data base made from the schema,
-    // data.sql and the modules of dm/.
+    // A third publication, PUB_S: the S1000D AMM of tests/data/S1000D, with its CIR data base as the S1000D tests make it.
     public sealed class S1000DApp : RunningApp
     {
         public S1000DApp() : base(null, AddS1000DPublication)
@@ -409,21 +408,8 @@ namespace Tests.App
 
         static void AddS1000DPublication(string i_Data)
         {
-            string l_S1000D = Path.Combine(AppContext.BaseDirectory, "data", "S1000D");
-            Copy(Path.Combine(l_S1000D, "DATA", "PUB_S"), Path.Combine(i_Data, "PUB_S"));
-            Directory.CreateDirectory(Path.Combine(i_Data, "PUB_S", "S1K"));
-            using (var l_Connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(i_Data, "PUB_S", "S1K", "CIR.db3")))
-            {
-                l_Connection.Open();
-                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(l_S1000D, "data.sql")), l_Connection).ExecuteNonQuery();
-                foreach (string l_File in Directory.GetFiles(Path.Combine(l_S1000D, "dm")))
-                {
-                    var l_Content = new Mono.Data.Sqlite.SqliteCommand("UPDATE S1000D_DM SET CONTENT = @Content WHERE DMC = @Dmc", l_Connection);
-                    l_Content.Parameters.AddWithValue("@Content", File.ReadAllText(l_File));
-                    l_Content.Parameters.AddWithValue("@Dmc", Path.GetFileNameWithoutExtension(l_File));
-                    l_Content.ExecuteNonQuery();
-                }
-            }
+            Copy(Path.Combine(AppContext.BaseDirectory, "data", "S1000D", "DATA", "PUB_S"), Path.Combine(i_Data, "PUB_S"));
+            Tests.S1000D.S1000DTests.MakeCirDataBase(Path.Combine(i_Data, "PUB_S", "S1K", "CIR.db3"));
         }
     }
 

@@ -41,20 +41,7 @@ namespace Tests.S1000D
                 File.Copy(l_File, l_Target);
             }
             string l_DataBase = Path.Combine(l_Repository, "DATA", "PUB_S", "S1K", "CIR.db3");
-            Directory.CreateDirectory(Path.GetDirectoryName(l_DataBase));
-            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + l_DataBase))
-            {
-                l_Connection.Open();
-                string l_Sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(Data, "data.sql"));
-                new SqliteCommand(l_Sql, l_Connection).ExecuteNonQuery();
-                foreach (string l_File in Directory.GetFiles(Path.Combine(Data, "dm")))
-                {
-                    SqliteCommand l_Command = new SqliteCommand("UPDATE S1000D_DM SET CONTENT = @Content WHERE DMC = @Dmc", l_Connection);
-                    l_Command.Parameters.AddWithValue("@Content", File.ReadAllText(l_File));
-                    l_Command.Parameters.AddWithValue("@Dmc", Path.GetFileNameWithoutExtension(l_File));
-                    l_Command.ExecuteNonQuery();
-                }
-            }
+            MakeCirDataBase(l_DataBase);
             using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + Path.Combine(Path.GetDirectoryName(l_DataBase), "HIGHLIGHTS.db3")))
             {
                 l_Connection.Open();
@@ -68,6 +55,27 @@ namespace Tests.S1000D
             MRO_CONTEXT.CloseAllDataBases();
             Assert.Equal(GeneralErrorEnum.INIT_THEMIS_DONE, MRO_CONTEXT.Initialize(0, m_WorkingDir));
             Recordsets.Initialize("TEST");
+        }
+
+        /// <summary>
+        /// The CIR data base of PUB_S, made from the schema and data.sql, with the modules of dm/ as contents.
+        /// </summary>
+        internal static void MakeCirDataBase(string i_DataBase)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(i_DataBase));
+            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + i_DataBase))
+            {
+                l_Connection.Open();
+                string l_Sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")) + File.ReadAllText(Path.Combine(Data, "data.sql"));
+                new SqliteCommand(l_Sql, l_Connection).ExecuteNonQuery();
+                foreach (string l_File in Directory.GetFiles(Path.Combine(Data, "dm")))
+                {
+                    SqliteCommand l_Command = new SqliteCommand("UPDATE S1000D_DM SET CONTENT = @Content WHERE DMC = @Dmc", l_Connection);
+                    l_Command.Parameters.AddWithValue("@Content", File.ReadAllText(l_File));
+                    l_Command.Parameters.AddWithValue("@Dmc", Path.GetFileNameWithoutExtension(l_File));
+                    l_Command.ExecuteNonQuery();
+                }
+            }
         }
 
         private static string Assets([CallerFilePath] string i_SourceFile = "")

@@ -26,7 +26,16 @@ namespace MRO.CORE.ATA_V6
             l_Fields.SetCriteriaFromTextPad();
             // The search enters the history in the mode whose Replay runs it again (none runs the TS page's key words);
             // an empty search, which shows an error, does not.
-            if (l_Fields.Criteria1 != "" || l_Fields.Criteria2 != "") MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry((SendersIdEnum)i_SenderId switch { SendersIdEnum.SearchByFin => HistoryModeEnum.SEARCH_FIN, SendersIdEnum.SearchByRefNumber => HistoryModeEnum.SEARCH_PNR, SendersIdEnum.SearchFullTextAndAta => HistoryModeEnum.SEARCH_KWD, _ => HistoryModeEnum.UNKNOWN }));
+            if (l_Fields.Criteria1 != "" || l_Fields.Criteria2 != "")
+            {
+                MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry((SendersIdEnum)i_SenderId switch
+                {
+                    SendersIdEnum.SearchByFin => HistoryModeEnum.SEARCH_FIN,
+                    SendersIdEnum.SearchByRefNumber => HistoryModeEnum.SEARCH_PNR,
+                    SendersIdEnum.SearchFullTextAndAta => HistoryModeEnum.SEARCH_KWD,
+                    _ => HistoryModeEnum.UNKNOWN,
+                }));
+            }
             if (i_SenderId == (int)SendersIdEnum.SearchFullTextAndAta)
             {
                 return KeywordsAtaRefAccess(l_Fields.Criteria1, l_Fields.Criteria2, MRO_CONTEXT.CurrentManual.Type);
