@@ -282,6 +282,18 @@ namespace Tests.Ata
             SearchManager.Perform((int)SendersIdEnum.SearchByRefNumber, false);
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
 
+            // The part number page's field 11, "Additional word", is looked up in the task's text and title, and its
+            // history row does so again.
+            SetTextPad("PN-47*", "opens");
+            SearchManager.Perform((int)SendersIdEnum.SearchByRefNumber, false);
+            Assert.Empty(TocKeys());
+            SetTextPad("PN-47*", "flow");
+            SearchManager.Perform((int)SendersIdEnum.SearchByRefNumber, false);
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+            SetTextPad("", "");
+            MRO_CONTEXT.CurrentPublication.SmartHistory.Last().Replay();
+            Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
+
             SetTextPad("10H*", "");
             SearchManager.Perform((int)SendersIdEnum.SearchByFin, false);
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());

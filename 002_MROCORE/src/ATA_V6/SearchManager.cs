@@ -12,9 +12,10 @@ namespace MRO.CORE.ATA_V6
     {
         /// <summary>
         /// The search page, read as it names its fields: the key word page (SearchFullTextAndAta)
-        /// has the key words in field 10 and an ATA reference in field 11, the FIN and part number
-        /// pages the FIN or part number in field 10, the other pages (and those two when field 10
-        /// is empty) an ATA reference in field 10 and the message (key words) in field 11.
+        /// has the key words in field 10 and an ATA reference in field 11, the FIN page the FIN in
+        /// field 10, the part number page the part number in field 10 and an additional word in
+        /// field 11, the other pages (and the FIN page when field 10 is empty) an ATA reference in
+        /// field 10 and the message (key words) in field 11.
         /// </summary>
         public static DisplayTypesEnum Perform(int i_SenderId, bool i_isReplay)
         {
@@ -44,9 +45,9 @@ namespace MRO.CORE.ATA_V6
             {
                 return FinAccess(l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type);
             }
-            if (i_SenderId == (int)SendersIdEnum.SearchByRefNumber && l_Fields.Criteria1 != "")
+            if (i_SenderId == (int)SendersIdEnum.SearchByRefNumber && (l_Fields.Criteria1 != "" || l_Fields.Criteria2 != ""))
             {
-                return PartNumberAccess(l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type, "");
+                return PartNumberAccess(l_Fields.Criteria1, l_Fields.Criteria2, MRO_CONTEXT.CurrentManual.Type);
             }
             return KeywordsAtaRefAccess(l_Fields.Criteria2, l_Fields.Criteria1, MRO_CONTEXT.CurrentManual.Type);
         }
@@ -80,13 +81,19 @@ namespace MRO.CORE.ATA_V6
             return ShowResults(l_Request, i_Fin);
         }
 
-        public static DisplayTypesEnum PartNumberAccess(string i_PartNumber, string i_Manual, string i_Type)
+        public static DisplayTypesEnum PartNumberAccess(string i_PartNumber, string i_Text, string i_Manual)
         {
-            MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.PART_CROSS_SEARCH_WITH_ONLY_PNR];
+            MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[i_Text != "" ? SearchModeEnum.PART_CROSS_SEARCH_WITH_TEXT : SearchModeEnum.PART_CROSS_SEARCH_WITH_ONLY_PNR];
             l_Request.ResetCriteria();
             l_Request.Criteria1 = i_PartNumber.ToUpperInvariant().Replace("*", "%");
+            // The additional word is looked up in the item's text and title, with any part number when none is given.
+            if (i_Text != "")
+            {
+                l_Request.Criteria2 = MRO_DB_REQUEST.GetCleanedText(i_Text.ToUpperInvariant()).Replace("*", "%");
+                if (l_Request.Criteria1 == "") l_Request.Criteria1 = "%";
+            }
             l_Request.Criteria3 = i_Manual;
-            return ShowResults(l_Request, i_PartNumber);
+            return ShowResults(l_Request, (i_PartNumber + " " + i_Text).Trim());
         }
 
         public static DisplayTypesEnum TroubleShooting_AIRBUS(string i_Criteria1, string i_Criteria2, string i_Criteria3)
