@@ -187,14 +187,17 @@ namespace Tests.Ata
         }
 
         [Fact]
-        public void SheetLink_SplitsTheDisplayOnItsPicture()
+        public void SheetLink_SplitsTheDisplayOnItsPicture_AndLeavesNoBackEntry()
         {
             OpenOperationalTest();
             LINK l_Link = MRO_CONTEXT.CurrentATA_DU.LinkTable.First(l => l.LinkSource is MRO.CORE.ATA_V6.SHEET);
+            BackManager.PushEnabled = true;
 
             Assert.Equal(DisplayTypesEnum.ATA_DU, LinkManager.OpenLink(l_Link.SenderId, false));
             Assert.Equal(SplitModeEnum.Splitted, MRO_CONTEXT.CurrentATA_DU.SplitMode);
             Assert.Equal(SplitModeEnum.Splitted, Recordsets.RecordsetActionBar.SplitMode);
+            // A sheet of the task shown leaves no back entry, which BACK would replay beside the next task's text.
+            Assert.False(BackManager.PushEnabled);
         }
 
         [Fact]

@@ -636,6 +636,8 @@ namespace MRO.CORE.ATA_V6
         {
             // The sheet must be selected before the split display is decided.
             MRO_CONTEXT.CurrentATA_DU.SelectSheet(Key);
+            // A sheet of the task shown keeps no back entry, as the sheet buttons.
+            BackManager.PushEnabled = false;
             return (ATA_DU.SplitDisplay(MroID));
         }
 
