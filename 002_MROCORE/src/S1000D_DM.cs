@@ -86,7 +86,7 @@ namespace MRO.CORE
         /// <summary>
         /// Reads the data module content from the CIR database (CIR_DM_CONTENT_BY_ID); false when
         /// the module is not found. The module read is the one opened, which enters the history under
-        /// its repository (a manual), unless BACK redraws it.
+        /// its repository (a manual), unless BACK redraws it; it is shown from its top.
         /// </summary>
         public bool Load(int i_RepId, string i_DmId)
         {
@@ -107,6 +107,7 @@ namespace MRO.CORE
             RepositoryID = i_RepId;
             LoadXml(l_Content);
             if (!BackManager.Replay) MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(MRO_CONTEXT.CurrentPublication.MANUALS[i_RepId], i_DmId, FormattedReference, (TechName + " - " + InfoName).Trim(' ', '-')));
+            Recordsets.RecordsetLoads.ResetPosition(TextPadIndexEnum.TextLoad);
             return true;
         }
 

@@ -285,6 +285,11 @@ namespace Tests.S1000D
 
             S1000D_LINK l_End = MRO_CONTEXT.CurrentDataModule.LinkTable[2];
             Assert.Equal(DisplayTypesEnum.UD, S1000D_LinkManager.OpenLink(l_End.SenderId, false));
+            Assert.NotEqual(0, Recordsets.RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad));
+
+            // The module opened after that jump starts at its top.
+            Assert.Equal(DisplayTypesEnum.ATA_DU, OpenProcedure());
+            Assert.Equal(0, Recordsets.RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad));
         }
 
         [Fact]
