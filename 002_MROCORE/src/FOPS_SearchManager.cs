@@ -19,8 +19,9 @@ namespace MRO.CORE
 			}
 			MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.FOPS_SEARCH];
 			l_Request.SetCriteriaFromTextPad();
-			// The key word search enters the history, whose Replay runs it again; an empty search, which shows an error, does not.
-			if (l_Request.Criteria1 + l_Request.Criteria2 + l_Request.Criteria3 != "") MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(HistoryModeEnum.SEARCH_KWD));
+			// The key word search (field 10 alone) enters the history, whose Replay runs it again; a search by code or function
+			// code, which Replay does not run, and an empty search, which shows an error, do not.
+			if (l_Request.Criteria1 != "" && l_Request.Criteria2 + l_Request.Criteria3 == "") MRO_CONTEXT.CurrentPublication.SmartHistory.Add(new MRO_HistoryEntry(HistoryModeEnum.SEARCH_KWD));
 			return Search(l_Request);
 		}
 

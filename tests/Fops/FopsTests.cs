@@ -219,14 +219,18 @@ namespace Tests.Fops
             Assert.Equal(new List<string> { "ENGINE START", "BATTERY CHECK" }, TocTitles());
         }
 
-        // The units opened and the key word searches enter the history, front matter does not; an entry opens its
-        // unit again.
+        // The units opened and the key word searches enter the history, front matter and the searches by code or
+        // function code (which an entry would not run again) do not; an entry opens its unit again.
         [Fact]
         public void History_KeepsTheUnitsAndSearches_AndAnEntryOpensItsUnit()
         {
             OpenEngineStart();
             FOPS_LinkManager.OpenLink(1000000 + MRO_CONTEXT.CurrentDU.LinkTable.FindIndex(l => l.Type == FOPS_LinkTypes.DU_BY_InvId), false);
             SetTextPad("voltage", "", "");
+            FOPS_SearchManager.Perform(0, false);
+            SetTextPad("", "NP-002", "");
+            FOPS_SearchManager.Perform(0, false);
+            SetTextPad("battery", "", "21");
             FOPS_SearchManager.Perform(0, false);
             FOPS_DUManager.Display_LOM();
 
