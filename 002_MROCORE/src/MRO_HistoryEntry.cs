@@ -228,6 +228,8 @@ namespace MRO.CORE
                     switch (m_Mode)
                     {
                         case HistoryModeEnum.DU:
+                            // The unit opens in its own manual, which becomes current, as a FOPS link into another manual.
+                            MRO_CONTEXT.CurrentManualIndex = m_TargetManual.ID;
                             return FOPS_DUManager.DisplayDU_FromCode(m_TargetKey);
 
                         case HistoryModeEnum.SEARCH_KWD:

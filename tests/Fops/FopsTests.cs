@@ -14,7 +14,7 @@ namespace Tests.Fops
     /// A small FOPS publication (tests/data/Fops, its data base built from MroCore/schema.sql and
     /// data.sql with the DUs of du/): a folder PROCEDURES holding the DU "ENGINE START"
     /// (a procedure with a note, a table, an illustration and a link to "BATTERY CHECK") and the DU
-    /// "BATTERY CHECK", plus a LOM front-matter page. The context is set up as the app does it:
+    /// "BATTERY CHECK", plus a LOM front-matter page; its QRH holds no DU. The context is set up as the app does it:
     /// MRO_CONTEXT.Initialize with the app's request files, then the publication and manual choice.
     /// </summary>
     public class FopsTests : IDisposable
@@ -50,6 +50,11 @@ namespace Tests.Fops
                 SqliteCommand l_Picture = new SqliteCommand("INSERT INTO ILLUS (NAME, DATA) VALUES ('PANEL1', @Data)", l_Connection);
                 l_Picture.Parameters.AddWithValue("@Data", File.ReadAllBytes(Path.Combine(Data, "PANEL1.apx")));
                 l_Picture.ExecuteNonQuery();
+            }
+            using (SqliteConnection l_Connection = new SqliteConnection("Data Source=" + Path.Combine(l_Publication, "FOPS", "QRH.db3")))
+            {
+                l_Connection.Open();
+                new SqliteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "MroCore", "schema.sql")), l_Connection).ExecuteNonQuery();
             }
 
             SetTextPad("", "", "");
@@ -220,7 +225,7 @@ namespace Tests.Fops
         }
 
         // The units opened and the key word searches enter the history, front matter and the searches by code or
-        // function code (which an entry would not run again) do not; an entry opens its unit again.
+        // function code (which an entry would not run again) do not; an entry opens its unit again, in its own manual.
         [Fact]
         public void History_KeepsTheUnitsAndSearches_AndAnEntryOpensItsUnit()
         {
@@ -236,8 +241,10 @@ namespace Tests.Fops
 
             MRO_History l_History = MRO_CONTEXT.CurrentPublication.SmartHistory;
             Assert.Equal(new List<string> { "ENGINE START", "BATTERY CHECK", "voltage" }, l_History.Select(e => e.Info3).ToList());
+            Recordsets.SetDocumentationType(2);
             Assert.Equal(DisplayTypesEnum.ATA_DU, l_History[0].Replay());
             Assert.Equal("NP-001", MRO_CONTEXT.CurrentDU.Code);
+            Assert.Equal("FCOM", MRO_CONTEXT.CurrentManual.Type);
         }
 
         [Fact]
