@@ -459,6 +459,7 @@ namespace MRO.CORE
             LayoutType = S1000D_LayoutType.UNKNOWN;
             m_LinkTable.Clear();
             Recordsets.RecordsetText.Clean();
+            Recordsets.RecordsetLoads.ResetPosition(TextPadIndexEnum.TextLoad);
             int l_Top = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Bold, "DATA MODULES FOUND: " + l_Found.Count.ToString(), WorkingArea.Top, WorkingArea.Left, WorkingArea.Width).Bottom + S1000D_StylesManager.SpaceAfter;
             foreach (S1000D_LINK l_Link in l_Found)
             {

@@ -74,6 +74,7 @@ namespace MRO.CORE
             l_DM.LoadXml("<dmodule><content><commonRepository><repository>" + l_Content + "</repository></commonRepository></content></dmodule>");
             l_DM.FormattedReference = i_Reference;
             MRO_CONTEXT.CurrentDataModule = l_DM;
+            Recordsets.RecordsetLoads.ResetPosition(TextPadIndexEnum.TextLoad);
             return l_DM.Display();
         }
 

@@ -262,11 +262,15 @@ namespace Tests.S1000D
         public void HighlightsListTheHighlightedChaptersAndOneOpensItsModule()
         {
             Open("0101");
+            // After a jump inside a module, the list starts at its top.
+            S1000D_DmManager.DisplayDM_FromRepIdAndID(0, "3");
+            S1000D_LinkManager.OpenLink(MRO_CONTEXT.CurrentDataModule.LinkTable[2].SenderId, false);
             MRO_CONTEXT.CurrentDataModule = new S1000D_DM();
 
             Assert.Equal(DisplayTypesEnum.ATA_DU, MRO_CONTEXT.CurrentDataModule.Display(MRO_CONTEXT.DB_Requests["S1000D_HIGHLIGHTED_CHAPTERS"],
                 MRO_CONTEXT.CurrentPublication.S1000D_HIGHLIGHTS.DBConnection, true));
             Assert.Equal(new[] { "21 AIR CONDITIONING", "29 HYDRAULIC POWER" }, MRO_CONTEXT.CurrentDataModule.LinkTable.Select(l => l.Text));
+            Assert.Equal("0;0;0", Recordsets.RecordsetLoads.GetPosition(TextPadIndexEnum.TextLoad));
 
             Assert.Equal(DisplayTypesEnum.ATA_DU, S1000D_LinkManager.OpenLink(1000001, false));
             Assert.Equal(DESCRIPTION, MRO_CONTEXT.CurrentDataModule.FormattedReference);
