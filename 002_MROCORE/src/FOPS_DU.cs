@@ -84,6 +84,7 @@ namespace MRO.CORE
             Recordsets.RecordsetText.Clean();
             FOPS_ELEMENT l_Root = FOPS_ELEMENT.GetElementFromNode(m_DU_XmlSource.DocumentElement, this);
             l_Root.Perform(i_Area.Top, i_Area.Left, i_Area.Width);
+            Recordsets.RecordsetText.PerformHighLight(this);
             Recordsets.RecordsetText.XMLWrite();
             Recordsets.UpdateTextPages();
             return DisplayTypesEnum.ATA_DU;

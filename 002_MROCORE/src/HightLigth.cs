@@ -7,7 +7,7 @@ namespace MRO.CORE
     /// <summary>
     /// Marks the searched words in a caption with a yellow-backed style block
     /// (\e style\-\fore\-\back\-\offset\-\ text \e). Captions that already hold style blocks are
-    /// left as they are, since blocks do not nest.
+    /// left as they are, since blocks do not nest, and so are the links (\l...\l) of a caption.
     /// </summary>
     public static class HightLigth
     {
@@ -52,8 +52,9 @@ namespace MRO.CORE
             {
                 lPatterns.Add(Regex.Escape(lWord));
             }
-            string lResult = Regex.Replace(i_Caption, "(" + String.Join("|", lPatterns) + ")",
-                                           m => HIGHLIGHT_STYLE + m.Value + END_STYLE, RegexOptions.IgnoreCase);
+            // A link (\l caption\-\action...\l) is kept whole: a mark inside it breaks it.
+            string lResult = Regex.Replace(i_Caption, @"(\\l.*?\\l)|(" + String.Join("|", lPatterns) + ")",
+                                           m => m.Groups[1].Success ? m.Value : HIGHLIGHT_STYLE + m.Value + END_STYLE, RegexOptions.IgnoreCase);
             m_HightlightFound = (lResult != i_Caption);
             return lResult;
         }

@@ -33,6 +33,7 @@ namespace MRO.CORE
         int m_SearchHighlightIndex = -1;
         public int SearchHighlightIndex { get { return m_SearchHighlightIndex; } }
         public int SearchHighlightCount { get { return m_SearchHighlightMarkerList.Count; } }
+        object m_SearchHighlightSource = null;
 
         public Boolean HasPictures
         {
@@ -87,11 +88,12 @@ namespace MRO.CORE
 		
 		/// <summary>
 		/// Also clears the inline pictures recordset, so loading text drops pictures loaded
-		/// earlier.
+		/// earlier, and the search markers, which PerformHighLight puts on the new rows.
 		/// </summary>
 		public override void Clean()
 		{
 			m_Rows.Clear();
+            m_SearchHighlightMarkerList.Clear();
             Recordsets.RecordsetInlinePictures.Clean();
 		}
 		
@@ -123,10 +125,15 @@ namespace MRO.CORE
         }
 		/// <summary>
 		/// Runs the search highlight on every caption and collects one marker per row where a match
-		/// was found. Calling it again rebuilds the marker list from scratch.
+		/// was found. Calling it again rebuilds the marker list from scratch; for the same i_Source (a data
+		/// unit drawn again: another page of it, another display mode) it keeps the hit shown and the place.
 		/// </summary>
-		public void PerformHighLight()
+		public void PerformHighLight(object i_Source)
 		{
+            // A printed text carries no marks; those of the text on screen stay as they are.
+            if (MRO_CONTEXT.DU_Print) return;
+            int l_Shown = (i_Source == m_SearchHighlightSource) ? m_SearchHighlightIndex : -1;
+            m_SearchHighlightSource = i_Source;
             m_SearchHighlightMarkerList.Clear();
             m_SearchHighlightIndex = -1;
             // An empty search only resets the markers; captions are left as they are.
@@ -146,6 +153,12 @@ namespace MRO.CORE
             foreach (ROW_Text row in m_SearchHighlightMarkerList)
             {
                 m_Rows.Add(row);
+            }
+            if (l_Shown >= 0 && l_Shown < m_SearchHighlightMarkerList.Count)
+            {
+                m_SearchHighlightIndex = l_Shown;
+                m_SearchHighlightMarkerList[l_Shown].Visible = true;
+                return;
             }
             GotoNextHighlightMark();
         }

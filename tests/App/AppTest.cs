@@ -372,29 +372,33 @@ namespace Tests.App
             int search = page.IndexOf("*pack*"), second = page.IndexOf("*TASK 21-51-00-720-801*"), first = page.IndexOf("*TASK 21-51-00-710-801*");
             Assert.True(search > 0 && search < second && second < first);
             string row = System.Text.RegularExpressions.Regex.Match(page.Substring(first), @"\*SCRIPT\*(2\d{6})\*PROCESS\*").Groups[1].Value;
-            Assert.Contains("*Make sure that the pack valve opens.*", m_App.Request(11, "PROCESS", int.Parse(row), ServicePageEnum.NAVIGATION).OuterXml);
+            Assert.Contains("*Do the functional test (Ref.*", m_App.Request(11, "PROCESS", int.Parse(row), ServicePageEnum.NAVIGATION).OuterXml);
             row = System.Text.RegularExpressions.Regex.Match(page.Substring(search), @"\*SCRIPT\*(2\d{6})\*PROCESS\*").Groups[1].Value;
             Assert.Contains("*TASK 21-51-00-720-801 - FUNCTIONAL TEST OF THE PACK VALVE*", m_App.Request(12, "PROCESS", int.Parse(row), ServicePageEnum.NAVIGATION).OuterXml);
         }
 
-        // Print: the PDF that the answer names holds the task's text, then its two sheets, one a page.
+        // Print of a task opened from a search, whose page marks the word and offers Next Search: the PDF that the answer
+        // names holds the task's text unmarked, then its two sheets, one a page.
         [Fact]
         public void PrintOfTheTaskWritesAPdfWithItsTextAndSheets()
         {
-            OpenTask();
+            OpenManual();
+            m_App.Request(4, "SEARCH", (int)SendersIdEnum.SearchFullTextAndAta, ServicePageEnum.SEARCH_ALL, "<Field FieldID=\"10\" Value=\"pack\"/>");
+            Assert.Contains("*SCRIPT*25640*FUNCTION**", m_App.Request(5, "TOC_S1000D_SELECT", 61001, ServicePageEnum.TOC_S1000D).OuterXml);
             string page = m_App.Request(7, "FUNCTION", (int)SendersIdEnum.FunctionPdfPrint, ServicePageEnum.TEXT_PICTURE).OuterXml;
             string pdf = Path.Combine(m_App.Work, System.Text.RegularExpressions.Regex.Match(page, @"\*(7_MRO_\d+\.pdf)\*").Groups[1].Value);
             var document = new TALLEDOR.WRTL.WPDF_Document();
             Assert.True(document.Load(pdf));
             Assert.Equal(3, document.NbPages);
-            Assert.Contains("Make sure that the pack valve opens.", document.InnerText);
+            Assert.Contains("OPERATIONAL TEST OF THE PACK A. Make sure that the pack valve opens. B.", document.InnerText);
+            Assert.DoesNotContain("¤", document.InnerText);
             var pages = PdfSharpCore.Pdf.IO.PdfReader.Open(pdf, PdfSharpCore.Pdf.IO.PdfDocumentOpenMode.Import).Pages;
             Assert.NotNull(pages[1].Resources.Elements.GetDictionary("/XObject"));
             Assert.NotNull(pages[2].Resources.Elements.GetDictionary("/XObject"));
             // The PDF page hands it to print; BACK returns to the task, and hands nothing to print.
             Assert.Contains("*1*1*7_MRO_", page);
             page = m_App.Request(8, "BACK", 0, ServicePageEnum.PDF_VIEWER).OuterXml;
-            Assert.Contains("*OPERATIONAL TEST OF THE PACK*", page);
+            Assert.Contains("*OPERATIONAL TEST OF THE \\e 0\\-\\000000000\\-\\255255000\\-\\0\\-\\PACK\\e*", page);
             Assert.DoesNotContain("_MRO_", page);
         }
     }

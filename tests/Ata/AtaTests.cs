@@ -66,8 +66,9 @@ namespace Tests.Ata
             MRO_CONTEXT.CurrentEffectivities.Clear();
             MRO_CONTEXT.CurrentEffectivities.Add("0001", MRO_CONTEXT.CurrentPublication.Effectivities["0001"]);
             MRO_CONTEXT.CurrentATA_DU = null;
-            // Opening the manual, as ProcessManager's DOC_SELECT does for the Airbus category.
+            // Opening the manual, as ProcessManager's DOC_SELECT does for the Airbus category (which clears the searched words).
             Recordsets.SetDocumentationType(0);
+            MRO_CONTEXT.WordsToHighlight = "";
         }
 
         private static string RepositoryRoot([CallerFilePath] string i_ThisFile = "")
@@ -248,6 +249,33 @@ namespace Tests.Ata
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
             Assert.Equal(DisplayTypesEnum.ATA_DU, TocManager.ProcessTocSelect(TocSender("21-51-00-720-801"), false));
             Assert.Equal("21-51-00-720-801", MRO_CONTEXT.CurrentATA_DU.Key);
+            Assert.Contains("Measure the " + Mark("flow") + " at the outlet of the valve.", TextCaptions());
+
+            // Each row with a hit gets a marker (►), the first one shown; Next Search shows the next in turn, then the
+            // first again, and a redraw (another page, display mode) keeps it. A link caption is left whole.
+            SetTextPad("", "pack");
+            SearchManager.Perform((int)SendersIdEnum.SearchTS, false);
+            TocManager.ProcessTocSelect(TocSender("21-51-00-710-801"), false);
+            Assert.Contains("Make sure that the " + Mark("pack") + " valve opens.", TextCaptions());
+            Assert.Contains(TextCaptions(), c => c.StartsWith("\\lFigure 21-51-00-991-001-A SHEET 1/2 - PACK VALVE\\-\\"));
+            Assert.Equal(3, Recordsets.RecordsetText.SearchHighlightCount);
+            Func<int> l_Marker = () => Recordsets.RecordsetText.Rows.Single(r => r.Caption == "►" && r.Visible).Top;
+            List<int> l_Hits = Recordsets.RecordsetText.Rows.Where(r => r.Caption.Contains(Mark("pack"), StringComparison.OrdinalIgnoreCase)).Select(r => r.Top).ToList();
+            Assert.Equal(l_Hits[0], l_Marker());
+            Recordsets.RecordsetText.GotoNextHighlightMark();
+            MRO_CONTEXT.CurrentATA_DU.Display();
+            Assert.Equal(l_Hits[1], l_Marker());
+            Recordsets.RecordsetText.GotoNextHighlightMark();
+            Recordsets.RecordsetText.GotoNextHighlightMark();
+            Assert.Equal(l_Hits[0], l_Marker());
+            // A text drawn without marks (a link into a manual not on the device) leaves no marker for Next Search.
+            DuManager.DisplayDU_InterpublicationNotFound("CMM", "CMM 21-51-00", REFEXT.LinkedObjectEnum.InterpubManualNotApplicable);
+            Assert.Equal(0, Recordsets.RecordsetText.SearchHighlightCount);
+        }
+
+        private static string Mark(string i_Word)
+        {
+            return "\\e 0\\-\\000000000\\-\\255255000\\-\\0\\-\\" + i_Word + "\\e";
         }
 
         [Fact]

@@ -59,9 +59,10 @@ namespace Tests.Fops
             Assert.Equal(GeneralErrorEnum.INIT_THEMIS_DONE, MRO_CONTEXT.Initialize(0, s_WorkingDir));
             Recordsets.Initialize("TEST");
 
-            // The publication and its manual are picked as the DB and document selections do.
+            // The publication and its manual are picked as the DB and document selections do (which clear the searched words).
             Assert.True(Recordsets.GetAllDocuments(MRO_CONTEXT.Publications.Values.First(p => p.Category == DataBaseCategories.FOPS).ID));
             Recordsets.SetDocumentationType(1);
+            MRO_CONTEXT.WordsToHighlight = "";
             Assert.Same(MRO_CONTEXT.FOPS_DB_Requests, MRO_CONTEXT.DB_Requests);
             FOPS_TocManager.TocRecordset.Rows.Clear();
         }
@@ -217,6 +218,16 @@ namespace Tests.Fops
 
             Assert.Equal(DisplayTypesEnum.FOPS_TOC, FOPS_SearchManager.GlobalSearch("battery"));
             Assert.Equal(new List<string> { "ENGINE START", "BATTERY CHECK" }, TocTitles());
+
+            // The unit opened shows the word marked, the link of its caption left whole, the marker (►) of the first hit;
+            // Next Search moves it to the next.
+            FOPS_TocManager.ProcessTocSelect(TocSenderId("ENGINE START"), false);
+            string l_Mark = "\\e 0\\-\\000000000\\-\\255255000\\-\\0\\-\\";
+            ROW_Text l_Note = Recordsets.RecordsetText.Rows.Single(r => r.Caption == "Check the " + l_Mark + "battery\\e voltage before the start.");
+            ROW_Text l_Link = Recordsets.RecordsetText.Rows.Single(r => r.Caption.StartsWith(l_Mark + "Battery\\e: Refer To \\l") && r.Caption.Contains("BATTERY CHECK\\-\\"));
+            Assert.Equal(l_Note.Top, Recordsets.RecordsetText.Rows.Single(r => r.Caption == "►" && r.Visible).Top);
+            Recordsets.RecordsetText.GotoNextHighlightMark();
+            Assert.Equal(l_Link.Top, Recordsets.RecordsetText.Rows.Single(r => r.Caption == "►" && r.Visible).Top);
         }
 
         // The units opened and the key word searches enter the history, front matter and the searches by code or

@@ -88,6 +88,7 @@ namespace MRO.CORE.ATA_V6
                 ATA_ELEMENT l_Root = ATA_ELEMENT.GetElementFromNode(m_XmlSource.DocumentElement, null);
                 l_Root.Perform(i_Area.Top, i_Area.Left, i_Area.Width);
             }
+            Recordsets.RecordsetText.PerformHighLight(this);
             Recordsets.RecordsetText.XMLWrite();
             Recordsets.UpdateTextPages();
             UpdateToolBarDisplay();
