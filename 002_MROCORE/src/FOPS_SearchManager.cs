@@ -41,8 +41,8 @@ namespace MRO.CORE
 				BackManager.PushEnabled = false;
 				return DisplayTypesEnum.SEARCH_PAGE;
 			}
-			MRO_CONTEXT.WordsToHighlight = i_Request.Criteria1;
 			if (i_Request.Criteria1 != "") i_Request.Criteria1 = MRO_DB_REQUEST.FormatFullTextSearchCriteria(i_Request.Criteria1);
+			MRO_CONTEXT.WordsToHighlight = i_Request.Criteria1;
 
 			RS_FOPS_TOCItems l_Result = new RS_FOPS_TOCItems(FOPS_TocManager.TocRecordset.Level);
 			FOPS_TocManager.AddRows(l_Result.Rows, i_Request, 1);

@@ -26,12 +26,13 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Takes the words to mark, separated by '|'; '%' and '*' wildcards are dropped.
+        /// Takes the words to mark, separated by '|', '%' or the search pages' operators (" AND ", " OR "); '*'
+        /// wildcards are dropped.
         /// </summary>
         public static void Init(string i_Words)
         {
             m_Words.Clear();
-            foreach (string lWord in (i_Words ?? "").Replace("%", "|").Replace("*", "").Split('|'))
+            foreach (string lWord in Regex.Split((i_Words ?? "").Replace("*", ""), @" (?:AND|OR) |[|%]"))
             {
                 if (lWord.Trim() != "" && !m_Words.Contains(lWord.Trim()))
                 {

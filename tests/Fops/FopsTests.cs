@@ -246,6 +246,14 @@ namespace Tests.Fops
             SetTextPad("volt*", "", "");
             FOPS_SearchManager.Perform(0, false);
             Assert.Equal(new List<string> { "BATTERY CHECK" }, TocTitles());
+
+            // Each word searched, joined by AND or OR or not, is marked.
+            SetTextPad("volt* AND battery check", "", "");
+            FOPS_SearchManager.Perform(0, false);
+            Assert.Equal(new List<string> { "BATTERY CHECK" }, TocTitles());
+            HightLigth.Init(MRO_CONTEXT.WordsToHighlight);
+            Assert.Equal(@"Read the \e 0\-\000000000\-\255255000\-\0\-\battery\e \e 0\-\000000000\-\255255000\-\0\-\volt\eage.",
+                         HightLigth.Perform("Read the battery voltage."));
         }
 
         [Fact]

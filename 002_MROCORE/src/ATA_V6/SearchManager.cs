@@ -60,11 +60,12 @@ namespace MRO.CORE.ATA_V6
                 BackManager.PushEnabled = false;
                 return DisplayTypesEnum.SEARCH_PAGE;
             }
-            MRO_CONTEXT.WordsToHighlight = i_Keywords;
             MRO_DB_REQUEST l_Request = MRO_CONTEXT.DB_Requests[SearchModeEnum.ATA_V6_DU_BY_ATAREF_AND_KEYWORDS];
             l_Request.ResetCriteria();
             l_Request.Criteria1 = i_AtaRef;
             l_Request.Criteria2 = i_Keywords == "" ? "" : MRO_DB_REQUEST.FormatFullTextSearchCriteria(i_Keywords);
+            // The words marked are those searched: "pack* AND valve" gives "%PACK% AND %VALVE%".
+            MRO_CONTEXT.WordsToHighlight = l_Request.Criteria2;
             l_Request.Criteria3 = i_Type;
             l_Request.Criteria5 = i_Manual;
             return ShowResults(l_Request, (i_Keywords + " " + i_AtaRef).Trim());
@@ -78,6 +79,7 @@ namespace MRO.CORE.ATA_V6
             l_Request.Criteria1 = i_Fin.TrimEnd('*');
             l_Request.Criteria2 = i_Manual.ToUpperInvariant();
             l_Request.Criteria3 = i_Fin.EndsWith("*") ? "FAMILY" : "";
+            MRO_CONTEXT.WordsToHighlight = l_Request.Criteria1;
             return ShowResults(l_Request, i_Fin);
         }
 
@@ -93,6 +95,7 @@ namespace MRO.CORE.ATA_V6
                 if (l_Request.Criteria1 == "") l_Request.Criteria1 = "%";
             }
             l_Request.Criteria3 = i_Manual;
+            MRO_CONTEXT.WordsToHighlight = l_Request.Criteria1 + "|" + l_Request.Criteria2;
             return ShowResults(l_Request, (i_PartNumber + " " + i_Text).Trim());
         }
 
