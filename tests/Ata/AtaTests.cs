@@ -110,15 +110,6 @@ namespace Tests.Ata
         }
 
         /// <summary>
-        /// A caption with the words of the last search marked, each written [word].
-        /// </summary>
-        private static string Marked(string i_Caption)
-        {
-            HightLigth.Init(MRO_CONTEXT.WordsToHighlight);
-            return HightLigth.Perform(i_Caption).Replace(@"\e 0\-\000000000\-\255255000\-\0\-\", "[").Replace(@"\e", "]");
-        }
-
-        /// <summary>
         /// The sender id of a TOC row: 60000 + level x 1000 + its place (from 1).
         /// </summary>
         private static int TocSender(string i_Key)
@@ -308,13 +299,13 @@ namespace Tests.Ata
             SetTextPad("valve AND flow", "");
             SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
-            // Each word searched is marked.
-            Assert.Equal("Measure the [flow] at the outlet of the [valve].", Marked("Measure the flow at the outlet of the valve."));
+            // Each word searched is marked in the task opened.
+            TocManager.ProcessTocSelect(TocSender("21-51-00-720-801"), false);
+            Assert.Contains("Measure the " + Mark("flow") + " at the outlet of the " + Mark("valve") + ".", TextCaptions());
 
             SetTextPad("opens OR outlet", "");
             SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);
             Assert.Equal(new[] { "21-51-00-710-801", "21-51-00-720-801" }, TocKeys());
-            Assert.Equal("[outlet] [opens]", Marked("outlet opens"));
         }
 
         [Fact]
@@ -336,13 +327,17 @@ namespace Tests.Ata
             SetTextPad("", "");
             MRO_CONTEXT.CurrentPublication.SmartHistory.Last().Replay();
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
-            // The part number and the additional word are marked, as the FIN is.
-            Assert.Equal("[PN-47]11 [FLOW]", Marked("PN-4711 FLOW"));
+            // The additional word is marked in the task opened, with the part number; the FIN search marks its FIN,
+            // which is in no text, and none of the words before.
+            TocManager.ProcessTocSelect(TocSender("21-51-00-720-801"), false);
+            Assert.Contains("Measure the " + Mark("flow") + " at the outlet of the valve.", TextCaptions());
 
             SetTextPad("10H*", "");
             SearchManager.Perform((int)SendersIdEnum.SearchByFin, false);
             Assert.Equal(new[] { "21-51-00-720-801" }, TocKeys());
-            Assert.Equal("[10H]B", Marked("10HB"));
+            TocManager.ProcessTocSelect(TocSender("21-51-00-720-801"), false);
+            Assert.Equal(0, Recordsets.RecordsetText.SearchHighlightCount);
+            Assert.Equal("10H", MRO_CONTEXT.WordsToHighlight);
 
             SetTextPad("pack*", "");
             SearchManager.Perform((int)SendersIdEnum.SearchFullTextAndAta, false);

@@ -269,9 +269,9 @@ namespace Tests.Fops
             SetTextPad("volt* AND battery check", "", "");
             FOPS_SearchManager.Perform(0, false);
             Assert.Equal(new List<string> { "BATTERY CHECK" }, TocTitles());
-            HightLigth.Init(MRO_CONTEXT.WordsToHighlight);
-            Assert.Equal(@"Read the \e 0\-\000000000\-\255255000\-\0\-\battery\e \e 0\-\000000000\-\255255000\-\0\-\volt\eage.",
-                         HightLigth.Perform("Read the battery voltage."));
+            FOPS_TocManager.ProcessTocSelect(TocSenderId("BATTERY CHECK"), false);
+            string l_Mark = "\\e 0\\-\\000000000\\-\\255255000\\-\\0\\-\\";
+            Assert.Contains("Read the " + l_Mark + "battery\\e " + l_Mark + "volt\\eage on the overhead panel.", Recordsets.RecordsetText.Rows.Select(r => r.Caption));
         }
 
         [Fact]
