@@ -272,8 +272,7 @@ namespace MRO.CORE
         }
         /// <summary>
         /// Shifts rows strictly below currentTop by the last pad height. Rows at or above it keep
-        /// their position. If NextStep opened no pad, txpheight still holds the last pad height
-        /// computed by this instance.
+        /// their position.
         /// </summary>
         private void Top_Ajustement()
         {
@@ -362,8 +361,10 @@ namespace MRO.CORE
                             // txpheight 46, moves the row to 146 and places its separator at 141.
                             txpheight = Recordsets.RecordsetJobcardsComment.SetTextPad(row.Top - 3, currentHeight, row0.Width) + 6;
                             txpbottom = row.Top + txpheight;
-                            currentTop = txpbottom;
-                            row.Top = currentTop;
+                            // The subtask's rows, from its top, and every row below them move down
+                            // under the pad; the rows above keep their place.
+                            currentTop = row.Top - 1;
+                            Top_Ajustement();
                             row0.Top = row.Top - 5;
                             m_Rows.Add(row0);
                             jobcardrs.JobCardList[jobcardrs.Current_Jobcard].AttachList[jobcardrs.Current_Attachment].Statut = row.Caption;
@@ -397,9 +398,6 @@ namespace MRO.CORE
                     }
                     
                 }
-                // Pushes every row below currentTop down by txpheight to make room for the pad. It
-                // must run after the loop, because currentTop is final only then.
-                Top_Ajustement();
                 // Once all subtasks but the last are reached, the final comment pad goes below the
                 // lowest row seen, 5 units under it, and the step is advanced past it.
                 if (StepReached == (MaxStep - 1)) //To generate Comment
@@ -567,8 +565,10 @@ namespace MRO.CORE
 
                             txpheight = Recordsets.RecordsetJobcardsComment.SetTextPad(row.Top - 3, row.Height, row0.Width) + 6;
                             txpbottom = row.Top + txpheight;
-                            currentTop = txpbottom;
-                            row.Top = currentTop;
+                            // The subtask's rows, from its top, and every row below them move down
+                            // under the pad; the rows above keep their place.
+                            currentTop = row.Top - 1;
+                            Top_Ajustement();
                             row0.Top = row.Top - 5;
                             m_Rows.Add(row0);
                             // Uses currentHeight as left by the last NextStep call, since this
@@ -583,7 +583,6 @@ namespace MRO.CORE
                         row.ForeColor = "000255000";
                     }
                 }
-                Top_Ajustement();
             }
             else
             {
