@@ -64,13 +64,12 @@ namespace Tests.Ajcp
         // (TEXT_PAD 45) or its save icon.
         static (string Caption, int Top)[] TextRows(XmlDocument i_Page)
         {
-            var objects = i_Page.SelectNodes("//Object").Cast<XmlNode>().Select(o => o.InnerText).ToList();
-            int[] Box(string o) { string[] f = o.Split("**", 2)[1].Split('*'); return new[] { int.Parse(f[7]), int.Parse(f[7]) + int.Parse(f[9]) }; }
-            var boxes = objects.Where(o => o.Contains("**TEXT_PAD*45*") || o.Contains("*SCRIPT*2209*")).Select(Box).ToList();
-            var rows = objects.Where(o => o.Contains("**LABEL_TXT*30*")).ToList();
-            foreach (string row in rows)
-                Assert.False(boxes.Any(b => b[0] <= Box(row)[0] && Box(row)[0] < b[1]), row + " lies under the comment pad");
-            return rows.Select(o => (o.Split("**", 2)[1].Split('*')[18], Box(o)[0])).ToArray();
+            var objects = i_Page.SelectNodes("//Object").Cast<XmlNode>().Select(o => o.InnerText.Split("**", 2)[1].Split('*')).ToList();
+            var boxes = objects.Where(f => (f[0] == "TEXT_PAD" && f[1] == "45") || string.Join("*", f).Contains("*SCRIPT*2209*")).ToList();
+            var rows = objects.Where(f => f[0] == "LABEL_TXT" && f[1] == "30").Select(f => (Caption: f[18], Top: int.Parse(f[7]))).ToArray();
+            foreach (var row in rows)
+                Assert.False(boxes.Any(b => int.Parse(b[7]) <= row.Top && row.Top < int.Parse(b[7]) + int.Parse(b[9])), row.Caption + " lies under the comment pad");
+            return rows;
         }
 
         // The rows from the given caption on have moved down by one same height; those before it have not moved.
