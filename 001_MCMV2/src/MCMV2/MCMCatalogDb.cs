@@ -16,8 +16,8 @@ namespace MCMV2
     {
         /// <summary>
         /// Rebuilds CATALOG/SUPER_CATALOG.db3 from scratch by walking the DATA, DOCUMENTS and TR_TN
-        /// folders under the given root. Any failure is only traced, so the caller cannot tell a
-        /// partial catalog from a complete one.
+        /// folders under the given root. Any failure is traced and the partial catalog is removed,
+        /// so no incomplete catalog is left behind.
         /// </summary>
         public static void CreateCatalogDb(string i_DirectoryPath)
         {
@@ -221,9 +221,8 @@ namespace MCMV2
 
                                                         // For example, dataPath\A320\NAV becomes A320\NAV
                                                         // and then DATA\A320\NAV. Every *.db3 found under
-                                                        // it, at any depth, is recorded with that base
-                                                        // folder as its relative path, not its own
-                                                        // subfolder.
+                                                        // it, at any depth, is recorded with its own
+                                                        // folder as its relative path.
                                                         var baseDir = currentBaseDir.Replace(dataPath + @"\", "");
                                                         baseDir = Path.Combine("DATA", baseDir);
 
@@ -231,6 +230,7 @@ namespace MCMV2
 
                                                         foreach (FileInfo fileBase in filesBase)
                                                         {
+                                                            baseDir = fileBase.DirectoryName.Replace(AssetDirPathFull, "");
                                                             baseDir = baseDir.Replace('\\', '/');
                                                             SqlString = "insert into Catalog(idPub, name, relativepath, sizebyte, elemtype, base, revdate) values(@idPub, @name, @relativepath, @sizebyte, 'DATA', @base, @revdate)";
 
@@ -361,6 +361,18 @@ namespace MCMV2
             catch (Exception e)
             {
                 WTrace.ERROR("MCMCatalogDb::CreateCatalogDb", e.ToString());
+
+                try
+                {
+                    if (File.Exists(DB_PATH))
+                    {
+                        File.Delete(DB_PATH);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    WTrace.ERROR("MCMCatalogDb::CreateCatalogDb::Delete", ex.ToString());
+                }
             }
         }
 
