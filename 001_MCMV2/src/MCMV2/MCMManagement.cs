@@ -1105,16 +1105,34 @@ namespace MCMV2
 		private void GetSpaceAvailable()
 		{
 			double percent = 0;
-			foreach (DriveInfo driveInfo in DriveInfo.GetDrives())
+			drives_storage_space.Clear();
+			DriveInfo[] drives = DriveInfo.GetDrives();
+			// Each folder is measured on the innermost drive whose name prefixes it ("/" prefixes every
+			// path on Android), under its path root as CkeckSpacerequired looks it up; folders sharing a
+			// root keep the smallest figure.
+			foreach (string dir in new string[] { MCMDirectory.TMPDir, MCMDirectory.DataDir, MCMDirectory.TRTNDir, MCMDirectory.DocumentDir, MCMDirectory.EODir })
 			{
-				// Only the drive whose name prefixes DataDir is measured, and its figures are only
-				// logged.
+				DriveInfo holder = null;
+				foreach (DriveInfo driveInfo in drives)
+				{
+					if (dir.StartsWith(driveInfo.Name) && (holder == null || driveInfo.Name.Length > holder.Name.Length))
+						holder = driveInfo;
+				}
+				string root = Path.GetPathRoot(dir);
+				if (holder != null && (!drives_storage_space.ContainsKey(root) || holder.AvailableFreeSpace < drives_storage_space[root]))
+					drives_storage_space[root] = holder.AvailableFreeSpace;
+			}
+			foreach (DriveInfo driveInfo in drives)
+			{
+				// The drive whose name prefixes DataDir gives the logged and reported figures.
 				if (MCMDirectory.DataDir.StartsWith(driveInfo.Name))
 				{
 					long availableSpace;
 					// The percentage is truncated, e.g. 3 GB free of 32 GB gives 9.
 					percent = (int)(((double)driveInfo.AvailableFreeSpace / (double)driveInfo.TotalSize) * (double)100);
 					availableSpace = driveInfo.AvailableFreeSpace;
+					DriveAvailableSpace = availableSpace;
+					DrivePourcentageLibre = (int)percent;
 					WTrace.LOG("MCMManager::init_variables", "Espace libre de " + driveInfo.Name + " >> " + ((int)percent).ToString() + "% \r\nEspace libre de " + driveInfo.Name + " >> " + availableSpace.ToString());
 				}
 			}
