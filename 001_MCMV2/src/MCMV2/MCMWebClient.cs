@@ -44,7 +44,9 @@ namespace MCMV2
                 throw new InvalidOperationException(@"Unable to retrieve the status 
                        code, maybe you haven't made a request yet.");
             }
-            var response = GetWebResponse(m_Request) as HttpWebResponse;
+            using (var webResponse = GetWebResponse(m_Request))
+            {
+            var response = webResponse as HttpWebResponse;
             if (response == null)
             {
                 throw new InvalidOperationException(@"Unable to retrieve the status 
@@ -53,6 +55,7 @@ namespace MCMV2
 
             status = response.StatusCode;
             statusDescription = response.StatusDescription;
+            }
 
             return status;
         }
