@@ -983,7 +983,8 @@ namespace MCMV2
 
             try
             {
-                Thread.CurrentThread.Name = "UploadDataCallback";
+                if (Thread.CurrentThread.Name == null)
+                    Thread.CurrentThread.Name = "UploadDataCallback";
                 endtask = true;
 
                 if ((e != null) && (e.Error == null))
