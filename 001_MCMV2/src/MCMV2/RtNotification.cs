@@ -76,6 +76,7 @@ namespace MCMV2
             }
             else
             { 
+                pids = new System.Collections.Generic.List<string>();
                 pids.Add("99999");
             }
         }
@@ -219,7 +220,11 @@ namespace MCMV2
                         System.IO.File.Delete(srcfile);
                         deleted = true;
                     }
-                    catch (System.Exception)
+                    catch (System.IO.DirectoryNotFoundException)
+                    {
+                        throw;
+                    }
+                    catch (System.IO.IOException)
                     {
                         System.Threading.Thread.Sleep(100);
                     }
