@@ -37,7 +37,7 @@ namespace MRO.CORE.AJCP
 			get
 			{
 				List<string> S = new List<string>();
-				S.Add("AMENDEMENT");
+				S.Add("AUTHSTAMP");
 				return S;
 			}
 		}
