@@ -40,16 +40,17 @@ namespace MRO.CORE.AJCP
             if (p_SourceNode.SelectSingleNode("PRCITEM") != null)
             {
                 title = new PRCITEM(p_SourceNode.SelectSingleNode("PRCITEM"), this);
-                // When the previous sibling holds a same-level item with identical first-child
+                // When the previous sibling is a same-level item with identical first-child
                 // text but a different effect, the bullet is fixed so the variant does not advance
                 // numbering.
                 if (p_SourceNode.PreviousSibling != null)
                 {
-                    XmlNode prevNode = p_SourceNode.PreviousSibling.SelectSingleNode($"PRCITEM{p_ItemLevel}");
+                    XmlNode prevNode = p_SourceNode.PreviousSibling.Name == $"PRCITEM{p_ItemLevel}" ? p_SourceNode.PreviousSibling : null;
                     PRCITEM prevTitle = null;
                     if (prevNode != null)
                     {
-                        prevTitle = new PRCITEM(prevNode.SelectSingleNode("PRCITEM"), this);
+                        // The previous title takes its effect from its own item, not from this one.
+                        prevTitle = new PRCITEM(prevNode.SelectSingleNode("PRCITEM"), new GEN_PRCITEMx(prevNode, ParentElement));
                         if (prevTitle.GetInnerTextFirstChild() == title.GetInnerTextFirstChild() && prevTitle.ElementEffect != title.ElementEffect)
                         {
                             p_Fixed = true;
