@@ -146,6 +146,22 @@ namespace Tests.Ajcp
         }
 
         [Fact]
+        public void SignOffBoxesWithoutMetsApprovalAreStacked()
+        {
+            Reset();
+            string box = "<SIGNDATA SIGNNAME=\"{0}\" SIGNDATE=\"20240101\"><ISEMPTY/></SIGNDATA>";
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<TASKCARD><SIGNLIST><RAISEBY>" + string.Format(box, "RAISER") + "</RAISEBY><CHECKBY>" + string.Format(box, "CHECKER")
+                + "</CHECKBY><VPAPP>" + string.Format(box, "APPROVER") + "</VPAPP></SIGNLIST><PARA>Close the panel.</PARA></TASKCARD>");
+            DuManager.DisplayDU_FromXmlDocument(doc, "LIST");
+
+            // The VP approval lies below the check box, and the next text below the VP approval.
+            Func<string, ROW_Text> row = text => Recordsets.RecordsetText.Rows.Last(r => r.Caption.Contains(text));
+            Assert.True(row("VP APPROVAL:").Top >= row("CHECKER").Top + row("CHECKER").Height);
+            Assert.True(row("Close the panel.").Top >= row("APPROVER").Top + row("APPROVER").Height);
+        }
+
+        [Fact]
         public void ElementNamesMapToTheirClasses()
         {
             Reset();

@@ -199,8 +199,8 @@ namespace MRO.CORE.AJCP
                 int nNodeRaiseBottom = nodeRaiseBy.Perform(p_Top, p_Left, nWidth);
 
                 // Outside SEWC, RAISEBY has its own row, so the next pair starts at its bottom. In
-                // SEWC, CHECKBY sits beside it at the same top.
-                if (!MRO_CONTEXT.CurrentAJCP_DU.isSewc)
+                // SEWC, CHECKBY sits beside it at the same top; without CHECKBY, RAISEBY's bottom is used.
+                if (!MRO_CONTEXT.CurrentAJCP_DU.isSewc || nodeCheckBy == null)
                 {
                     p_Top = nNodeRaiseBottom;
                 }
@@ -217,9 +217,9 @@ namespace MRO.CORE.AJCP
                 nodeCheckBy.HeightMax = nHeightMax;
                 int nNodeCheckBottom = nodeCheckBy.Perform(p_Top, Left, p_Width / 2);
 
-                // In SEWC only CHECKBY's bottom moves p_Top. The left block shares its top and the
-                // common HeightMax.
-                if (MRO_CONTEXT.CurrentAJCP_DU.isSewc)
+                // In SEWC, or when METSAPP is absent, CHECKBY's bottom moves p_Top. The left block
+                // shares its top and the common HeightMax.
+                if (MRO_CONTEXT.CurrentAJCP_DU.isSewc || nodeMetsApp == null)
                 {
                     p_Top = nNodeCheckBottom;
                 }
@@ -230,17 +230,22 @@ namespace MRO.CORE.AJCP
                 if (nodeMetsApp != null)
                 {
                     nodeMetsApp.HeightMax = nHeightMax;
-                    // Only the right-hand block of each pair advances p_Top. The left block
+                    // The right-hand block of each pair advances p_Top. The left block
                     // (CHECKBY, VPAPP) is drawn at the same top.
                     p_Top = nodeMetsApp.Perform(p_Top, p_Left + (p_Width / 2), p_Width / 2);
                 }
 
-                // If METSAPP is absent, p_Top has not moved, so VPAPP lands at the same top as
-                // CHECKBY.
+                // If METSAPP is absent, p_Top was moved by CHECKBY, so VPAPP starts below it.
                 if (nodeVpApp != null)
                 {
                     nodeVpApp.HeightMax = nHeightMax;
-                    nodeVpApp.Perform(p_Top, p_Left, p_Width / 2);
+                    int nNodeVpBottom = nodeVpApp.Perform(p_Top, p_Left, p_Width / 2);
+
+                    // Without GCAAAPP beside it, VPAPP's bottom moves p_Top.
+                    if (nodeGcaaApp == null)
+                    {
+                        p_Top = nNodeVpBottom;
+                    }
                 }
 
                 if (nodeGcaaApp != null)
