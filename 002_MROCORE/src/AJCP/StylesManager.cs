@@ -141,7 +141,8 @@ namespace MRO.CORE.AJCP
 				if (pFound >= 0)
 				{
 					// Found a sep here's your chance
-					int pEnd = i_Text.IndexOf(@"\e", pFound + 2) + 2;
+					int pEnd = i_Text.IndexOf(@"\e", pFound + 2);
+					pEnd = (pEnd < 0) ? i_Text.Length : pEnd + 2;
 
 					// l_1 is the plain run between the previous pair and this one. It is empty
 					// when two pairs sit side by side, and the empty check below then skips it.
