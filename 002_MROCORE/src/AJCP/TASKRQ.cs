@@ -224,9 +224,9 @@ namespace MRO.CORE.AJCP
         {
             int IndexStart = Recordsets.RecordsetText.Rows.Count;
             List<string> Cells = new List<string>();
-            // Because the path starts with //, it is evaluated from the document root, not from
-            // this node, and the first QUALITY in document order is taken.
-            QUALITY xql = new QUALITY(p_SourceNode.SelectSingleNode("//ancestor::AJCPFORMAT/QUALITY"), this);
+            // The path is evaluated from this node, and the QUALITY of the nearest AJCPFORMAT
+            // ancestor is taken.
+            QUALITY xql = new QUALITY(p_SourceNode.SelectSingleNode("ancestor::AJCPFORMAT[1]/QUALITY"), this);
 
             SimpleTable ttbl;
             Cells.Add(xql.Text);
