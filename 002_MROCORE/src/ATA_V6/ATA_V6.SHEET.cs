@@ -589,7 +589,8 @@ namespace MRO.CORE.ATA_V6
                     }
                     break;
                 case "FRMFIM":
-                    p_Text = p_SourceNode.ParentNode.SelectSingleNode("TITLE").InnerText;
+                    XmlNode _frmTitle = p_SourceNode.ParentNode.SelectSingleNode("TITLE");
+                    p_Text = _frmTitle != null ? _frmTitle.InnerText : "";
                     break;
                 default:
                     p_Text = "Figure " + GetAttributeValue("SHEETNBR");
