@@ -705,7 +705,7 @@ namespace MRO.CORE.ATA_V6
 							l_RefLoc = this.m_RefLoc.Substring(0, 2) + "-"
 								+ this.m_RefLoc.Substring(2, 2) + "-"
 								+ this.m_RefLoc.Substring(4, 2);
-							return SearchManager.InterPublicationAtaRefAccess(l_RefLoc, "ASM", this.m_InterPublicationManualList, "");
+							return SearchManager.InterPublicationAtaRefAccess(l_RefLoc, this.m_RefMan, this.m_InterPublicationManualList, "");
 						}
 						else
 						{
