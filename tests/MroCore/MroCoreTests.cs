@@ -317,7 +317,7 @@ namespace Tests.MroCore
 
         /// <summary>
         /// A cross search lists its results in the text; opening one lays its text out (the
-        /// BLOCK/PARA/NLIST model), numbering the list items.
+        /// BLOCK/PARA/NLIST/TABLE model), numbering the list items.
         /// </summary>
         [Fact]
         public void CrossSearch_ListsTheResultsAndOpensOne()
@@ -335,6 +335,8 @@ namespace Tests.MroCore
             Assert.Equal(DisplayTypesEnum.ATA_DU, Recordsets.GetReference(1));
             Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("Make sure the pack valve opens."));
             Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Trim() == "2.");
+            // A table cell that names no span (nbcol, nbrow) takes one column and one row.
+            Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("CLOSED"));
             Assert.Equal(DisplayTypesEnum.ERROR, Recordsets.GetReference(2));
         }
     }
