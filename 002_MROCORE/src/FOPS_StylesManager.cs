@@ -635,7 +635,8 @@ namespace MRO.CORE
 						// The command is taken to end at the next "\e" after the opening one; the
 						// +2 moves past that closing marker so k points at the first character
 						// after the command.
-						int k = i_Text.IndexOf("\\e",j+2)+2 ;
+						int k = i_Text.IndexOf("\\e",j+2) ;
+						k = ( k < 0 ) ? i_Text.Length : k+2 ;
 						string prevText = i_Text.Substring(i,j-i);
 						string styleText = i_Text.Substring(j,k-j);
 						
