@@ -228,9 +228,9 @@ namespace MRO.CORE
                     }
                     else
                     {
-                        // Only the heights are summed; each run takes its left and width from its
-                        // first action.
-                        l_heigth += l_action.Height;
+                        // The height spans from the run's top to this action's bottom; each run
+                        // takes its left and width from its first action.
+                        l_heigth = l_action.Top + l_action.Height - l_top;
                     }
                 }
                 else
