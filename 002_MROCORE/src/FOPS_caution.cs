@@ -46,7 +46,7 @@ namespace MRO.CORE
             p_Left = LabelRow.Right;
             int CurTop = p_Top;
             foreach (XmlNode Node in p_SourceNode.ChildNodes)
-                CurTop = FOPS_ELEMENT.GetElementFromNode(Node, p_DUContext).Perform(CurTop + 5, p_Left + 5, p_Width - 10);
+                CurTop = FOPS_ELEMENT.GetElementFromNode(Node, p_DUContext).Perform(CurTop + 5, p_Left + 5, DWith - 10);
             if (CurTop > Bottom)
                 Bottom = CurTop;
 
