@@ -41,7 +41,7 @@ namespace MRO.CORE
             // per-child 5 offset used in caution.
             int CurTop = LabelRow.Top;
             foreach (XmlNode Node in p_SourceNode.ChildNodes)
-                CurTop = FOPS_ELEMENT.GetElementFromNode(Node, p_DUContext).Perform(CurTop, p_Left + 5, p_Width - 10);
+                CurTop = FOPS_ELEMENT.GetElementFromNode(Node, p_DUContext).Perform(CurTop, p_Left + 5, DWith - 10);
             if (CurTop > Bottom)
                 Bottom = CurTop;
 
