@@ -93,7 +93,7 @@ namespace MRO.CORE
             int l_Left_Sep = p_Left + l_RowChallenge.Width;
             // The separator fills the gap between the challenge and the response. With p_Left 0,
             // p_Width 600, a challenge of 200 and a response of 150, it is 250 wide.
-            int l_Width_Sep = p_Width - l_Left_Sep - l_RowResponse.Width;
+            int l_Width_Sep = p_Left + p_Width - l_Left_Sep - l_RowResponse.Width;
 
             
             ROW_Text l_RowSep = RecordsetText.FOPS_CreateRow(l_SepStyle, "",
@@ -109,7 +109,7 @@ namespace MRO.CORE
             RecordsetText.FOPS_AddRow(l_RowSep);
             // The response is widened only after the separator has been sized from its created
             // width.
-            l_RowResponse.Width = p_Width - l_Left_Sep;
+            l_RowResponse.Width = p_Left + p_Width - l_Left_Sep;
             RecordsetText.FOPS_AddRow(l_RowResponse);
 
             // The next line starts below the taller of the two rows, since either may wrap.
