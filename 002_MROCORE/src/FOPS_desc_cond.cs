@@ -50,6 +50,7 @@ namespace MRO.CORE
             int l_OriginTop = p_Top + FOPS_StylesManager.SpaceBefore;
             p_Top = l_OriginTop;
             p_Left = p_Left + p_DUContext.Indent / 2;
+            p_Width = p_Width - p_DUContext.Indent / 2;
             bool l_Direct = false;
             if (GetAttribute("direct", "false") == "true")
             {
@@ -69,8 +70,10 @@ namespace MRO.CORE
                                 Perform(p_Top, p_Left, p_Width, FOPS_StyleEnum.Bold_Underlined);
                             // This relies on LastRow being the intro's last row.
                             p_Left = RecordsetText.LastRow.Right;
+                            p_Width = p_Width - RecordsetText.LastRow.Width;
                             RecordsetText.FOPS_AddRow(FOPS_StyleEnum.Default, ", ", p_Top, p_Left, p_Width, 0);
                             p_Left = RecordsetText.LastRow.Right;
+                            p_Width = p_Width - RecordsetText.LastRow.Width;
                         }
                         else
                             p_Top = (new FOPS_intro(p_SourceNode.SelectSingleNode("intro"), p_DUContext).
