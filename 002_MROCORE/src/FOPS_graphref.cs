@@ -45,11 +45,11 @@ namespace MRO.CORE
 			// is added after it.
 			Top = RecordsetText.FOPS_AddRow(i_Style, Text, i_Top, i_Left, i_Width).Bottom + FOPS_StylesManager.SpaceAfter;
 
-			// "//gdesc" searches the whole document, not only this node, so the first gdesc
-			// anywhere is drawn below the caption.
-			if ((SourceNode.SelectSingleNode("//gdesc")) != null)
+			// ".//gdesc" searches only below this node, so this reference's own gdesc
+			// is drawn below the caption.
+			if ((SourceNode.SelectSingleNode(".//gdesc")) != null)
 			{
-				FOPS_gdesc gdesc = (FOPS_gdesc)GetElementFromNode(SourceNode.SelectSingleNode("//gdesc"));
+				FOPS_gdesc gdesc = (FOPS_gdesc)GetElementFromNode(SourceNode.SelectSingleNode(".//gdesc"));
 				if (gdesc != null) Top = gdesc.Perform(Top, Left, Width);
 			}
 			return Top;
