@@ -53,7 +53,7 @@ namespace MRO.CORE
 
 
             /* Limitation */
-            XmlNodeList oLimitation = p_SourceNode.SelectNodes("//limitation/limititem");
+            XmlNodeList oLimitation = p_SourceNode.SelectNodes("./limititem");
             foreach (XmlNode oNode in oLimitation)
             {
                 if (oNode != null)
