@@ -80,9 +80,9 @@ namespace MRO.CORE
                         break;
                 }
 
-                // The width subtracts the whole left position and not just the indent: with left
-                // 50, level 1 and width 400, the row starts at 60 and is 340 wide.
-                p_Top = Recordsets.RecordsetText.FOPS_AddRow(LocalStyle, sLimititemTitle, p_Top, p_Left + LevelDelta, p_Width - (p_Left + LevelDelta)).Bottom;
+                // The width subtracts only the indent: with left 50, level 1 and width 400, the
+                // row starts at 60 and is 390 wide.
+                p_Top = Recordsets.RecordsetText.FOPS_AddRow(LocalStyle, sLimititemTitle, p_Top, p_Left + LevelDelta, p_Width - LevelDelta).Bottom;
             }
             p_Top += FOPS_StylesManager.SpaceBefore;
 
@@ -90,9 +90,9 @@ namespace MRO.CORE
             XmlNode oLimititembody = p_SourceNode.SelectSingleNode("./limitbody");
             if (oLimititembody != null)
             {
-                // The body takes the same narrowed left and width as the title, so the subtraction
-                // builds up with each nesting level.
-                p_Top = new FOPS_limitbody(oLimititembody, p_DUContext).Perform(p_Top, p_Left + LevelDelta, p_Width - (p_Left + LevelDelta));
+                // The body takes the same narrowed left and width as the title, so the right edge
+                // stays the same at each nesting level.
+                p_Top = new FOPS_limitbody(oLimititembody, p_DUContext).Perform(p_Top, p_Left + LevelDelta, p_Width - LevelDelta);
             }
 
             /* Limitation */
@@ -105,7 +105,7 @@ namespace MRO.CORE
                     // added after the title.
                     p_Top += FOPS_StylesManager.SpaceBefore;
                     // Recursion is limited only by how deep the XML nests items.
-                    p_Top = new FOPS_limititem(oNode, p_DUContext).Perform(p_Top, p_Left + LevelDelta, p_Width - (p_Left + LevelDelta), p_Level + 1);
+                    p_Top = new FOPS_limititem(oNode, p_DUContext).Perform(p_Top, p_Left + LevelDelta, p_Width - LevelDelta, p_Level + 1);
                 }
             }
 
