@@ -92,10 +92,10 @@ namespace MRO.CORE
 
             // ---------------------------------------------------
             // display the para or "No Dispatch" rows
-            XmlNode l_Child = p_SourceNode.FirstChild;
+            XmlNode l_Child = p_SourceNode.SelectSingleNode("para");
 
-            // Only the first child is examined. A para that is not first leads to "NO DISPATCH".
-            if (l_Child.Name == "para")
+            // The first para child is examined. Without a para, "NO DISPATCH" is shown.
+            if (l_Child != null && l_Child.Name == "para")
             {
                 // A para with empty text also counts as no dispatch.
                 if (l_Child.InnerText != "")

@@ -198,6 +198,29 @@ namespace Tests.Fops
             Assert.True(FOPS_TocManager.SelectedItem.Selected);
         }
 
+        // A response keeps the blank after an abbreviation; the text of a warning and of a condition stays in the page;
+        // a no-go whose note comes first shows its para, not NO DISPATCH.
+        [Fact]
+        public void DataUnit_ResponseWarningConditionAndNoGoAreDrawnInTheirPlaces()
+        {
+            Display("<normalproc><procbody><action><cr-action><challenge>BAT switch</challenge><response><abb>bat</abb> ON</response></cr-action></action></procbody></normalproc>");
+            Assert.Contains("BAT ON", TextCaptions());
+
+            Display("<description><descbody><warning><para>Keep the ground crew away from the engine intake and exhaust areas until the engine start is done.</para></warning>" +
+                "<desc-cond direct=\"true\"><intro>If the engine does not start within the time limit given</intro><condbody><para>Stop the start and wait for the starter to cool down before the next attempt is made by the crew.</para></condbody></desc-cond></descbody></description>");
+            Assert.All(Recordsets.RecordsetText.Rows, r => Assert.True(r.Left + r.Width <= MRO_CONTEXT.TextArea.Right, r.Caption));
+
+            Display("<dispatchitem><title>BATTERY</title><ditembody nb-installed=\"2\"><no-go><note><para>One battery may be inoperative.</para></note>" +
+                "<para>Dispatch with the APU running.</para></no-go></ditembody></dispatchitem>");
+            Assert.Contains("Dispatch with the APU running.", TextCaptions());
+            Assert.DoesNotContain("NO DISPATCH", TextCaptions());
+        }
+
+        private static void Display(string i_DuXml)
+        {
+            new FOPS_DU(i_DuXml, "").Display(MRO_CONTEXT.TextArea);
+        }
+
         [Fact]
         public void Link_UnknownSenderIdShowsAnErrorAndKeepsThePage()
         {
