@@ -48,12 +48,11 @@ namespace MRO.CORE
             {
                 FOPS_airlineproc_ref fOPS_airlineproc_ref = new FOPS_airlineproc_ref(node1, p_DUContext);
                 // Each button is drawn at the shared oldTop. curMaxHeight keeps the height of the
-                // last button drawn, not the tallest one.
-                curMaxHeight = fOPS_airlineproc_ref.Perform(oldTop, cLeft, p_Width - cLeft) - oldTop;
+                // tallest item on the line.
+                curMaxHeight = System.Math.Max(curMaxHeight, fOPS_airlineproc_ref.Perform(oldTop, cLeft, p_Width - (cLeft - p_Left)) - oldTop);
                 cLeft = fOPS_airlineproc_ref.Right + FOPS_StylesManager.SpaceAfter / 2;
             }
-            // Everything after the button line starts below the last row height recorded in
-            // curMaxHeight, plus SpaceBefore.
+            // Everything after the button line starts below its tallest item, plus SpaceBefore.
             p_Top = oldTop + curMaxHeight + FOPS_StylesManager.SpaceBefore;
 
             foreach (XmlNode node2 in p_SourceNode.ChildNodes)
