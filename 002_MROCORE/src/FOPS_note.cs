@@ -41,9 +41,9 @@ namespace MRO.CORE
 
             ROW_Text row = Recordsets.RecordsetText.FOPS_AddRow(FOPS_StyleEnum.Underlined_italic, "Note: ", p_Top, p_Left, p_Width, 0);
             int padding = 10;
-            // The width is reduced by the left offset, the label width and the padding, so the
+            // The width is reduced by the label width and the padding, so the
             // content fits to the right of the label.
-            p_Width = p_Width - p_Left - row.Width - padding;
+            p_Width = p_Width - row.Width - padding;
             p_Left = row.Right + padding;
             foreach (XmlNode node in p_SourceNode.ChildNodes)
             {
