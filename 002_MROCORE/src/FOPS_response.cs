@@ -25,10 +25,10 @@ namespace MRO.CORE
 				switch (xNode.Name)
 					{
 					case "#whitespace":
-					// Leading blanks of each text run are removed, so words split across child
-					// elements join without a separating space.
+					// Text runs are appended as they are, so the blanks between child
+					// elements and the following words are kept.
 					case "#text":
-					p_Text = p_Text +  GetInnerText(xNode).TrimStart();
+					p_Text = p_Text +  GetInnerText(xNode);
 					break;
 					default:
 					p_Text = p_Text + GetElementFromNode(xNode).Text;
