@@ -31,7 +31,7 @@ namespace MRO.CORE
             {
                 XmlNode x_Node1, x_Node2;
                 x_Node1 = p_SourceNode.SelectSingleNode("./infobody");
-                if (x_Node1 != null)
+                if (x_Node1 != null || p_SourceNode.SelectSingleNode("./none") != null)
                 {
                     // Integer division, so a width of 1005 gives 100 and 904 columns, leaving 1
                     // pixel unused.
