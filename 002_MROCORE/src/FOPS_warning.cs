@@ -52,7 +52,7 @@ namespace MRO.CORE
             {
                 // Each child starts 5 units below the previous one's bottom and is inset 5 units
                 // on each side.
-                pnBottomNew = GetElementFromNode((XmlNode)oNode, p_DUContext).Perform(pnBottomNew + 5, p_Left + 5, p_Width - 10);
+                pnBottomNew = GetElementFromNode((XmlNode)oNode, p_DUContext).Perform(pnBottomNew + 5, p_Left + 5, plColumnStart2 - 10);
             }
 
             if (pnBottomNew > pnBottomMax)
