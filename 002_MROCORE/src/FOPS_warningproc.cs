@@ -67,7 +67,7 @@ namespace MRO.CORE
             // 5 units on each side; with no children, rb_pos stays at p_Top.
             foreach (XmlNode ChildNode in p_SourceNode.ChildNodes)
             {
-                rb_pos = FOPS_ELEMENT.GetElementFromNode(ChildNode, p_DUContext).Perform(rb_pos + 5, p_Left + 5, p_Width - 10);
+                rb_pos = FOPS_ELEMENT.GetElementFromNode(ChildNode, p_DUContext).Perform(rb_pos + 5, p_Left + 5, dx_txt - 10);
             }
             // The block bottom is the lower of the label bottom and the last child bottom, so a
             // short text never cuts the label off.
