@@ -73,6 +73,7 @@ namespace MRO.CORE
                             Marquee l_Marquee = new Marquee();
                             l_Marquee.Level = this.Level;
                             l_Marquee.Load(l_Node);
+                            this.Marquee = l_Marquee;
                             switch (l_Marquee.ContentType)
                             {
                                 // Level is set on the old block before it is replaced, so the
