@@ -89,6 +89,7 @@ namespace MRO.CORE
                     writer.WriteElementString("Airlines", current.Airlines);
                     writer.WriteElementString("Company", current.Company);
                     writer.WriteElementString("Worker", current.Worker);
+                    writer.WriteElementString("Parts", current.Parts);
                     
                     #endregion
                     #region Source
@@ -482,6 +483,12 @@ namespace MRO.CORE
                 newJob.Frequency = nav.Value;
                 nav = iterator.Current.SelectSingleNode("Comments");
                 newJob.Comments = nav.Value;
+                // Files saved without a Parts element keep the JobCard default.
+                nav = iterator.Current.SelectSingleNode("Parts");
+                if (nav != null)
+                {
+                    newJob.Parts = nav.Value;
+                }
 
                 XPathNodeIterator source = iterator.Current.Select("Sources/Source");
                 for (int j = 0; j < source.Count; j++)
