@@ -154,10 +154,14 @@ namespace MRO.CORE{
                                 ListItem l_MulstiListItem = (ListItem)l_Marquee.Content;
                                 l_MulstiListItem.Level = this.Level + 1;
                                 l_MulstiListItem.Bullet = this.Bullet;
-                                // Items.Count already includes this item, so its number is one
-                                // higher than its position, unlike the numbering of ordinary
-                                // items.
-                                l_MulstiListItem.Number = this.Items.Count + this.Start; 
+                                // Numbered the same way as ordinary items.
+                                if (MRO_CONTEXT.CurrentPublication.isAirbus){
+                                    l_MulstiListItem.Number = MRO_CONTEXT.ListNumbering[this.Bullet];
+                                    MRO_CONTEXT.ListNumbering[this.Bullet] = MRO_CONTEXT.ListNumbering[this.Bullet] + 1;
+                                }else{
+                                    l_MulstiListItem.Number = l_CurrentItemIndex + this.Start;
+                                    l_CurrentItemIndex++;
+                                }
                             }
                         }
                         break;
