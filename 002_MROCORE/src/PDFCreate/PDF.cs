@@ -455,6 +455,8 @@ namespace MRO.CORE.PDFCreate
         public PDFFixed()
         {
             Init();
+            try
+            {
             m_document = new PdfFixedDocument();
             m_document.DocumentInformation = m_documentInformation;
             // The display area gets the page width with a zero origin before the rows are read.
@@ -472,6 +474,12 @@ namespace MRO.CORE.PDFCreate
             // Start must come last, because Init, the document and its information all have to
             // exist before Run adds pages.
             Start();
+            }
+            catch
+            {
+                DocumentFile.Dispose();
+                throw;
+            }
         }
 
         private PdfFixedDocument m_document;
@@ -655,8 +663,15 @@ namespace MRO.CORE.PDFCreate
         {
             // Root lists one outline entry per existing page, so it must run after the text pages
             // and the image pages have all been added, and before the document is written.
-            Root(m_document);
-            m_document.Save(DocumentFile);
+            try
+            {
+                Root(m_document);
+                m_document.Save(DocumentFile);
+            }
+            finally
+            {
+                DocumentFile.Dispose();
+            }
         }
     }
 }
