@@ -71,7 +71,7 @@ namespace MRO.CORE.PDFCreate
 
         public void RunFlow()
         {
-            FileStream stream = new FileStream(Path.Combine(this.WorkingDir, this.PDFName), FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
+            using (FileStream stream = new FileStream(Path.Combine(this.WorkingDir, this.PDFName), FileMode.Create, FileAccess.ReadWrite, FileShare.Read))
             // Two passes are needed because the footer needs the total page count before it is
             // known. Pass one runs with m_totalPage at 0, so CreateAndSavePDF only records the
             // page count. Pass two rebuilds the same document and writes it with the real total.
@@ -103,7 +103,8 @@ namespace MRO.CORE.PDFCreate
 
         public void RunFixed()
         {
-            FileStream stream = new FileStream(Path.Combine(this.WorkingDir, this.PDFName), FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
+            using (FileStream stream = new FileStream(Path.Combine(this.WorkingDir, this.PDFName), FileMode.Create, FileAccess.ReadWrite, FileShare.Read))
+            {
             PdfFixedDocument document = new PdfFixedDocument();
             document.DocumentInformation = new PdfDocumentInformation();
             document.DocumentInformation.Author = "priroRo";
@@ -290,6 +291,7 @@ namespace MRO.CORE.PDFCreate
 
             CreateOutline(ref document);
             document.EndSave();
+            }
         }
 
         /// <summary>
