@@ -166,7 +166,10 @@ namespace MRO.CORE.PDFCreate
                 //pour element i de rows lorsque le ZOrder = i et qu'il est visible
                 foreach (ROW_Text ZOrder in Rows.FindAll(rows => ((rows.ZOrder == i) && (rows.Visible))))
                 {
-                    ParseRow(ref output, ZOrder, width);
+                    if (ZOrder.Visible)
+                    {
+                        ParseRow(ref output, ZOrder, width);
+                    }
                 }
             }
             TotalPage = height / bodyHeight + 1;
@@ -309,7 +312,7 @@ namespace MRO.CORE.PDFCreate
                 };
 
                 //Catch all ROW_Text at the same Top to get all the elements of the bullet.
-                foreach (ROW_Text rows in m_rows.FindAll(rows => ((rows.ZOrder == m_rows[id].ZOrder) && (rows.Top >= m_rows[id].Top) && (rows.Visible))))
+                foreach (ROW_Text rows in m_rows.FindAll(rows => ((rows.ZOrder == m_rows[id].ZOrder) && (rows.Top == m_rows[id].Top) && (rows.Visible))))
                 {
                     foreach (var item in GetTextBlocks(rows))
                     {
@@ -320,8 +323,8 @@ namespace MRO.CORE.PDFCreate
 
                 i_formattedContent.Paragraphs.Add(paragraph);
 
-                // Needs a row at index id to still exist after the gathering step above.
-                if (m_rows[id].Caption != bullet.Caption)
+                // Stops when no row is left at index id after the gathering step above.
+                if (id >= m_rows.Count || m_rows[id].Caption != bullet.Caption)
                 {
                     res = false;
                 }
