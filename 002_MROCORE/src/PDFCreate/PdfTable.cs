@@ -239,7 +239,7 @@ namespace MRO.CORE.PDFCreate
                                 TabCell.ColSpan = 1;
                                 TabCell.RowSpan = (TabCell.RowSpan == 0) ? 1 : TabCell.RowSpan;
                             }
-                            break;
+                            continue;
                         }
                         else if (TabRow.Cells.Count == 1) // span all
                         {
@@ -302,7 +302,7 @@ namespace MRO.CORE.PDFCreate
                                 TabCell.ColSpan = 1;
                                 TabCell.RowSpan = (TabCell.RowSpan == 0) ? 1 : TabCell.RowSpan;
                             }
-                            break;
+                            continue;
                         }
                         else if (TabRow.Cells.Count == 1) // span all
                         {
@@ -480,7 +480,7 @@ namespace MRO.CORE.PDFCreate
                 if (GetInCell(cell, Rows[i]))
                 {
                     //<-- bullet
-                    if (i + 1 < Rows.Count && Rows[i].Top == Rows[i + 1].Top && Rows[i + 1].Caption.Trim() != "")
+                    if (i + 1 < Rows.Count && Rows[i].Top == Rows[i + 1].Top && Rows[i + 1].Caption.Trim() != "" && GetInCell(cell, Rows[i + 1]))
                     {
                         subrowtext = Rows[i];
                         rowtext = Rows[i + 1];
