@@ -132,9 +132,8 @@ namespace PELTAFEN.CORE
 
                 int l_linestart = p_Left + l_row_text1.Width;
                 // Example: left 0, width 300, intro 100 and link 80 give a leader from 100 that is
-                // 120 wide. The leader uses p_Width minus the absolute start, so it is only exact
-                // when p_Left is 0.
-                int l_linewidth = p_Width - l_linestart - l_row_link.Width;
+                // 120 wide. The leader runs from the absolute start to the right edge less the link.
+                int l_linewidth = p_Left + p_Width - l_linestart - l_row_link.Width;
                 ROW_Text l_row_dot = Recordsets.RecordsetText.FOPS_CreateRow(dotStyle, "", p_Top, l_linestart, l_linewidth, 1);
                 l_row_dot.Width = l_linewidth;
                 l_row_dot.Height = 3;
@@ -146,7 +145,7 @@ namespace PELTAFEN.CORE
 
                 // The link row is widened to fill all the space from the end of the intro, so it
                 // covers the leader area. The leader is added before it.
-                l_row_link.Width = p_Width - l_linestart;
+                l_row_link.Width = p_Left + p_Width - l_linestart;
                 Recordsets.RecordsetText.FOPS_AddRow(l_row_link);
 
                 // The next element starts below the taller of the intro row and the link row.
