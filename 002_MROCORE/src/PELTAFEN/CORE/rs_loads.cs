@@ -118,9 +118,9 @@ namespace PELTAFEN.CORE
             float tempZoomMin = 0f;
             float tempZoomMax = 0f;
             string[] l_Array = i_PositionString.Split(';');
-            // Input is reset to "1.0;2.0" unless it has two floats and the second is not greater
+            // Input is reset to "1.0;2.0" unless it has two floats and the second is not less
             // than the first.
-            if (l_Array.Length != 2 || !float.TryParse(l_Array[0], out tempZoomMin) || !float.TryParse(l_Array[1], out tempZoomMax) || tempZoomMax > tempZoomMin)
+            if (l_Array.Length != 2 || !float.TryParse(l_Array[0], out tempZoomMin) || !float.TryParse(l_Array[1], out tempZoomMax) || tempZoomMax < tempZoomMin)
             {
                 ResetZoomFactor(i_TextPad);
                 return;
