@@ -99,9 +99,9 @@ namespace MRO.CORE {
                 }
                 else
                 {
-                    // The hidden case writes "hl_Visible" with a capital V, unlike "hl_visible"
-                    // above. Attribute names are case-sensitive in XML.
-                    i_Writer.WriteAttributeString("hl_Visible", "0");
+                    // The hidden case writes "hl_visible" with the same casing as above.
+                    // Attribute names are case-sensitive in XML.
+                    i_Writer.WriteAttributeString("hl_visible", "0");
                 }
 
             }
