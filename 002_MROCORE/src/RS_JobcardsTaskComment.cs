@@ -161,40 +161,11 @@ namespace MRO.CORE
         }
 
         /// <summary>
-        /// Unlike Init, there is no guard for an empty job card list and no catch, so a bad current
-        /// index throws here.
+        /// Rebuilds the rows from the current messages, laid out as Init lays them out, and writes them.
         /// </summary>
         public void RefreshMessageReport()
         {
-            // Clean already rebuilds and writes the rows once; they are cleared and rebuilt again
-            // below.
             Clean();
-
-                int i = 1;
-            foreach (var l_Attach in Recordsets.RecordsetJobcards.JobCardList[Recordsets.RecordsetJobcards.Current_Jobcard ].AttachList)
-                {
-
-                var l_Row = new ROW_JobCardsTaskComment();
-                l_Row.TagID = l_Attach.TagID;
-                l_Row.MsgReport = l_Attach.MessageReport;
-                l_Row.Visible = true;
-                l_Row.ID = i;
-                this.height_comm = this.CalculHeight(l_Row);
-                // Here top_title advances before the row is placed, so the first row sits one step
-                // lower than in Init, and rows are spaced by MARGIN rather than twice
-                // VERTICAL_MARGIN.
-                this.top_title = this.top_title + this.height_title + this.height_comm + MARGIN;
-                l_Row.Top_Title = this.top_title.ToString();
-                this.top_comm = this.top_title + this.height_title;
-                l_Row.Top_Comm = this.top_comm.ToString();
-                l_Row.Top_Comm_Txt = (this.top_comm + MARGIN / 2).ToString(); 
-                l_Row.Height_Comm = (this.CalculHeight(l_Row) + MARGIN).ToString();
-                l_Row.Height_Comm_Txt = (this.CalculHeight(l_Row)).ToString();
-                l_Row.Height_Title = this.height_title.ToString();
-                m_Rows.Add(l_Row);
-                i++;
-            }
-            XMLWrite();
         }
 
 
