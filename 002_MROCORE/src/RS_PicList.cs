@@ -141,6 +141,10 @@ namespace MRO.CORE
             // The array is a snapshot taken now. Later changes to MobilePictureList do not reach
             // this write.
             PictureArray = MobilePictureList.ToArray();
+            for (int k = 0; k < PictureArray.Length; k++)
+            {
+                m_Rows.Add(m_Rows.Count, new ROW_PicList());
+            }
             XMLWrite();
         }
 
