@@ -134,6 +134,7 @@ namespace MRO.CORE
             if (MRO_CONTEXT.DU_Print) return;
             int l_Shown = (i_Source == m_SearchHighlightSource) ? m_SearchHighlightIndex : -1;
             m_SearchHighlightSource = i_Source;
+            m_Rows.RemoveAll(m_SearchHighlightMarkerList.Contains);
             m_SearchHighlightMarkerList.Clear();
             m_SearchHighlightIndex = -1;
             // An empty search only resets the markers; captions are left as they are.
