@@ -305,9 +305,11 @@ namespace MRO.CORE
             }
             // Any exception stops the detail row partway through, but the attachment rows after it
             // are still written.
+            bool rowOpen = false;
             try
             {
                 p_RSWriter.WriteStartElement("row");
+                rowOpen = true;
                 p_RSWriter.WriteAttributeString("id", "100");
                 p_RSWriter.WriteAttributeString("bigtitle", JobCardList[Current_Jobcard].CardName + "   ----   " + JobCardList[Current_Jobcard].Subject);
                 p_RSWriter.WriteAttributeString("startdate", JobCardList[Current_Jobcard].StartDate);
@@ -376,7 +378,10 @@ namespace MRO.CORE
             }
             catch (Exception)
             {
-
+                if (rowOpen)
+                {
+                    p_RSWriter.WriteEndElement();
+                }
              }
 
 
@@ -572,6 +577,10 @@ namespace MRO.CORE
                 else
                 {
                     getIndex(i);
+                    if (getIndex(i) >= strTest.Length)
+                    {
+                        Array.Resize(ref strTest, getIndex(i) + 1);
+                    }
                     strTest[getIndex(i)] = ItemList[i];
                 }
             }
@@ -610,7 +619,7 @@ namespace MRO.CORE
         { 
             // The cards are reloaded from the input XML and saved before the rows are built, and
             // the selection goes back to the first card.
-            JobCardList.Clear();
+            Clean(true);
 
             Job_XMLContoller.readInputBaseXML(JobCardList,"");
 
