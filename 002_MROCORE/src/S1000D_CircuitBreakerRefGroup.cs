@@ -9,7 +9,7 @@ namespace MRO.CORE
         {
             if (i_Node == null) return;
 
-            foreach (XmlNode lNode in i_Node.SelectNodes("circuitBreakerRefRef"))
+            foreach (XmlNode lNode in i_Node.SelectNodes("circuitBreakerRef"))
             {
                 S1000D_CircuitBreakerRef lCB = new S1000D_CircuitBreakerRef(lNode, i_DMContext);
                 // Each entry gets a trailing ", " and the last one is stripped after the loop.
