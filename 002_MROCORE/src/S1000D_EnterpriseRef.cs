@@ -18,9 +18,9 @@ namespace MRO.CORE
             if (lBusinessUnit != null)
             {
                 business = lBusinessUnit.InnerText;
-                // This repeats the path from the previous lookup, so it returns the same node and
-                // is always non-null here.
-                XmlNode lEnterpriseSpec = i_Node.SelectSingleNode("businessUnit/businessUnitName");
+                // The address details sit in the address node beside the name, which may be
+                // absent.
+                XmlNode lEnterpriseSpec = i_Node.SelectSingleNode("businessUnit/businessUnitAddress");
                 if (lEnterpriseSpec != null)
                 {
                     // Each address line is appended only if that child exists, with a literal
