@@ -41,8 +41,8 @@ namespace MRO.CORE
             string o_Address = "";
             o_Node = p_SourceNode.SelectSingleNode("businessUnit");
             // Optional parts (unit name, PO box, state, SITA) are added only when non-blank.
-            // Street, postal code, city and country are dereferenced without a check, so a missing
-            // one throws.
+            // Street, postal code, city and country keep their separators and are left empty when
+            // missing.
             if (o_Node != null)
             {
                 XmlNode o_NodeChild = o_Node.SelectSingleNode("businessUnitName");
@@ -55,15 +55,19 @@ namespace MRO.CORE
 
                 // "\\n" is a literal backslash-n in the string, used as the line break marker by
                 // the table renderer.
-                o_Address += "\\n" + o_Node.SelectSingleNode("businessUnitAddress/street").InnerText;
-                o_Address += "\\n" + o_Node.SelectSingleNode("businessUnitAddress/postalZipCode").InnerText;
-                o_Address += " " + o_Node.SelectSingleNode("businessUnitAddress/city").InnerText;
+                o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/street");
+                o_Address += "\\n" + (o_NodeChild != null ? o_NodeChild.InnerText : "");
+                o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/postalZipCode");
+                o_Address += "\\n" + (o_NodeChild != null ? o_NodeChild.InnerText : "");
+                o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/city");
+                o_Address += " " + (o_NodeChild != null ? o_NodeChild.InnerText : "");
 
                 o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/state");
                 if (o_NodeChild != null && o_NodeChild.InnerText.Trim() != "")
                     o_Address += " - " + o_NodeChild.InnerText.Trim();
 
-                o_Address += " - " + o_Node.SelectSingleNode("businessUnitAddress/country").InnerText;
+                o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/country");
+                o_Address += " - " + (o_NodeChild != null ? o_NodeChild.InnerText : "");
 
                 o_NodeChild = o_Node.SelectSingleNode("businessUnitAddress/SITA");
                 if (o_NodeChild != null && o_NodeChild.InnerText.Trim() != "")

@@ -296,6 +296,21 @@ namespace Tests.S1000D
             Assert.Equal(0, Recordsets.RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad));
         }
 
+        // A supplier known by its post office box has no street.
+        [Fact]
+        public void SupplierWithoutStreetShowsItsAddress()
+        {
+            Open("0101");
+            MRO_CONTEXT.CurrentDataModule = new S1000D_DM();
+            MRO_CONTEXT.CurrentDataModule.LoadXml("<dmodule><content><commonRepository><repository><enterpriseSpec><enterpriseIdent manufacturerCodeValue=\"K0123\"/>"
+                + "<enterpriseName>ACME VALVES</enterpriseName><businessUnit><businessUnitAddress><postOfficeBox>PO Box 12</postOfficeBox><city>Toulouse</city>"
+                + "<country>France</country></businessUnitAddress></businessUnit></enterpriseSpec></repository></commonRepository></content></dmodule>");
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, MRO_CONTEXT.CurrentDataModule.Display());
+
+            Assert.Contains(Captions(), c => c.Contains("PO Box 12") && c.Contains("Toulouse - France"));
+        }
+
         [Fact]
         public void StatusPageShowsTheIdentificationOfTheModuleShown()
         {
