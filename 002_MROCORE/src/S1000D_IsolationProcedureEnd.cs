@@ -58,7 +58,7 @@ namespace MRO.CORE
              // A yes/no answer goes on the question's row, one bullet width to the right of the
              // question. Other answers go below it, indented one bullet width.
              if (l_Answer.Type == "yesNoAnswer")
-                 p_Top = RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Default, l_Answer.Text, p_Top, l_LastRow.Right + S1000D_Bullet.BULLET_WIDTH, p_Width - l_LastRow.Width - S1000D_Bullet.BULLET_WIDTH).Bottom;
+                 p_Top = Math.Max(l_LastRow.Bottom, RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Default, l_Answer.Text, p_Top, l_LastRow.Right + S1000D_Bullet.BULLET_WIDTH, p_Width - l_LastRow.Width - S1000D_Bullet.BULLET_WIDTH).Bottom);
              else
                  p_Top = RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Default, l_Answer.Text, l_LastRow.Bottom, p_Left + S1000D_Bullet.BULLET_WIDTH, p_Width - S1000D_Bullet.BULLET_WIDTH).Bottom;
              
