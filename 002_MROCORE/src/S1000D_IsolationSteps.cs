@@ -291,9 +291,8 @@ namespace MRO.CORE
             }
             else
             {
-                // This loop walks every child node of the list, while the count above looked only
-                // at choice elements.
-                foreach (XmlNode l_Choice in i_Node.ChildNodes)
+                // This loop walks the same choice elements that the count above looked at.
+                foreach (XmlNode l_Choice in l_Choices)
                 {
                     String l_GoToRcdId = l_Choice.Attributes["nextActionRefId"].Value;
                     String l_Message = "(Go to Step ";
@@ -415,7 +414,7 @@ namespace MRO.CORE
                 }
                 p_Top += S1000D_StylesManager.SpaceAfter;
             }
-            foreach (XmlNode l_SourceNode in p_SourceNode.SelectNodes("OtherPossibleCause"))
+            foreach (XmlNode l_SourceNode in p_SourceNode.SelectNodes("OtherPossibleCause|otherPossibleCause"))
             {
                 p_Top = new S1000D_OtherPossibleCause(l_SourceNode, p_DMContext, p_Applicability).Perform(p_Top, p_Left, p_Width);
             }
@@ -611,16 +610,32 @@ namespace MRO.CORE
                     case "yesAnswer":
                         String l_GoToYesRcdId = l_AnswerNode.Attributes["nextActionRefId"].Value;
                         // The message reads "YES (Go to Step n)", where n is the complete number
-                        // of the target element's bullet. That target must already be in the
-                        // anchor table when this answer is built.
-                        String l_Message = "YES (Go to Step " + i_DMContext.AnchorTable[l_GoToYesRcdId].AnchoredElement.Bullet.CompleteNumber + ")";
+                        // of the target element's bullet. When the target is not in the anchor
+                        // table, the same fallback number as the choice list is used.
+                        String l_Message = "YES (Go to Step ";
+                        if (i_DMContext.AnchorTable.ContainsKey(l_GoToYesRcdId))
+                        {
+                            l_Message += i_DMContext.AnchorTable[l_GoToYesRcdId].AnchoredElement.Bullet.CompleteNumber + ")";
+                        }
+                        else
+                        {
+                            l_Message += i_DMContext.XmlSource.SelectSingleNode("//isolationProcedure").ChildNodes.Count.ToString() + ".)";
+                        }
                         S1000D_LINK l_YesLink = new S1000D_LINK(i_DMContext.LinkTable.Count, l_Message, S1000D_LinkTypes.IntRef, l_GoToYesRcdId);
                         i_DMContext.LinkTable.Add(l_YesLink);
                         p_Text = p_Text + l_YesLink.Caption + "|";
                         break;
                     case "noAnswer":
                         String l_GoToNoRcdId = l_AnswerNode.Attributes["nextActionRefId"].Value;
-                        String l_DliMessage = "NO (Go to Step " + i_DMContext.AnchorTable[l_GoToNoRcdId].AnchoredElement.Bullet.CompleteNumber + ")";
+                        String l_DliMessage = "NO (Go to Step ";
+                        if (i_DMContext.AnchorTable.ContainsKey(l_GoToNoRcdId))
+                        {
+                            l_DliMessage += i_DMContext.AnchorTable[l_GoToNoRcdId].AnchoredElement.Bullet.CompleteNumber + ")";
+                        }
+                        else
+                        {
+                            l_DliMessage += i_DMContext.XmlSource.SelectSingleNode("//isolationProcedure").ChildNodes.Count.ToString() + ".)";
+                        }
                         S1000D_LINK l_NoLink = new S1000D_LINK(i_DMContext.LinkTable.Count, l_DliMessage, S1000D_LinkTypes.IntRef, l_GoToNoRcdId);
                         i_DMContext.LinkTable.Add(l_NoLink);
                         p_Text = p_Text + l_NoLink.Caption + "|";

@@ -296,6 +296,21 @@ namespace Tests.S1000D
             Assert.Equal(0, Recordsets.RecordsetLoads.GetVerticalPosition(TextPadIndexEnum.TextLoad));
         }
 
+        // The ends apply to the other aircraft only: the answers that lead to them are still shown.
+        [Fact]
+        public void AnswersLeadingToEndsOfAnotherAircraftAreShown()
+        {
+            Open("0101");
+            MRO_CONTEXT.CurrentDataModule = new S1000D_DM();
+            MRO_CONTEXT.CurrentDataModule.LoadXml(File.ReadAllText(Path.Combine(Data, "dm", "TSTA-A-21-31-00-00A-421A-A.xml"))
+                .Replace("<isolationProcedureEndAlts>", "<isolationProcedureEndAlts applicRefId=\"MAP-0202\">"));
+
+            Assert.Equal(DisplayTypesEnum.ATA_DU, MRO_CONTEXT.CurrentDataModule.Display());
+
+            Assert.DoesNotContain("Replace the controller.", Captions());
+            Assert.Equal("YES (Go to Step 1.B.)", MRO_CONTEXT.CurrentDataModule.LinkTable[0].Text);
+        }
+
         // A supplier known by its post office box has no street.
         [Fact]
         public void SupplierWithoutStreetShowsItsAddress()
