@@ -23,6 +23,7 @@ namespace MRO.CORE
             }
             // Numbered items get a level-dependent bullet; others get the level-0 bullet. The
             // bullet width shifts the content right.
+            int lBulletLeft = p_Left;
             if (m_WithNumber)
             {
                 p_Left += new S1000D_Bullet(p_Level, m_IsSequential).Write(p_Top, p_Left);
@@ -31,6 +32,7 @@ namespace MRO.CORE
             {
                 p_Left += new S1000D_Bullet(0,false).Write(p_Top, p_Left);
             }
+            p_Width -= p_Left - lBulletLeft;
 
             // Only para and note children are drawn, in document order; anything else is skipped.
             foreach (XmlNode lNodeChild in p_SourceNode.ChildNodes)
