@@ -33,6 +33,22 @@ namespace MRO.CORE
             m_Manufacturer = S1000D_LINK.GetEnterpriseLink(((XmlNode)itemIdentNode.Attributes["manufacturerCodeValue"]).Value, i_DMContext);
         }
 
+        // Returns the text of the first spec document carrying the given type, or the text of
+        // the first spec document when none of them carries it.
+        private String GetSpecDocumentText(String i_Type)
+        {
+            String Result = new S1000D_SpecDocument(p_SourceNode.SelectSingleNode("techData/specDocument"), i_Type).Text;
+            foreach (XmlNode XmlChild in p_SourceNode.SelectNodes("techData/specDocument"))
+            {
+                String Candidate = new S1000D_SpecDocument(XmlChild, i_Type).Text;
+                if (Candidate != "NO")
+                {
+                    return Candidate;
+                }
+            }
+            return Result;
+        }
+
         //PERFORMANCE
         public override Int32 Perform(Int32 i_Top, Int32 i_Left, Int32 i_Width)
         {
@@ -87,7 +103,7 @@ namespace MRO.CORE
             }
 
             //INFENTORY INFORMATION
-            InventoryInformation.AddRow(S1000D_StyleEnum.Cell_Std_Centered, new List<String>() {m_ItemNumber, new S1000D_PartKeyword(p_SourceNode.SelectSingleNode("itemIdentData/partKeyword")).Text, m_Manufacturer, new S1000D_EnterpriseRef(p_SourceNode.SelectSingleNode("procurementData/enterpriseRef[@enterpriseType='spl']"), p_DMContext).Text, Text, new S1000D_SpecDocument(p_SourceNode.SelectSingleNode("techData/specDocument"), "dwg").Text, new S1000D_SpecDocument(p_SourceNode.SelectSingleNode("techData/specDocument"), "sts").Text, new S1000D_PartUsage(p_SourceNode.SelectSingleNode("techData/partUsage")).Text, ((p_SourceNode.SelectSingleNode("itemIdentData/limitedPartNumber") != null ) ? "YES" : "NO"), ((p_SourceNode.SelectSingleNode("procurementData/buyerFurnishedEquipFlag") != null ) ? "YES" : "NO"), ((p_SourceNode.SelectSingleNode("techData/hazardousClass") != null ) ? "YES" : "NO") }, false);
+            InventoryInformation.AddRow(S1000D_StyleEnum.Cell_Std_Centered, new List<String>() {m_ItemNumber, new S1000D_PartKeyword(p_SourceNode.SelectSingleNode("itemIdentData/partKeyword")).Text, m_Manufacturer, new S1000D_EnterpriseRef(p_SourceNode.SelectSingleNode("procurementData/enterpriseRef[@enterpriseType='spl']"), p_DMContext).Text, Text, GetSpecDocumentText("dwg"), GetSpecDocumentText("sts"), new S1000D_PartUsage(p_SourceNode.SelectSingleNode("techData/partUsage")).Text, ((p_SourceNode.SelectSingleNode("itemIdentData/limitedPartNumber") != null ) ? "YES" : "NO"), ((p_SourceNode.SelectSingleNode("procurementData/buyerFurnishedEquipFlag") != null ) ? "YES" : "NO"), ((p_SourceNode.SelectSingleNode("techData/hazardousClass") != null ) ? "YES" : "NO") }, false);
             // Perform returns the bottom of the drawn table, and the next table is placed from
             // that point.
             p_Top = InventoryInformation.Perform(null);
