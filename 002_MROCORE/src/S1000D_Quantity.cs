@@ -23,26 +23,26 @@ namespace MRO.CORE
             }
 
             string l_ParentNode = "";
-            // These XPaths start with "//", so they search the whole document, not the ancestors
-            // of i_Node; any partSpec anywhere in the document counts.
-            XmlNode l_TempNode = i_Node.SelectSingleNode("//partSpec");
+            // These XPaths use the ancestor axis, so only context elements that enclose i_Node
+            // count.
+            XmlNode l_TempNode = i_Node.SelectSingleNode("ancestor::partSpec");
             if (l_TempNode != null)
             {
                 l_ParentNode = l_TempNode.Name;
             }
             // The checks run in a fixed order and each later match overwrites the earlier one, so
             // zone wins over accessPoint, accessPoint over location, and location over partSpec.
-            l_TempNode = i_Node.SelectSingleNode("//location");
+            l_TempNode = i_Node.SelectSingleNode("ancestor::location");
             if (l_TempNode != null)
             {
                 l_ParentNode = l_TempNode.Name;
             }
-            l_TempNode = i_Node.SelectSingleNode("//accessPoint");
+            l_TempNode = i_Node.SelectSingleNode("ancestor::accessPoint");
             if (l_TempNode != null)
             {
                 l_ParentNode = l_TempNode.Name;
             }
-            l_TempNode = i_Node.SelectSingleNode("//zone");
+            l_TempNode = i_Node.SelectSingleNode("ancestor::zone");
             if (l_TempNode != null)
             {
                 l_ParentNode = l_TempNode.Name;
