@@ -12,7 +12,7 @@ namespace MRO.CORE
         /// <summary>
         /// Draws one four-column row: access point, name, breaker reference and location.
         /// SelectSingleNode returns null when name or circuitBreakerLocation is absent, so
-        /// InnerText then throws.
+        /// that cell is left empty.
         /// </summary>
         public override int Perform(int i_Top, int i_Left, int i_Width) {
             if (!InitDisplay(i_Top, i_Left, i_Width)) { return i_Top; }
@@ -28,9 +28,9 @@ namespace MRO.CORE
 
             List<string> l_ColValues = new List<string>();
             l_ColValues.Add((new S1000D_AccesPointRef(p_SourceNode.SelectSingleNode("accessPointRef"), p_DMContext)).Text);
-            l_ColValues.Add(p_SourceNode.SelectSingleNode("name").InnerText);
+            l_ColValues.Add(p_SourceNode.SelectSingleNode("name")?.InnerText ?? string.Empty);
             l_ColValues.Add((new S1000D_CircuitBreakerRef(p_SourceNode.SelectSingleNode("circuitBreakerRef"), p_DMContext)).Text); 
-            l_ColValues.Add(p_SourceNode.SelectSingleNode("circuitBreakerLocation").InnerText);
+            l_ColValues.Add(p_SourceNode.SelectSingleNode("circuitBreakerLocation")?.InnerText ?? string.Empty);
 
             l_MainTable.AddRow((S1000D_StyleEnum)l_CircuitEmpHdgSt, l_ColValues, CheckChangeMark(p_SourceNode));
             p_Top = l_MainTable.Perform(null);
