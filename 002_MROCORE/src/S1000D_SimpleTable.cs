@@ -45,7 +45,7 @@ namespace MRO.CORE
             int l_TotalWidth = 0;
             // Integer division drops the remainder, e.g. width 100 over 3 columns gives 33 each
             // and the table only fills 99. A zero column count throws here.
-            int l_PPC        = i_Width / i_NbCols;
+            int l_PPC        = m_TableWidth / i_NbCols;
 
             for (int l_Ndx = 0; l_Ndx < i_NbCols; l_Ndx++)
             {
@@ -511,7 +511,7 @@ namespace MRO.CORE
             {
                 // A nested table lays itself out from its own stored top and left, not from this
                 // cell's position, and returns its bottom.
-                l_Bottom = ((S1000D_SimpleTable)m_Element).Perform();
+                l_Bottom = ((S1000D_SimpleTable)m_Element).Perform(i_DUContext);
             }
             else
             {
