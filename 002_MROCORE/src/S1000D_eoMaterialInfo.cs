@@ -724,7 +724,7 @@ namespace MRO.CORE
 
                     // The layout depends on eoMaterialType. A type other than the three handled
                     // here gets no content table, but its footnotes are still listed below.
-                    string lRemType = lRemRemovedSetNode.Attributes["eoMaterialType"].Value;
+                    string lRemType = lRemRemovedSetNode.Attributes["eoMaterialType"] != null ? lRemRemovedSetNode.Attributes["eoMaterialType"].Value : "";
                     switch (lRemType)
                     {
                         case "eomt05":
