@@ -79,7 +79,7 @@ namespace MRO.CORE
             {
                 // Any image reference in the owner document, not only within the block, selects
                 // the split text area.
-                if (i_SelectedBlock.SelectNodes("//REF[@type='image']").Count > 0)
+                if (i_SelectedBlock != null && i_SelectedBlock.SelectNodes("//REF[@type='image']").Count > 0)
                 {
                     l_DisplayArea                   = MRO_CONTEXT.TextSplittedArea;
                     RecordsetText.Split             = true;
