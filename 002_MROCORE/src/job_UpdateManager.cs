@@ -204,14 +204,13 @@ namespace MRO.CORE
 				Group = "Group" + GroupNumber;
 				Login = UserName + "@" + DeviceName;
 			}
-            // These four values replace the ones set in either branch above, and every folder and
-            // file path below is built from them.
-            UserName = "UserDemo";
-            DeviceName = "DeviceDemo";
-            GroupNumber = "0";
-            Group = "Group" + GroupNumber;
-            Login = UserName + "@" + DeviceName;
-
+            // A DCF that names no user or device keeps the built-in demo account.
+            if (String.IsNullOrEmpty(UserName) && String.IsNullOrEmpty(DeviceName))
+            {
+                UserName = "UserDemo";
+                DeviceName = "DeviceDemo";
+                Login = UserName + "@" + DeviceName;
+            }
             string ConfigFolder = Path.Combine(MRO_CONTEXT.JobCardsPath, "Config");
 			Configfile = Path.Combine(MRO_CONTEXT.JobCardsPath, "Config", "JobCardsUsersConfig.xml");
 
@@ -301,7 +300,6 @@ namespace MRO.CORE
 		}
         public static void ImportTask()
         {
-            Recordsets.RecordsetText.Rows.Clear();
             Recordsets.RecordsetText.Rows = Recordsets.RecordsetJobcards.JobCardList[Recordsets.RecordsetJobcards.Current_Jobcard].AttachList[Recordsets.RecordsetJobcards.Current_Attachment].AttachText;
             Recordsets.RecordsetText.XMLWrite();
         }

@@ -92,6 +92,14 @@ namespace Tests.Ajcp
                 Assert.DoesNotContain("_J2", page);
                 Assert.DoesNotContain(GeneralErrorEnum.UnknownError.ToString(), page);
 
+                // A mechanic whom the client's request names gets the cards of that user's own folder.
+                File.Copy(Path.Combine(data, "Config", "JobCardsUsersConfig.xml"), config, true);
+                string anna = Directory.CreateDirectory(Path.Combine(jobcards, "Input", "Group0", "ANNA@TAB1")).FullName;
+                File.Copy(Path.Combine(team, "ANNA@TAB1", "JCS_F-WXYZ_ANNA@TAB1_[2024-05-11 (10.00.00)].xml"), Path.Combine(anna, "JobCards_Input.xml"));
+                string user = "<UserUUID>U2</UserUUID><UserName>ANNA</UserName><DeviceName>TAB1</DeviceName>";
+                app.Request(7, "CONNECTION", 0, ServicePageEnum.WELCOME, "", user);
+                Assert.Contains("A1_J1", app.Request(7, "JOBCARD_SELECT", 0, CardsPage, "", user).OuterXml);
+
                 // Supervisor: the aircraft the mechanic exported for, its cards, a card's details and its users.
                 File.WriteAllText(config, "<Users><Supervisor userName=\"UserDemo\"/></Users>");
                 app.Request(8, "CONNECTION", 0, ServicePageEnum.WELCOME);

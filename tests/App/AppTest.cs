@@ -85,7 +85,8 @@ namespace Tests.App
             m_Home.GetType().GetMethod("StartActivity").Invoke(m_Home, new[] { intent });
         }
 
-        public XmlDocument Request(int transacId, string process, int senderId, ServicePageEnum fromPage, string fields = "")
+        // context: elements the client may add to the request, e.g. <UserName> and <DeviceName>.
+        public XmlDocument Request(int transacId, string process, int senderId, ServicePageEnum fromPage, string fields = "", string context = "")
         {
             string dcfDir = Path.Combine(Work, "FileObserverDCF");
             string ready = Path.Combine(Work, "FileObserverSER", "FileObserverSER.txt");
@@ -94,7 +95,7 @@ namespace Tests.App
                 "<Context><TransacID>" + transacId + "</TransacID><SerName>MRO</SerName><ProcessName>" + process
                 + "</ProcessName><SenderID>" + senderId + "</SenderID><CurPage>0</CurPage><PageInit>0</PageInit>"
                 + "<PageMax>100</PageMax><RootNbPages>0</RootNbPages><UserAgent>Android;;;1280*800</UserAgent>"
-                + "<DeviceLanguage>ENU</DeviceLanguage><Form><Field FieldID=\"99\" Value=\"" + (int)fromPage + "\"/>" + fields + "</Form></Context>");
+                + "<DeviceLanguage>ENU</DeviceLanguage>" + context + "<Form><Field FieldID=\"99\" Value=\"" + (int)fromPage + "\"/>" + fields + "</Form></Context>");
             File.WriteAllText(Path.Combine(dcfDir, "FileObserverDCF.txt"), "DCF");
             WaitFor(() => File.Exists(ready));
             var page = new XmlDocument();
