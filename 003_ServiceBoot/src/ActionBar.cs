@@ -96,13 +96,14 @@ namespace ServiceBoot
             oLeftIndicator.RecordSet = m_RS;
             oLeftIndicator.Id = "0";
             oLeftIndicator.AddAttribute("Visible", "openIcon");
+            m_Template.AddObject(oLeftIndicator);
             #endregion
 
             #region close arrow
             // << close arrow
             TalledorPicture oLeftCloseIndicator = m_Designer.GetIcons("go_close.apc");
 
-            // The close arrow is built but never added to the template, so it does not appear.
+            // The close arrow sits above the background, so it shows while the bar is enabled.
             oLeftCloseIndicator.Zorder = ActionBarBackGround.Zorder + 2;
             oLeftCloseIndicator.Left = ActionBarBackGround.Left + m_Designer.MinimalMargin;
             oLeftCloseIndicator.Top = oLeftIndicator.Top;
@@ -114,6 +115,7 @@ namespace ServiceBoot
             oLeftCloseIndicator.AddAttribute("Visible", "ActionBarEnabled");
             oLeftCloseIndicator.RecordSet = m_RS;
             oLeftCloseIndicator.Id = "0";
+            m_Template.AddObject(oLeftCloseIndicator);
             #endregion
 
             #region buttons and labels
@@ -459,6 +461,7 @@ namespace ServiceBoot
             oLeftIndicator.RecordSet = m_RS;
             oLeftIndicator.Id = "0";
             oLeftIndicator.AddAttribute("Visible", "openIcon");
+            m_Template.AddObject(oLeftIndicator);
             #endregion
 
             #region close arrow
@@ -475,6 +478,7 @@ namespace ServiceBoot
             oLeftCloseIndicator.AddAttribute("Visible", "ActionBarEnabled");
             oLeftCloseIndicator.RecordSet = m_RS;
             oLeftCloseIndicator.Id = "0";
+            m_Template.AddObject(oLeftCloseIndicator);
             #endregion
 
             #region buttons and labels
