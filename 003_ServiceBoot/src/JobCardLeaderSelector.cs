@@ -1013,9 +1013,8 @@ namespace ServiceBoot
                 iStatus.RecordSet = i_recordset;
                 iStatus.Id = (i + 101).ToString();
                 iStatus.Zorder = i_BaseZorder + 2;
-                // The status line starts only ElementSpacing*2 below the Top of the duration line,
-                // not below its Bottom. When ElementSpacing is small, the two lines can overlap.
-                iStatus.Top = iDuration.Top + i_Designer.ElementSpacing * 2;
+                // The status line starts ElementSpacing*2 below the Bottom of the duration line.
+                iStatus.Top = iDuration.Bottom + i_Designer.ElementSpacing * 2;
                 iStatus.Width = iFondAttach4.Width - i_Designer.ElementSpacing * 2;
                 iStatus.Left = iFondAttach4.Left + i_Designer.ElementSpacing;
                 iStatus.BackGroundType = BackGroundTypeEnum.opaque;
