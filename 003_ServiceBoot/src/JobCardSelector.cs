@@ -946,9 +946,9 @@ namespace ServiceBoot
                 l_Status1.RecordSet = i_recordset;
                 l_Status1.Id = (i+101).ToString();
                 l_Status1.Zorder =l_BaseZorder+2;
-                // Status sits only two spacings below the top of Duration, not below its bottom,
-                // so the two labels overlap in height.
-                l_Status1.Top= l_Duration1.Top + (2*i_Designer.ElementSpacing);
+                // Status sits one spacing below the bottom of Duration, so the two labels do not
+                // overlap in height.
+                l_Status1.Top= l_Duration1.Bottom + i_Designer.ElementSpacing;
                 l_Status1.Width = l_Colonne2.Width -(i_Designer.ElementSpacing*2); 
                 l_Status1.Left = l_Colonne2.Left + i_Designer.ElementSpacing;
                 l_Status1.BackGroundType = BackGroundTypeEnum.opaque;
