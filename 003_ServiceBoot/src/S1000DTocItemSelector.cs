@@ -149,9 +149,9 @@ namespace ServiceBoot
             button.Zorder = i_BaseZOrder + 2;
             button.Left = 0;
             button.Top = i_Top;
-            // Only as wide as the title, so the last margin at the right of the row does not react
+            // Ends where the title ends, so the last margin at the right of the row does not react
             // to taps.
-            button.Width = widthTitle;
+            button.Width = xIcon + widthTitle;
             button.Height = titleHeight;
             button.ActionType = ActionNameEnum.EXECUTE;
             button.ProcessName = i_ProcessName;
