@@ -105,9 +105,9 @@ namespace ServiceBoot
             picExportPart.SenderId = 2210;
             picExportPart.Visible = VisiblityEnum.visible;
             picExportPart.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picExportPart);
 
-            // Neither the export icon nor its caption is passed to AddObject in this method, so
-            // neither one is placed on the page.
+            // The export caption is placed under the export icon.
             TalledorLabel exptartTextBG = i_Designer.GetContent4("255255255");
             exptartTextBG.Zorder = picExportPart.Zorder;
             exptartTextBG.Top = picExportPart.Bottom + i_Designer.MinimalMargin;
@@ -123,6 +123,7 @@ namespace ServiceBoot
             exptartTextBG.RecordSet = ihmRecord;
             exptartTextBG.Id = "0";
             exptartTextBG.AddAttribute("Caption", "JobExport");
+            service.AddObject(exptartTextBG);
 
 
             // The import icon starts after the export icon, while its caption starts at
@@ -139,6 +140,7 @@ namespace ServiceBoot
             picImportfile.SenderId = 2211;
             picImportfile.Visible = VisiblityEnum.visible;
             picImportfile.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picImportfile);
 
 
             TalledorLabel fileImportTxtBg = i_Designer.GetContent4("255255255");
@@ -156,6 +158,7 @@ namespace ServiceBoot
             fileImportTxtBg.RecordSet = ihmRecord;
             fileImportTxtBg.Id = "0";
             fileImportTxtBg.AddAttribute("Caption", "JobImport");
+            service.AddObject(fileImportTxtBg);
 
 
             #endregion

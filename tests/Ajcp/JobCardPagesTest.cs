@@ -47,7 +47,7 @@ namespace Tests.Ajcp
                 File.Copy(Path.Combine(data, "Config", "JobCardsUsersConfig.xml"), config, true);
                 app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 string page = app.Request(2, "JOBCARD_SELECT", 1, CardsPage).OuterXml;
-                foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT" })
+                foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT", "*2210*FUNCTION", "*2211*FUNCTION" })
                     Assert.Contains(text, page);
                 Assert.DoesNotContain("PUMP REMOVAL", page);
                 page = app.Request(3, "JOBCARD", 0, CardsPage).OuterXml;
