@@ -151,9 +151,10 @@ namespace ServiceBoot
             picExportPart.SenderId = 2210;
             picExportPart.Visible = VisiblityEnum.visible;
             picExportPart.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picExportPart);
 
-            // Neither the export icon nor its caption is passed to AddObject, so neither one is
-            // placed on this page.
+            // The export icon and its caption are both passed to AddObject, so both are placed on
+            // this page.
             TalledorLabel exptartTextBG = i_Designer.GetContent4("255255255");
             exptartTextBG.Zorder = picExportPart.Zorder;
             exptartTextBG.Top = picExportPart.Bottom + i_Designer.MinimalMargin;
@@ -166,8 +167,10 @@ namespace ServiceBoot
             exptartTextBG.TextAlign = TextAlignEnum.ALIGN_CENTER;
             exptartTextBG.Visible = VisiblityEnum.visible;
             exptartTextBG.Caption = "";
+            exptartTextBG.RecordSet = ihmRecord;
             exptartTextBG.Id = "0";
             exptartTextBG.AddAttribute("Caption", "JobExport");
+            service.AddObject(exptartTextBG);
 
             // The import icon starts after the export icon plus MinimalMargin and ElementSpacing.
             // Its caption starts at NextLeft so it covers the same padded width.
@@ -182,6 +185,7 @@ namespace ServiceBoot
             picImportPart.SenderId = 2211;
             picImportPart.Visible = VisiblityEnum.visible;
             picImportPart.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picImportPart);
             
 
             TalledorLabel importTextBG = i_Designer.GetContent4("255255255");
@@ -196,8 +200,10 @@ namespace ServiceBoot
             importTextBG.TextAlign = TextAlignEnum.ALIGN_CENTER;
             importTextBG.Visible = VisiblityEnum.visible;
             importTextBG.Caption = "";
+            importTextBG.RecordSet = ihmRecord;
             importTextBG.Id = "0";
             importTextBG.AddAttribute("Caption", "JobImport");
+            service.AddObject(importTextBG);
 
 
 

@@ -88,6 +88,7 @@ namespace Tests.Ajcp
                 string second = app.Request(6, "JOB_LESU", 1, LeaderPage).OuterXml;
                 Assert.True(first.Contains("A1_J2") != second.Contains("A1_J2") && first.Contains("W1_J2") != second.Contains("W1_J2"));
                 Assert.True(first.Contains("A1_J2") != first.Contains("W1_J2"));
+                Assert.Contains("*2210*FUNCTION", first);
                 page = app.Request(7, "JOB_LESU", 5, LeaderPage).OuterXml;
                 Assert.DoesNotContain("_J2", page);
                 Assert.DoesNotContain(GeneralErrorEnum.UnknownError.ToString(), page);
