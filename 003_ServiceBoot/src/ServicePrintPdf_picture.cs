@@ -409,6 +409,7 @@ namespace ServiceBoot
 			p_P4Logo.Height = p_HeaderHeight;
 			p_P4Logo.Width = p_LeftWidth;
 			p_P4Logo.Left = p_MarginPrinter ;
+			Template.AddObject(p_P4Logo);
 
 			p_LblTitleCusType.Left = LabelLeft;
 			p_LblTitleCusType.Top = i_Designer.CommonMargin;
