@@ -84,6 +84,7 @@ namespace ServiceBoot
             l_LoadingInProgress.Left = 0;
             l_LoadingInProgress.Width = i_Designer.Width;
             l_LoadingInProgress.Height = 3 * i_Designer.Title1Height;
+            l_Page1.AddObject(l_LoadingInProgress);
             //
             TalledorLabel l_Copyright = i_Designer.GetContent1(i_Designer.Color_Text1);
             l_Copyright.Zorder = (int)ZOrdersEnum.ZORDER_LICENCE;
@@ -97,6 +98,7 @@ namespace ServiceBoot
             l_Copyright.Left = (int)i_Designer.UnitToPixels(2);
             l_Copyright.Width = i_Designer.Width / 2 + l_Copyright.Left;
             l_Copyright.Height = 10 * i_Designer.Content1Height;
+            l_Page1.AddObject(l_Copyright);
             //
 
             TalledorTextPad l_DB_IndexRerenceTextPad = new TalledorTextPad();
