@@ -268,7 +268,7 @@ namespace ServiceBoot
             res = res + "<Service Creator=\"\">" +
                                       "<ProcessInstr>SCDR=255247132 SFCR=000000000 LFCR=000141210 LUND</ProcessInstr>" +
                                       "<Identifier ServiceName=\"MRO\" ServiceVersion=\"\" LastUpdate=\"2012-05-03T15:12:47\" TalledorVersion=\"4.0.0\"/>" +
-                                      "<Structure PageInit=\"0\" NumberOfPages=\"" + m_PageList.Count.ToString() + "\"" +
+                                      "<Structure PageInit=\"0\" NumberOfPages=\"" + (m_PageList.Count + 1).ToString() + "\"" +
                                       " NumberOfUpdates=\"" + m_RsList.Count.ToString() + "\"/>";
 
 
