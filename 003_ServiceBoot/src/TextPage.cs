@@ -419,9 +419,9 @@ namespace ServiceBoot
                         l_Load.Left = l_LoadLeft;
                         l_Load.Top = (int)i_Designer.HeaderHeight;
                         l_Load.Width = barwidth;
-                        // The action bar height is added here, not subtracted, and this layout
-                        // adds no action bar.
-                        l_Load.Height = (int)i_Designer.Height - i_Designer.HeaderHeight + i_Designer.ActionBarHeight;
+                        // No action bar height is taken off, since this layout adds no action
+                        // bar.
+                        l_Load.Height = (int)i_Designer.Height - i_Designer.HeaderHeight;
                         l_Load.ScrollBarColor = color.Color_ScrollBar;
                         l_Load.Type = LoadTypeEnum.TEXT_PAD;
                         l_Load.Index = 7;
