@@ -5,7 +5,7 @@ using System;
 
 namespace SmarterPriroro.App.ANDROID
 {
-    [Service(Exported = true)]
+    [Service(Exported = false)]
     [IntentFilter(new[] { "SmarterPriroro.App.ANDROID.testService" })]
     class MCMIntentService : IntentService
     {
