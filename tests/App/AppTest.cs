@@ -199,11 +199,13 @@ namespace Tests.App
         public void ALinkTypedIntoTheRunningHostStartsTheAppAgainOnItsPublication()
         {
             Directory.Delete(Path.Combine(m_App.Work, "FileObserverSER"), true);
-            m_App.View("smarteredoc://?BASE=TSM");
+            m_App.View("smarteredoc://?BASE=TSM%25TOKEN_VALUE=s3cr3t");
             // MainActivity hands the link to activityRelay, which starts MainActivity again with it.
             m_App.WaitForMainActivity();
             string page = m_App.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml;
             Assert.Contains("BRAVO TROUBLESHOOTING MANUAL", page);
+            // The log on the device's storage keeps no token value of the link.
+            Assert.DoesNotContain("s3cr3t", File.ReadAllText(Directory.GetFiles(Path.Combine(m_App.Work, "LOG"), "PRIRORO_*.log")[0]));
         }
     }
 

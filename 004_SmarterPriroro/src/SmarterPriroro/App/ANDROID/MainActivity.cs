@@ -170,7 +170,7 @@ namespace SmarterPriroro.App.ANDROID
 
             WTrace.LOG("MainActivity::OnCreate", "SD CARD Detection\n" +
                                   "          - Internal Storage : [" + appStorageDirs[0].AbsolutePath + "]\n" +
-                                  "          - External Storage : " + ((appStorageDirs.Length > 1) ? "[" + appStorageDirs[1].AbsolutePath + "]" : "NOT AVAILABLE") + "\n");
+                                  "          - External Storage : " + ((appStorageDirs.Length > 1 && appStorageDirs[1] != null) ? "[" + appStorageDirs[1].AbsolutePath + "]" : "NOT AVAILABLE") + "\n");
 
             //And we copy the external files which must be copied
             foreach (string skeyFile in mapInsideFileNameToPreserve.Keys)
@@ -206,7 +206,10 @@ namespace SmarterPriroro.App.ANDROID
 
             //Copy Resources (Bbx)
             string externResource = System.IO.Path.Combine(appStorageDirs[0].AbsolutePath, "bbx");
-            RessourceCopy(externResource, m_WorkingDir);
+            if (Directory.Exists(externResource))
+            {
+                RessourceCopy(externResource, m_WorkingDir);
+            }
 
             //Inside folder : NOTIFICATIONS
             Directory.CreateDirectory(System.IO.Path.Combine(m_WorkingDir, "NOTIFICATIONS"));
@@ -228,7 +231,7 @@ namespace SmarterPriroro.App.ANDROID
 
             m_RepositoryRoot = DefaultRepoRoot;
             //If multiple external storage are available we choice it over the internal one in priority
-            if (appStorageDirs.Length > 1)
+            if (appStorageDirs.Length > 1 && appStorageDirs[1] != null)
             {
                 //We try to manage every time the MRO folder on the external STORAGE
                 string MROFolder = System.IO.Path.Combine(appStorageDirs[1].AbsolutePath
@@ -335,7 +338,7 @@ namespace SmarterPriroro.App.ANDROID
             {
                 var StartUrl = Intent.GetStringExtra("url");
 
-                sCMDLine += "Start from URL (INTENT.RELAYRESTART) ==> [" + StartUrl + "]\n"; ;
+                sCMDLine += "Start from URL (INTENT.RELAYRESTART) ==> [" + StartUrl.Split('?')[0] + "]\n"; ;
                 StartingStatus = StartFromURL(StartUrl);
                 if (StartingStatus)
                 {
@@ -366,7 +369,7 @@ namespace SmarterPriroro.App.ANDROID
             else if (Intent.Data != null)
                 {
                 string LinkUrl = Intent.Data.ToString();
-                sCMDLine += "Start from URL (INTENT.DATA) ==> [" + LinkUrl + "]\n"; ;
+                sCMDLine += "Start from URL (INTENT.DATA) ==> [" + LinkUrl.Split('?')[0] + "]\n"; ;
                 StartingStatus = StartFromURL(LinkUrl);
                 if (StartingStatus)
                 {
@@ -523,6 +526,10 @@ namespace SmarterPriroro.App.ANDROID
 
         protected override void OnDestroy()
         {
+            if (m_WakeLock != null && m_WakeLock.IsHeld)
+            {
+                m_WakeLock.Release();
+            }
             base.OnDestroy();
         }
 
