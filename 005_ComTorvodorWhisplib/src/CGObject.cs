@@ -240,6 +240,7 @@ namespace Com.Torvodor.Whisplib
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType) {
 					JNIEnv.CallVoidMethod (Handle, id_SetHandler_Lcom_torvodor_whisplib_CHandler_, __args);
+					GC.KeepAlive (value);
 					return;
 				}
 				// This method ID is looked up on every call and is not cached.
