@@ -102,6 +102,8 @@ namespace Com.Torvodor.Whisplib
 			// invoked directly, because a virtual call would route back into the .NET override.
 			if (GetType () == ThresholdType) {
 				JNIEnv.CallVoidMethod (Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, __args);
+				GC.KeepAlive (p0);
+				GC.KeepAlive (p1);
 				return;
 			}
 			JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V"), __args);
