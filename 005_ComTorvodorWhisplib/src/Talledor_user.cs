@@ -304,6 +304,7 @@ namespace Com.Torvodor.Whisplib {
 				// Creation is split in two so the managed peer is registered before the Java
 				// constructor runs and can call back into it.
 				JNIEnv.FinishCreateInstance (Handle, "(Lcom/torvodor/whisplib/CThreadTimer;)V", __args);
+				GC.KeepAlive (p0);
 				return;
 			}
 
@@ -384,6 +385,7 @@ namespace Com.Torvodor.Whisplib {
 			// would re-enter its own override endlessly.
 			if (((object) this).GetType () == ThresholdType) {
 				JNIEnv.CallVoidMethod (Handle, id_set_Handler_Lcom_torvodor_whisplib_CHandler_, __args);
+				GC.KeepAlive (p0);
 				return;
 			}
 			// The ID is looked up on every call here because ThresholdClass may differ per
