@@ -58,6 +58,8 @@ public class VPicture : global::Android.Widget.ImageView {
 					JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;IIIILandroid/graphics/Bitmap;I)V", __args),
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;IIIILandroid/graphics/Bitmap;I)V", __args);
+			GC.KeepAlive (p0);
+			GC.KeepAlive (p5);
 			return;
 		}
 
