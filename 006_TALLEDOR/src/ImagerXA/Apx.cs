@@ -642,7 +642,7 @@ namespace ImagerXA
                 Dimension[i] = (L - iMax) * 9 + iMax * (i + 1) + PowTwo[i] * 8;
             }
             VSum = L * 8;
-            iMax = 100000;
+            iMax = int.MaxValue;
             for (i = 2; i <= 4; i++)
             {
                 if (iMax > Dimension[i])
@@ -2392,7 +2392,7 @@ namespace ImagerXA
 
                                 ApxOff.Write(ByHeader, 0, ByHeader.Length);
                                 fs = ApxOff.Length;
-                                MRA = L;
+                                MRA = L + 1;
                                 FlagC = false;
                                 LstCol = L;
                                 L++;
