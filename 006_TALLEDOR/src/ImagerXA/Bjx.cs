@@ -557,7 +557,7 @@ namespace ImagerXA
                 int CloseCode = 0;
                 bool MultiplesFrames = false;
                 System.IO.MemoryStream MStreamSrc = new System.IO.MemoryStream();
-                System.IO.FileStream Fs = new System.IO.FileStream(Path, System.IO.FileMode.Open); //open the file
+                System.IO.FileStream Fs = new System.IO.FileStream(Path, System.IO.FileMode.Open, System.IO.FileAccess.Read); //open the file
                 Fs.CopyTo(MStreamSrc); // Read the file
                 Fs.Close(); //and close
                 Fs.Dispose();
