@@ -216,7 +216,7 @@ namespace ImagerXA
                     G = 255;
                 }
 
-                B = Convert.ToInt32((Y.Arint[k, j] + 1.722 * CB.Arint[k, j] + 128));
+                B = Convert.ToInt32((Y.Arint[k, j] + 1.772 * CB.Arint[k, j] + 128));
                 if (B < 0)
                 {
                     B = 0;
