@@ -118,13 +118,14 @@ namespace ImagerXA
         
         public static byte[] QuadConvert(int Value)
         {
-            // Only bytes 2 and 3 are set, big-endian (byte 2 high, byte 3 low), and bytes 0 and 1
-            // stay zero; example: 1000 gives {0, 0, 3, 232}. Sizes of 65536 or more keep only
-            // their low 16 bits.
+            // All four bytes are set, big-endian (byte 0 high, byte 3 low); example: 1000 gives
+            // {0, 0, 3, 232}.
             byte[] ValStack = new byte[4];
 
             double rQuot = 0;
 
+            ValStack[0] = System.Convert.ToByte((Value >> 24) & 0xFF);
+            ValStack[1] = System.Convert.ToByte((Value >> 16) & 0xFF);
             rQuot = Value % 65536;
             rQuot = rQuot / 256;
 
@@ -149,7 +150,7 @@ namespace ImagerXA
             Container.Position = 12;
             Container.Read(FrameIndex, 0, 4);
             // The count is little-endian at 12..13, while each entry size is read big-endian from
-            // bytes 2..3 of its 4-byte entry.
+            // its 4-byte entry.
             III = System.Convert.ToInt32(FrameIndex[0]) + System.Convert.ToInt32(FrameIndex[1]) * 256;   //Image Number Count (Qty)
 
             if (Index > III || Index <= 0)
@@ -162,10 +163,10 @@ namespace ImagerXA
             // + size2.
             ContainerIndex = 16 + (Index - 1) * 4;
 
-            Container.Position = ContainerIndex + 2;
-            Container.Read(FrameIndex, 0, 2);
+            Container.Position = ContainerIndex;
+            Container.Read(FrameIndex, 0, 4);
 
-            int FrameSize = 256 * System.Convert.ToInt32(FrameIndex[0]) + System.Convert.ToInt32(FrameIndex[1]);
+            int FrameSize = (FrameIndex[0] << 24) + (FrameIndex[1] << 16) + (FrameIndex[2] << 8) + FrameIndex[3];
 
             Shift = 16 + (III << 2);    //Shift = 16 + (III * 4)
             int MySize = 0;
@@ -176,10 +177,10 @@ namespace ImagerXA
                 {
                     MySize = 16 + i * 4;
 
-                    Container.Position = MySize + 2; // Skip the first two bytes.
-                    Container.Read(FrameIndex, 0, 2);
+                    Container.Position = MySize; // Read the whole 4-byte entry.
+                    Container.Read(FrameIndex, 0, 4);
 
-                    MaxSize = 256 * FrameIndex[0] + FrameIndex[1];
+                    MaxSize = (FrameIndex[0] << 24) + (FrameIndex[1] << 16) + (FrameIndex[2] << 8) + FrameIndex[3];
 
                     Shift += MaxSize;
                 }
@@ -226,10 +227,10 @@ namespace ImagerXA
 
             ContainerIndex = MaskShift + (Index - 1) * 4;
 
-            Container.Position = ContainerIndex + 2;
-            Container.Read(FrameIndex, 0, 2);
+            Container.Position = ContainerIndex;
+            Container.Read(FrameIndex, 0, 4);
 
-            int FrameSize = 256 * System.Convert.ToInt32(FrameIndex[0]) + System.Convert.ToInt32(FrameIndex[1]);
+            int FrameSize = (FrameIndex[0] << 24) + (FrameIndex[1] << 16) + (FrameIndex[2] << 8) + FrameIndex[3];
 
             Shift = MaskShift + (III << 2); //Shift = MaskShift + (III * 4)
             int MySize = 0;
@@ -240,10 +241,10 @@ namespace ImagerXA
                 {
                     MySize = MaskShift + i * 4;
 
-                    Container.Position = MySize + 2; // Skip the first two bytes.
-                    Container.Read(FrameIndex, 0, 2);
+                    Container.Position = MySize; // Read the whole 4-byte entry.
+                    Container.Read(FrameIndex, 0, 4);
 
-                    MaxSize = 256 * FrameIndex[0] + FrameIndex[1];
+                    MaxSize = (FrameIndex[0] << 24) + (FrameIndex[1] << 16) + (FrameIndex[2] << 8) + FrameIndex[3];
 
                     Shift += MaxSize;
                 }
