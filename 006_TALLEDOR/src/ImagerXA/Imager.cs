@@ -1142,11 +1142,12 @@ namespace ImagerXA
             {
                 String Err = code.ToString() + "//-// " + MethodName + "//-// " + Convert.ToString(cRetImager[0]);
                 this.RetErrors = Err;
+                cRetImager.Clear();
                             throw new Exception(String.Format(Err));
             }
             else
             {
-                // On success RetErrors is emptied. On failure the list is not cleared.
+                // On success RetErrors is emptied and the list is cleared.
                 this.RetErrors = "";
                 cRetImager.Clear();
             }
