@@ -26,6 +26,7 @@ namespace ImagerXA
                 // An unlisted extension adds an error but decoding still goes on. The caller's
                 // handler then throws on that first message.
                 if (extension != ".jpg"
+                    && extension != ".jpeg"
                     && extension != ".gif"
                     && extension != ".png"
                     && extension != ".bmp"
