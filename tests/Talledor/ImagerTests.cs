@@ -48,6 +48,33 @@ namespace Tests.Talledor
             Assert.Equal(original, copy);
         }
 
+        // A 24-bit row of 3 pixels takes 9 bytes and 3 of padding.
+        [Fact]
+        public void A24BitBmpWithThreePaddingBytesARowOpens()
+        {
+            string dir = Directory.CreateTempSubdirectory("imager").FullName;
+            string bmp = Path.Combine(dir, "sheet.bmp");
+            string png = Path.Combine(dir, "sheet.png");
+            byte[] file = new byte[54 + 2 * 12];
+            file[0] = 0x42; file[1] = 0x4D; file[2] = (byte)file.Length; file[10] = 54; file[14] = 40;
+            file[18] = 3; file[22] = 2; file[26] = 1; file[28] = 24;
+            for (int i = 0; i < 3; i++)
+            {
+                file[54 + 3 * i] = 200;      // bottom row blue
+                file[66 + 3 * i + 2] = 200;  // top row red
+            }
+            File.WriteAllBytes(bmp, file);
+
+            Imager imager = new Imager("");
+            imager.OpenFile(bmp);
+            imager.SavePicture(png);
+
+            int[] pixels = Pixels(png, out int w, out int h);
+            Assert.Equal((3, 2), (w, h));
+            Assert.Equal(unchecked((int)0xFFC80000), pixels[0]);
+            Assert.Equal(unchecked((int)0xFF0000C8), pixels[5]);
+        }
+
         [Fact]
         public void OpeningAFileOfNoPictureFormatThrows()
         {

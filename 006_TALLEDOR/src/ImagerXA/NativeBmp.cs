@@ -115,9 +115,9 @@ namespace ImagerXA
                             fs.Position = fileSize - scanSize * (k + 1);
                             fs.Read(bheader, 0, scanSize);
 
-                            // The loop runs over the padded scanSize, not sizeX. When padding is 3
-                            // bytes or more, it writes one pixel past LineData.
-                            for (j = 0; j <= scanSize - 3; j = j + 3)
+                            // The loop runs over the sizeX pixels only, so the row padding is
+                            // skipped.
+                            for (j = 0; j <= 3 * sizeX - 3; j = j + 3)
                             {
                                 LineData[StreamP] = (bheader[j]);
                                 LineData[StreamP + 1] = (bheader[j + 1]);
