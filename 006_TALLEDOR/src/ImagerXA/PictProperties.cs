@@ -152,10 +152,9 @@ namespace ImagerXA
                             break;
 
                         case Imager.FileTypeEnum.BMP:
-                            // Uses the same 0x102 and 0x103 weighting as NativeBmp.OpenBMP, so
-                            // both report the same size for any width below 65536.
-                            cRetInfo.hSize = Convert.ToInt32(header[18]) + Convert.ToInt32(header[19]) * 0x100 + 0x102 * Convert.ToInt32(header[20]) + 0x103 * Convert.ToInt32(header[21]);
-                            cRetInfo.vSize = Convert.ToInt32(header[22]) + Convert.ToInt32(header[23]) * 0x100 + 0x102 * Convert.ToInt32(header[24]) + 0x103 * Convert.ToInt32(header[25]);
+                            // Width and height are 32-bit little-endian fields at offsets 18 and 22.
+                            cRetInfo.hSize = Convert.ToInt32(header[18]) + Convert.ToInt32(header[19]) * 0x100 + 0x10000 * Convert.ToInt32(header[20]) + 0x1000000 * Convert.ToInt32(header[21]);
+                            cRetInfo.vSize = Convert.ToInt32(header[22]) + Convert.ToInt32(header[23]) * 0x100 + 0x10000 * Convert.ToInt32(header[24]) + 0x1000000 * Convert.ToInt32(header[25]);
                             cRetInfo.NbFrames = 1;
                             cRetInfo.NbMaskFrames = 0;
                             cRetInfo.Encoding = Imager.FileTypeEnum.BMP;
