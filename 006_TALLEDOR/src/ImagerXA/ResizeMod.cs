@@ -296,11 +296,11 @@ namespace ImagerXA
 
             else
             {
-                for (i = 0; i < A.imWidth; i= i + XR)
+                for (i = 0; i < Xa * XR; i= i + XR)
                 {
-                    // Keeps every XR-th pixel. This bound uses <= where the width loop uses <, so
-                    // it also reads row A.imHeight.
-                    for (j = 0; j <= A.imHeight; j= j + XR)
+                    // Keeps every XR-th pixel. Both bounds stop at the last whole block, so the
+                    // remainder is dropped.
+                    for (j = 0; j < Ya * XR; j= j + XR)
                     {
                         ImageArray.SetPixel(ref ImgOut,i / XR, j / XR, ImageArray.GetPixel(ref A, i, j));
                     }
