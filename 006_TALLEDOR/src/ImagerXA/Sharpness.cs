@@ -230,7 +230,7 @@ namespace ImagerXA
                                     tBx = BlocMatrix.DotProd(ref t2DCT, ref Bm);
                                     tBy = BlocMatrix.DotProd(ref t2DCT, ref Bp);
                                     // convert YUV to RGB
-                                    ImBlocRetour = BlocMatrix.ImTypeConvert(ref tA, ref tBm, ref tBp);
+                                    ImBlocRetour = BlocMatrix.ImTypeConvert(ref tA, ref tBx, ref tBy);
 
                                     kZ = j * 8 + lP * 240;
                                     kK = n * 8 + lO * 248;
