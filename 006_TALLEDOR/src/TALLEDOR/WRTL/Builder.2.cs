@@ -602,10 +602,9 @@ namespace TALLEDOR.WRTL
                         // starts a page and rowcur = i.
                         int InoreModes = Convert.ToInt32(cMode[FlagIndex, 4] != "1" ? 1 : 0);    // offset of the first row on a page
 
-                        // The loop runs one step past i_nore (i goes from 1 to i_nore + 1). With
-                        // NbSteps 1 this builds one page more than there are records. When there
-                        // are no records it still builds one page at i = 1.
-                        for (int iRec = 0; iRec <= i_nore; iRec++)
+                        // The loop runs i from 1 to i_nore. When there are no records it still
+                        // builds one page at i = 1.
+                        for (int iRec = 0; iRec < Math.Max(i_nore, 1); iRec++)
                         {
                             i = iRec + 1;
                             if (i % Convert.ToInt32(cMode[FlagIndex, 4]) == InoreModes)
@@ -1145,7 +1144,7 @@ namespace TALLEDOR.WRTL
                                         for (irow = istart; irow <= istop; irow++)
                                         {
                                             i_mod_pad = irow + 1;
-                                            int col_entry = (irow - istart) * Convert.ToInt32(cMode[FlagIndex, 4]);
+                                            int col_entry = (irow - istart) * Convert.ToInt32(cMode[FlagIndex, 3]);
                                             string sObj_new;
                                             if (irow % 2 == 0)
                                             {
@@ -1436,7 +1435,7 @@ namespace TALLEDOR.WRTL
                                                         cFields[GetFieldPosition(Identifier, xn)] = Convert.ToString(objrowCount);
                                                         break;
                                                     case "PageIndex":
-                                                        cFields[GetFieldPosition(Identifier, xn)] = Convert.ToString(i + iCurPage);
+                                                        cFields[GetFieldPosition(Identifier, xn)] = Convert.ToString(rowcurpage);
                                                         break;
                                                     case "RecordIndex":
                                                         cFields[GetFieldPosition(Identifier, xn)] = Convert.ToString(iPageStep);
@@ -2129,7 +2128,7 @@ namespace TALLEDOR.WRTL
                                     // Mode "0" fills the object from the single row whose key
                                     // attribute equals the object's RecordID. If no row matches,
                                     // field 12 is set to "0".
-                                    if (cMode[col, 1] == "0")
+                                    if (cMode[iUpdateIndex, 1] == "0")
                                     {     // single record looked up by its key
                                         string sKey = cMode[iUpdateIndex, 2];
                                         string sRecordID = "";
@@ -2155,7 +2154,7 @@ namespace TALLEDOR.WRTL
                                             }
                                             else
                                             {
-                                                if (xn != "FileRoot" && xn != "RecordID" && xn != "AltObjID" && (!xv.StartsWith("$")) && (!xv.StartsWith("#")))
+                                                if (xn != "FileRoot" && xn != "RecordID" && xn != "AltObjID" && (!xv.StartsWith("$")) && (!xv.StartsWith("#")) && xnRow.Attributes.GetNamedItem(xv) != null)
                                                 {
                                                     string sTest = xnRow.Attributes.GetNamedItem(xv).Value;
                                                     if (xn == "Caption")
@@ -2179,7 +2178,7 @@ namespace TALLEDOR.WRTL
 
                                     // Modes other than 0, 1 and 2 leave the object as its
                                     // template.
-                                    if (cMode[col, 1] != "1" && cMode[col, 1] != "2")
+                                    if (cMode[iUpdateIndex, 1] != "1" && cMode[iUpdateIndex, 1] != "2")
                                     {
                                         goto lbl_skip;
                                     }
@@ -2188,7 +2187,7 @@ namespace TALLEDOR.WRTL
                                     string sEntry = sSettings;
                                     string[] cFieldsDef = GetFieldTable(ref sSettings);
                                     int iOffset = 0;
-                                    bool FlagStep = cMode[col, 2] == "step" ? true : false;
+                                    bool FlagStep = cMode[iUpdateIndex, 2] == "step" ? true : false;
                                     objrow = xdocs[iRootIndex].GetElementsByTagName(xpath);
                                     if (objrow.Count == 0)
                                     {
@@ -2198,7 +2197,7 @@ namespace TALLEDOR.WRTL
                                     }
                                     // At most NbSteps rows are listed, because this mode has only
                                     // one page.
-                                    int iNbRows = objrow.Count > Convert.ToInt32(cMode[col, 4]) ? Convert.ToInt32(cMode[col, 4]) : objrow.Count;
+                                    int iNbRows = objrow.Count > Convert.ToInt32(cMode[iUpdateIndex, 4]) ? Convert.ToInt32(cMode[iUpdateIndex, 4]) : objrow.Count;
                                     int FieldAltObjIndex = Convert.ToInt32(cMode[iUpdateIndex, 1] == "1" ? 6 : 7) + 2;
                                     iOffset = Convert.ToInt32(cFieldsDef[FieldAltObjIndex]);
                                     for (i = 0; i < iNbRows; i++)
