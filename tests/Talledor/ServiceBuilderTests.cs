@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using System.Xml;
 using TALLEDOR.WRTL;
 using Xunit;
@@ -117,6 +118,19 @@ namespace Tests.Talledor
             Assert.Equal("1", second.GetAttribute("Priority"));
             // A numbered GOTO page is shifted to the service's pages.
             Assert.Equal("11,0,**LABEL_TXT*1*0*0*0*-1*10*20*300*40*1*1*Arial*17*2*000000000*255255255*0*back*GOTOPAGE*10*PROC**", second.SelectSingleNode("Object").InnerText);
+        }
+
+        // Pages that do not fit below PageMax even from the root pages are an overflow, not an
+        // endless rebuild.
+        [Fact]
+        public void ServiceTooLongForPageMaxIsAnOverflow()
+        {
+            TalledorServiceBuilder.SetContext(new TalledorDCF(File.ReadAllText(Data("dcf0.xml")).Replace("9999", "1")), WorkingDir());
+            TalledorServiceBuilder.ClearAllServices();
+            TalledorServiceBuilder.AddService("welcome.srx");
+            new TitlesRecordset().XMLWrite();
+            Assert.True(Task.Run(TalledorServiceBuilder.BuildFinalService).Wait(TimeSpan.FromSeconds(30)));
+            Assert.Contains("Page overflow", TalledorServiceBuilder.BuildErrorMessage);
         }
 
         [Fact]

@@ -623,9 +623,9 @@ namespace TALLEDOR.WRTL
                                 // every record when NbSteps is 1.
                                 int iIndex0_n = Convert.ToInt32(Updates[r1, 4] == "1" ? 0 : 1);
 
-                                // The loop runs one step past the last record. This lets the page
-                                // check fire for the page that would start right after the data.
-                                for (int cRow = 0; cRow <= iColumnCount_n; cRow++)
+                                // The loop covers every record, plus one pass when an empty
+                                // recordset still needs its single page.
+                                for (int cRow = 0; cRow < Math.Max(iColumnCount_n, 1); cRow++)
                                 {
                                     int iRecord_n = cRow + 1;
                                     if (iRecord_n % Convert.ToInt32(Updates[r1, 4]) == iIndex0_n)
@@ -1596,7 +1596,7 @@ namespace TALLEDOR.WRTL
                                                                             switch (sValue)
                                                                             {
                                                                                 case "PageIndex":
-                                                                                    sTrim[GetFieldPosition(oneL2, sName)] = (iPage_n + p).ToString();
+                                                                                    sTrim[GetFieldPosition(oneL2, sName)] = PgIndex.ToString();
                                                                                     break;
                                                                             }
                                                                             break;
@@ -2717,7 +2717,7 @@ namespace TALLEDOR.WRTL
             // Recycling rule: if the pages would run past iPageMax, numbering restarts at
             // iRootNbPages. The requested page is shifted by the same amount. Example: iGoToPage
             // 50, iPageInit 40, iRootNbPages 5 gives iGoToPage 15 and iPageInit 5.
-            if (countDocInitPageObjs + iPageInit > iPageMax & FlagRecycling == true)
+            if (countDocInitPageObjs + iPageInit > iPageMax & FlagRecycling == true & countDocInitPageObjs + iRootNbPages <= iPageMax)
             {
                 iGoToPage = iGoToPage - iPageInit + iRootNbPages;
                 iPageInit = iRootNbPages;
@@ -2727,9 +2727,9 @@ namespace TALLEDOR.WRTL
                 goto build;
             }
 
-            // Without recycling, an overflow goes down the error path, so the caller gets the
-            // empty service instead of a partial one.
-            if (countDocInitPageObjs + iPageInit > iPageMax & FlagRecycling == false)
+            // Without recycling, or when recycling cannot make the pages fit, an overflow goes
+            // down the error path, so the caller gets the empty service instead of a partial one.
+            if (countDocInitPageObjs + iPageInit > iPageMax)
             {
                 cRetBuild.Add("Page overflow");
                 goto err;
@@ -2784,7 +2784,7 @@ namespace TALLEDOR.WRTL
                 // The error path also reaches this point. Unless debug or preserve is set, the
                 // caller's Services and Recordsets dictionaries are emptied once roots were
                 // resolved, so they cannot be reused after this call.
-                if (!(listRoots == null))
+                if (!(listRoots == null) && !(Services == null))
                 {
                     Services.Clear();
                     Recordsets.Clear();
