@@ -165,7 +165,7 @@ namespace TALLEDOR.WRTL
 
             iServiceNb = 0;
             iselectedPageCounter = 0;
-            m_iSTPage = 0;
+            m_iSTPage = iPageInit;
 
             CreateOGDLRef();
 
