@@ -197,6 +197,8 @@ namespace Android.Print {
 	}
 
 	public partial class PrintDocumentInfo : Java.Lang.Object {
+		public const int PageCountUnknown = -1;
+
 		internal int PageCount { get; private set; }
 
 		public partial class Builder : Java.Lang.Object {

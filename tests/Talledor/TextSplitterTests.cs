@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using TALLEDOR.WRTL;
 using Xunit;
@@ -29,6 +30,8 @@ namespace Tests.Talledor
             TalledorServiceBuilder.SetContext(new TalledorDCF("<Context><TransacID>0</TransacID></Context>"), dir);
             string caption = TextSplitter.ProcessBigLabelFile("Big <label> & text", dir);
             Assert.StartsWith(@"\f0_LabelTextFile", caption);
+            // Each big label of the transaction gets its own file.
+            Assert.Equal(50, Enumerable.Range(0, 50).Select(i => TextSplitter.ProcessBigLabelFile("Label " + i, dir)).Distinct().Count());
 
             XmlDocument srx = new XmlDocument();
             srx.LoadXml("<Service><Page PageIndex=\"0\"/></Service>");

@@ -23,6 +23,8 @@ namespace TALLEDOR.WRTL
 
     public class TextSplitter
     {
+        private static int m_LabelFileNumber = 0;
+
         public static string ProcessBigLabelFile(string i_caption, string i_workingdir)
         {
             // Escapes &, < and > so the caption can sit inside the TEXT element and be loaded as
@@ -31,11 +33,9 @@ namespace TALLEDOR.WRTL
             String caption = System.Text.Encoding.UTF8.GetString(b);
 
             // create a temp file to memorize an xml label
-            Random l_random = new Random();
-            // The name joins the transaction id with a random number from 0 to 99. Two labels in
-            // the same transaction can get the same name, and the later save overwrites the
-            // earlier file.
-            String l_fileName = TalledorServiceBuilder.TransacID.ToString() + "_LabelTextFile" + l_random.Next(100).ToString() + ".xml";
+            // The name joins the transaction id with a number counted up on each call, so each
+            // label in the same transaction gets its own file.
+            String l_fileName = TalledorServiceBuilder.TransacID.ToString() + "_LabelTextFile" + Interlocked.Increment(ref m_LabelFileNumber).ToString() + ".xml";
             // The returned value is the file name after a \f marker, not the full path where the
             // file is saved.
             String l_FilePath = @"\f" + l_fileName;
@@ -492,7 +492,7 @@ namespace TALLEDOR.WRTL
             // Construction des infos de fichier de sortie
             PrintDocumentInfo l_Pdi = new PrintDocumentInfo.Builder(this.m_File)
                 .SetContentType(this.m_OutputType)
-                .SetPageCount(2)
+                .SetPageCount(PrintDocumentInfo.PageCountUnknown)
                 .Build();
 
             // Invocation de la fin du layout avec playback à vrai
