@@ -33,9 +33,10 @@ namespace TALLEDOR.WRTL
         public static bool ParamBool(String Name, bool DefaultValue)
         {
             bool retvalue = DefaultValue;
-            // TryParse writes false on failure, so DefaultValue is lost whenever the value is
+            // TryParse writes false on failure, so DefaultValue is restored whenever the value is
             // missing or is not "true"/"false".
-            bool.TryParse(Param(Name, "NOT_FOUND"), out retvalue);
+            if (!bool.TryParse(Param(Name, "NOT_FOUND"), out retvalue))
+                retvalue = DefaultValue;
             return retvalue;
         }
         public static int ParamInt(String Name)
@@ -45,8 +46,9 @@ namespace TALLEDOR.WRTL
         public static int ParamInt(String Name, int DefaultValue)
         {
             int retvalue = DefaultValue;
-            // As with ParamBool, a failed parse leaves 0, not DefaultValue.
-            int.TryParse(Param(Name, "NOT_FOUND"), out retvalue);
+            // As with ParamBool, a failed parse returns DefaultValue.
+            if (!int.TryParse(Param(Name, "NOT_FOUND"), out retvalue))
+                retvalue = DefaultValue;
             return retvalue;
         }
         public static String Param(String Name)
