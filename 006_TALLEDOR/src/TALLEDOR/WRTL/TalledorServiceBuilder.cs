@@ -229,6 +229,7 @@ namespace TALLEDOR.WRTL
                 DeleteDir(wFileList[I]);
             }
             m_XmlRecordsetCatalog.Clear();
+            m_TemplateFileNameList.Clear();
             m_XmlWorkingTemplates.Clear();
             m_XmlRefTemplates.Clear();
         }
