@@ -70,7 +70,7 @@ namespace TALLEDOR.WRTL
             {
                 WEvent wEvent = new WEvent(I);
                 if (wEvent.Id != "")  // Empty event shoild not be recorded in dictionary
-                    wSystemDictionary.Add(wEvent.Id, wEvent);
+                    wSystemDictionary[wEvent.Id] = wEvent;
             }
 
             // Tous les évènements stockés en dictionnaire => Ajout dans le dictionnaire des dictionnaires
