@@ -769,7 +769,7 @@ namespace TALLEDOR.WRTL
                 l_ForceTextColor = l_Emphasis[1];
             }
             PdfBrush l_TextColor = GetBrush(l_ForceTextColor, i_PdfDoc);
-            PdfBrush l_BackColor = GetBrush(l_Emphasis[2], i_PdfDoc);
+            PdfBrush l_BackColor = l_BackgroundEnable ? GetBrush(l_Emphasis[2], i_PdfDoc) : null;
 
             CreateTextBlock(i_PdfDoc, l_Emphasis[4], l_Font, l_TextColor, l_BackColor, l_BackgroundEnable, l_Emphasis[3]);
         }
