@@ -41,7 +41,7 @@ namespace TALLEDOR.WRTL
             try
             {
                 string mLogDirectory = Path.GetDirectoryName(i_OutLogFile);
-                if (!Directory.Exists(mLogDirectory))
+                if (!string.IsNullOrEmpty(mLogDirectory) && !Directory.Exists(mLogDirectory))
                 {
                     Directory.CreateDirectory(mLogDirectory);
                 }
