@@ -67,7 +67,7 @@ namespace TALLEDOR.WRTL
             try
             {
                 string mLogDirectory = Path.GetDirectoryName(i_OutLogFile);
-                if (!Directory.Exists(mLogDirectory))
+                if (!String.IsNullOrEmpty(mLogDirectory) && !Directory.Exists(mLogDirectory))
                 {
                     Directory.CreateDirectory(mLogDirectory);
                 }
