@@ -138,8 +138,6 @@ namespace ServiceBoot
             // it, then raised by MinimalMargin.
             int SubTotalHight = area_Sep1.Bottom - i_Designer.HeaderHeight;
 
-            // The icons and their captions are never passed to AddObject here, so no export or
-            // import controls reach the page.
             TalledorPicture picExportPart = i_Designer.GetIcons("job_export.apc");
             picExportPart.Zorder = 10;
             picExportPart.Top = i_Designer.HeaderHeight + (SubTotalHight / 2 - picExportPart.Height / 2) - i_Designer.MinimalMargin;
@@ -149,6 +147,7 @@ namespace ServiceBoot
             picExportPart.SenderId = 2210;
             picExportPart.Visible = VisiblityEnum.visible;
             picExportPart.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picExportPart);
 
             TalledorLabel exptartTextBG = i_Designer.GetContent4("255255255");
             exptartTextBG.Zorder = picExportPart.Zorder;
@@ -162,8 +161,10 @@ namespace ServiceBoot
             exptartTextBG.TextAlign = TextAlignEnum.ALIGN_CENTER;
             exptartTextBG.Visible = VisiblityEnum.visible;
             exptartTextBG.Caption = "";
+            exptartTextBG.RecordSet = ihmRecord;
             exptartTextBG.Id = "0";
             exptartTextBG.AddAttribute("Caption", "JobExport");
+            service.AddObject(exptartTextBG);
 
             int NextLeft = picExportPart.Right + i_Designer.MinimalMargin;
             TalledorPicture picImportPart = i_Designer.GetIcons("job_import.apc");
@@ -175,6 +176,7 @@ namespace ServiceBoot
             picImportPart.SenderId = 2211;
             picImportPart.Visible = VisiblityEnum.visible;
             picImportPart.BackGroundType = BackGroundTypeEnum.transparent;
+            service.AddObject(picImportPart);
 
 
             TalledorLabel importTextBG = i_Designer.GetContent4("255255255");
@@ -189,8 +191,10 @@ namespace ServiceBoot
             importTextBG.TextAlign = TextAlignEnum.ALIGN_CENTER;
             importTextBG.Visible = VisiblityEnum.visible;
             importTextBG.Caption = "";
+            importTextBG.RecordSet = ihmRecord;
             importTextBG.Id = "0";
             importTextBG.AddAttribute("Caption", "JobImport");
+            service.AddObject(importTextBG);
 
             #endregion
 

@@ -106,6 +106,7 @@ namespace Tests.Ajcp
                 app.Request(8, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 page = app.Request(9, "JOB_LESU", 0, SupervisorPage).OuterXml;
                 Assert.Contains("Aircraft : F-WXYZ", page);
+                Assert.Contains("*2211*FUNCTION", page);
                 Assert.Contains("W1_J2 - FUEL FILTER", page);
                 page = app.Request(10, "JOBCARD_SHOWDETAILS", (int)SendersIdEnum.JOBS_SUPERVISOR_SHOW_DETAILS + 1, SupervisorPage).OuterXml;
                 Assert.Contains("DeadLine : 2020-01-30", page);
