@@ -85,9 +85,9 @@ namespace MRO.CORE
                         w_RowStyle = FOPS_StyleEnum.Default;
                         break;
                 } 
-                // The width shrinks by the offset, for example left 5 and level 2: x = 25, width =
-                // p_Width - 25.
-                this.p_Top = Recordsets.RecordsetText.FOPS_AddRow(w_RowStyle, w_Title, p_Top, p_Left + w_Left, p_Width - (p_Left+w_Left), 0).Bottom;
+                // The width shrinks by the indent, for example left 5 and level 2: x = 25, width =
+                // p_Width - 20.
+                this.p_Top = Recordsets.RecordsetText.FOPS_AddRow(w_RowStyle, w_Title, p_Top, p_Left + w_Left, p_Width - w_Left, 0).Bottom;
             }
             // The gap is added even when there is no title.
             p_Top += FOPS_StylesManager.SpaceBefore;
@@ -95,7 +95,7 @@ namespace MRO.CORE
             if (w_Node != null)
             {
                 // The body is indented by the same offset as the title.
-                p_Top = (new FOPS_perfbody(w_Node, p_DUContext)).Perform(p_Top, p_Left + w_Left, p_Width - (p_Left+w_Left));
+                p_Top = (new FOPS_perfbody(w_Node, p_DUContext)).Perform(p_Top, p_Left + w_Left, p_Width - w_Left);
             }
             // Each sub-item gets extra spacing and level + 1. The offset is added to p_Left again,
             // so indentation compounds down the tree.
@@ -104,7 +104,7 @@ namespace MRO.CORE
                 if (w_LocalNode != null)
                 {
                     this.p_Top += FOPS_StylesManager.SpaceBefore;
-                    p_Top = (new FOPS_perfitem(w_LocalNode, p_DUContext)).Perform(p_Top, p_Left + w_Left, p_Width - (p_Left + w_Left), p_Level + 1);
+                    p_Top = (new FOPS_perfitem(w_LocalNode, p_DUContext)).Perform(p_Top, p_Left + w_Left, p_Width - w_Left, p_Level + 1);
                 }
             }
             return p_Top;
