@@ -75,7 +75,7 @@ namespace MRO.CORE
             int l_DotLeft = p_Left + row_PerfLabel.Width;
             // The leader fills the space between label and value. For example, with left 0, width
             // 300, label 80 and value 50, the leader runs from 80 with width 170.
-            int l_DotWidth = p_Width - l_DotLeft - row_PerfValue.Width;
+            int l_DotWidth = p_Left + p_Width - l_DotLeft - row_PerfValue.Width;
 
             ROW_Text row_Dots = Recordsets.RecordsetText.FOPS_CreateRow(DotStyle, "", p_Top, l_DotLeft, l_DotWidth, 1);
 
@@ -89,8 +89,8 @@ namespace MRO.CORE
             Recordsets.RecordsetText.FOPS_AddRow(row_PerfLabel);
             Recordsets.RecordsetText.FOPS_AddRow(row_Dots);
             // The value row stretches to the right edge, so right alignment puts the value flush
-            // with p_Width.
-            row_PerfValue.Width = p_Width - l_DotLeft;
+            // with it.
+            row_PerfValue.Width = p_Left + p_Width - l_DotLeft;
             Recordsets.RecordsetText.FOPS_AddRow(row_PerfValue);
 
             if (row_PerfLabel.Bottom > row_PerfValue.Bottom)
