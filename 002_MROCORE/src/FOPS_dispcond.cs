@@ -148,13 +148,13 @@ namespace MRO.CORE
                     p_Top = l_Table.Perform(null);
                 }
 
-                // Both: a three-column table, using p_Width - l_Left instead of the 66% figure.
+                // Both: a three-column table from l_Left to the right edge instead of the 66% figure.
                 if (l_Interval != "" && l_QtyRequired != "")
                 {
                     int l_Left = RecordsetText.FOPS_AddRow(FOPS_StyleEnum.Bold, '▪'.ToString(), p_Top, p_Left, p_Width, 0).Right;
                     l_Text = l_Number + "  " + l_Text;
                     p_Top = RecordsetText.FOPS_AddRow(FOPS_StyleEnum.Bold, l_Text, p_Top, l_Left, p_Width, 0).Bottom;
-                    int l_Table_Left = p_Width - l_Left;
+                    int l_Table_Left = p_Left + p_Width - l_Left;
 
                     FOPS_SimpleTable l_Table = new FOPS_SimpleTable(p_Top, l_Left, l_Table_Left, 3);
                     l_Table.AddRow(FOPS_StyleEnum.Cell_Header, new List<string> { "Repair Interval", "Qty Installed", "Qty Required" });
