@@ -48,20 +48,18 @@ namespace MRO.CORE
                         // assessment, so a run of consecutive assessments shares one header.
                         if (last.Name != nodec.Name)
                         {
-                            // The width is reduced by the left offset here and for assessments and
-                            // items, but comments get the full width.
-                            FOPS_SimpleTable st = new FOPS_SimpleTable(p_Top, p_Left, p_Width - p_Left, 2);
+                            FOPS_SimpleTable st = new FOPS_SimpleTable(p_Top, p_Left, p_Width, 2);
                             st.AddRow(FOPS_StyleEnum.TableHeader, new List<string>() { "AIRCRAFT STATUS", "CONDITION OF DISPATCH" });
                             p_Top = st.Perform(null);
                         }
                         FOPS_assessment tmp2;
                         tmp2 = new FOPS_assessment(nodec, p_DUContext);
-                        p_Top = tmp2.Perform(p_Top, p_Left, p_Width - p_Left);
+                        p_Top = tmp2.Perform(p_Top, p_Left, p_Width);
                         break;
                     case "malfunctionitem":
                         p_Top += FOPS_StylesManager.SpaceBefore;
                         FOPS_malfunctionitem tmp3 = new FOPS_malfunctionitem(nodec, p_DUContext);
-                        p_Top = tmp3.Perform(p_Top, p_Left, p_Width - p_Left);
+                        p_Top = tmp3.Perform(p_Top, p_Left, p_Width);
                         break;
                     case "comment":
                         p_Top += FOPS_StylesManager.SpaceBefore;
