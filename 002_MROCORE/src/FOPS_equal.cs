@@ -91,9 +91,8 @@ namespace MRO.CORE
             Recordsets.RecordsetText.FOPS_AddRow(FOPS_StyleEnum.Bold_Centered, sepChar, p_Top, startColumn2, col2width);
 
             int col3start = startColumn2 + col2width;
-            // col3start already includes p_Left, so with a non-zero left offset the right column
-            // stops p_Left short of the full width.
-            int col3width = p_Width - col3start;
+            // col3start already includes p_Left, so the right column runs from it to p_Left + p_Width.
+            int col3width = p_Left + p_Width - col3start;
 
 
             int Top_r = GetElementFromNode(p_SourceNode.SelectSingleNode("equ-r")).Perform(p_Top, col3start, col3width);
