@@ -117,7 +117,7 @@ namespace ServiceBoot
             m_ButtonName.Zorder = i_BaseZOrder + 1;
             m_ButtonName.Left = 0;
             m_ButtonName.Top = i_Top;
-            m_ButtonName.Width = m_ItemWidth;
+            m_ButtonName.Width = m_FullMargin + m_ItemWidth;
             m_ButtonName.Height = m_ItemHeight;
             m_ButtonName.ActionType = ActionNameEnum.EXECUTE;
             m_ButtonName.ProcessName = i_ProcessName;
