@@ -193,6 +193,7 @@ namespace MRO.CORE.PDFCreate
             Images(doc);
 
             doc.Save(DocumentFile);
+            DocumentFile.Dispose();
         }
 
         /// <summary>
