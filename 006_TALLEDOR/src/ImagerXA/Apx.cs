@@ -964,7 +964,7 @@ namespace ImagerXA
             }
 
             VSum = L * 8;
-            iMax = 100000;
+            iMax = int.MaxValue;
 
             for (k = 2; k <= 4; k++)
             {
