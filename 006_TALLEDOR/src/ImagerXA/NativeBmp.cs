@@ -55,11 +55,10 @@ namespace ImagerXA
                     Convert.ToInt32(bheader[15]);        //HSize;
                     Convert.ToInt32(bheader[16]);        //HSize;
                     Convert.ToInt32(bheader[17]);        //HSize;
-                    // The high bytes are weighted 0x102 and 0x103 rather than 0x10000 and
-                    // 0x1000000, so only widths below 65536 decode correctly. Example: bytes 00 02
-                    // 00 00 give 512.
-                    sizeX = Convert.ToInt32(bheader[18]) + 0x100 * Convert.ToInt32(bheader[19]) + 0x102 * Convert.ToInt32(bheader[20]) + 0x103 * Convert.ToInt32(bheader[21]);
-                    sizeY = Convert.ToInt32(bheader[22]) + 0x100 * Convert.ToInt32(bheader[23]) + 0x102 * Convert.ToInt32(bheader[24]) + 0x103 * Convert.ToInt32(bheader[25]);
+                    // Width and height are 32-bit little-endian fields at offsets 18 and 22.
+                    // Example: bytes 00 02 00 00 give 512.
+                    sizeX = Convert.ToInt32(bheader[18]) + 0x100 * Convert.ToInt32(bheader[19]) + 0x10000 * Convert.ToInt32(bheader[20]) + 0x1000000 * Convert.ToInt32(bheader[21]);
+                    sizeY = Convert.ToInt32(bheader[22]) + 0x100 * Convert.ToInt32(bheader[23]) + 0x10000 * Convert.ToInt32(bheader[24]) + 0x1000000 * Convert.ToInt32(bheader[25]);
                 }
 
                 // This test is reached even after the signature check fails, so with a bad
