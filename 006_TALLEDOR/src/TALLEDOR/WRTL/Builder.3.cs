@@ -2415,7 +2415,7 @@ namespace TALLEDOR.WRTL
                                             }
                                         }
 
-                                        if (Updates[m, 1] == "0")
+                                        if (Updates[iUpdates_index, 1] == "0")
                                         {
                                             string sKey = Updates[iUpdates_index, 2];
                                             string strRecID = "";
@@ -2453,7 +2453,7 @@ namespace TALLEDOR.WRTL
                                                     }
                                                     else
                                                     {
-                                                        if (!(sName == "FileRoot" | sName == "RecordID" | sName == "AltObjID") && !(sValue.StartsWith("$") | sValue.StartsWith("#")))
+                                                        if (!(sName == "FileRoot" | sName == "RecordID" | sName == "AltObjID") && !(sValue.StartsWith("$") | sValue.StartsWith("#")) && (object)ndRecord.Attributes.GetNamedItem(sValue) != null)
                                                         {
                                                             string curAttsValue = ndRecord.Attributes.GetNamedItem(sValue).Value;
                                                             if (sName == "Caption")
@@ -2474,11 +2474,11 @@ namespace TALLEDOR.WRTL
                                                 }
                                             }
                                         }
-                                        else if (Updates[m, 1] == "1" || Updates[m, 1] == "2")
+                                        else if (Updates[iUpdates_index, 1] == "1" || Updates[iUpdates_index, 1] == "2")
                                         {
                                             string oneL0 = oneL;
                                             string[] sTrim0 = GetFieldTable(ref oneL);
-                                            bool bStep = Updates[m, 2] == "step";
+                                            bool bStep = Updates[iUpdates_index, 2] == "step";
                                             NdList_n = Files[iFileRoot_index].GetElementsByTagName(fieldsep);
                                             if (NdList_n.Count == 0)
                                             {
@@ -2486,7 +2486,7 @@ namespace TALLEDOR.WRTL
                                             }
                                             // At most NbSteps records are shown. Fewer are shown
                                             // if the recordset is shorter.
-                                            int iNbRecords_n = NdList_n.Count > Convert.ToInt32(Updates[m, 4]) ? Convert.ToInt32(Updates[m, 4]) : NdList_n.Count;
+                                            int iNbRecords_n = NdList_n.Count > Convert.ToInt32(Updates[iUpdates_index, 4]) ? Convert.ToInt32(Updates[iUpdates_index, 4]) : NdList_n.Count;
                                             // The position slot is 8 in mode 1 and 9 in mode 2.
                                             // Its template value is where the first record goes.
                                             int iIndexPos = Convert.ToInt32(Updates[iUpdates_index, 1] == "1" ? 6 : 7) + 2;
