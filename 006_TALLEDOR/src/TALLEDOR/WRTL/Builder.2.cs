@@ -2438,7 +2438,7 @@ namespace TALLEDOR.WRTL
             // The last index used is iPageInit + iPage - 1, so this test only triggers once that
             // index passes iPageMax. With iPageInit 30, 6 pages built and iPageMax 35, the sum is
             // 36 and the service is recycled or reported as overflowing.
-            if (iPage + iPageInit > iPageMax && FlagRecycling)
+            if (iPage + iPageInit > iPageMax && FlagRecycling && iPage + iRootNbPages <= iPageMax)
             {
                 // This must be computed before iPageInit is overwritten on the next line, because
                 // it needs the old start page.
@@ -2454,7 +2454,7 @@ namespace TALLEDOR.WRTL
                 // building restarts at page 5.
                 goto lbl_Start;
             }
-            else if (iPage + iPageInit > iPageMax && !FlagRecycling)
+            else if (iPage + iPageInit > iPageMax)
             {
                 cRetBuild.Add("Page overflow");
                 goto lbl_exit;
