@@ -267,6 +267,7 @@ namespace Com.Torvodor.Whisplib {
 						JNIEnv.StartCreateInstance (GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, __id, __args);
+				GC.KeepAlive (p0);
 				return;
 			}
 
