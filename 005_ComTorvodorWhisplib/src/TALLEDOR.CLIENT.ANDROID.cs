@@ -60,6 +60,7 @@ namespace Com.Torvodor.Whisplib {
 						JNIEnv.StartCreateInstance (GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, __id, __args);
+				global::System.GC.KeepAlive (p0);
 				return;
 			}
 
@@ -96,6 +97,8 @@ namespace Com.Torvodor.Whisplib {
 						JNIEnv.StartCreateInstance (GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, __id, __args);
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 				return;
 			}
 
@@ -130,6 +133,8 @@ namespace Com.Torvodor.Whisplib {
 						JNIEnv.StartCreateInstance (GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, __id, __args);
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 				return;
 			}
 
