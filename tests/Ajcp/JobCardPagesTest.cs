@@ -47,7 +47,7 @@ namespace Tests.Ajcp
                 File.Copy(Path.Combine(data, "Config", "JobCardsUsersConfig.xml"), config, true);
                 app.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 string page = app.Request(2, "JOBCARD_SELECT", 1, CardsPage).OuterXml;
-                foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT" })
+                foreach (string text in new[] { "W1_J1", "workarea : W", "Start Date :2020-01-20", "Skill :MECH", "Men :1", "Hour :2", "Hour :1", "W1_J2   ----   FUEL FILTER", "FILTER REPLACEMENT", "*2210*FUNCTION", "*2211*FUNCTION" })
                     Assert.Contains(text, page);
                 Assert.DoesNotContain("PUMP REMOVAL", page);
                 page = app.Request(3, "JOBCARD", 0, CardsPage).OuterXml;
@@ -88,15 +88,25 @@ namespace Tests.Ajcp
                 string second = app.Request(6, "JOB_LESU", 1, LeaderPage).OuterXml;
                 Assert.True(first.Contains("A1_J2") != second.Contains("A1_J2") && first.Contains("W1_J2") != second.Contains("W1_J2"));
                 Assert.True(first.Contains("A1_J2") != first.Contains("W1_J2"));
+                Assert.Contains("*2210*FUNCTION", first);
                 page = app.Request(7, "JOB_LESU", 5, LeaderPage).OuterXml;
                 Assert.DoesNotContain("_J2", page);
                 Assert.DoesNotContain(GeneralErrorEnum.UnknownError.ToString(), page);
+
+                // A mechanic whom the client's request names gets the cards of that user's own folder.
+                File.Copy(Path.Combine(data, "Config", "JobCardsUsersConfig.xml"), config, true);
+                string anna = Directory.CreateDirectory(Path.Combine(jobcards, "Input", "Group0", "ANNA@TAB1")).FullName;
+                File.Copy(Path.Combine(team, "ANNA@TAB1", "JCS_F-WXYZ_ANNA@TAB1_[2024-05-11 (10.00.00)].xml"), Path.Combine(anna, "JobCards_Input.xml"));
+                string user = "<UserUUID>U2</UserUUID><UserName>ANNA</UserName><DeviceName>TAB1</DeviceName>";
+                app.Request(7, "CONNECTION", 0, ServicePageEnum.WELCOME, "", user);
+                Assert.Contains("A1_J1", app.Request(7, "JOBCARD_SELECT", 0, CardsPage, "", user).OuterXml);
 
                 // Supervisor: the aircraft the mechanic exported for, its cards, a card's details and its users.
                 File.WriteAllText(config, "<Users><Supervisor userName=\"UserDemo\"/></Users>");
                 app.Request(8, "CONNECTION", 0, ServicePageEnum.WELCOME);
                 page = app.Request(9, "JOB_LESU", 0, SupervisorPage).OuterXml;
                 Assert.Contains("Aircraft : F-WXYZ", page);
+                Assert.Contains("*2211*FUNCTION", page);
                 Assert.Contains("W1_J2 - FUEL FILTER", page);
                 page = app.Request(10, "JOBCARD_SHOWDETAILS", (int)SendersIdEnum.JOBS_SUPERVISOR_SHOW_DETAILS + 1, SupervisorPage).OuterXml;
                 Assert.Contains("DeadLine : 2020-01-30", page);

@@ -85,7 +85,8 @@ namespace Tests.App
             m_Home.GetType().GetMethod("StartActivity").Invoke(m_Home, new[] { intent });
         }
 
-        public XmlDocument Request(int transacId, string process, int senderId, ServicePageEnum fromPage, string fields = "")
+        // context: elements the client may add to the request, e.g. <UserName> and <DeviceName>.
+        public XmlDocument Request(int transacId, string process, int senderId, ServicePageEnum fromPage, string fields = "", string context = "")
         {
             string dcfDir = Path.Combine(Work, "FileObserverDCF");
             string ready = Path.Combine(Work, "FileObserverSER", "FileObserverSER.txt");
@@ -94,7 +95,7 @@ namespace Tests.App
                 "<Context><TransacID>" + transacId + "</TransacID><SerName>MRO</SerName><ProcessName>" + process
                 + "</ProcessName><SenderID>" + senderId + "</SenderID><CurPage>0</CurPage><PageInit>0</PageInit>"
                 + "<PageMax>100</PageMax><RootNbPages>0</RootNbPages><UserAgent>Android;;;1280*800</UserAgent>"
-                + "<DeviceLanguage>ENU</DeviceLanguage><Form><Field FieldID=\"99\" Value=\"" + (int)fromPage + "\"/>" + fields + "</Form></Context>");
+                + "<DeviceLanguage>ENU</DeviceLanguage>" + context + "<Form><Field FieldID=\"99\" Value=\"" + (int)fromPage + "\"/>" + fields + "</Form></Context>");
             File.WriteAllText(Path.Combine(dcfDir, "FileObserverDCF.txt"), "DCF");
             WaitFor(() => File.Exists(ready));
             var page = new XmlDocument();
@@ -198,11 +199,13 @@ namespace Tests.App
         public void ALinkTypedIntoTheRunningHostStartsTheAppAgainOnItsPublication()
         {
             Directory.Delete(Path.Combine(m_App.Work, "FileObserverSER"), true);
-            m_App.View("smarteredoc://?BASE=TSM");
+            m_App.View("smarteredoc://?BASE=TSM%25TOKEN_VALUE=s3cr3t");
             // MainActivity hands the link to activityRelay, which starts MainActivity again with it.
             m_App.WaitForMainActivity();
             string page = m_App.Request(1, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml;
             Assert.Contains("BRAVO TROUBLESHOOTING MANUAL", page);
+            // The log on the device's storage keeps no token value of the link.
+            Assert.DoesNotContain("s3cr3t", File.ReadAllText(Directory.GetFiles(Path.Combine(m_App.Work, "LOG"), "PRIRORO_*.log")[0]));
         }
     }
 
