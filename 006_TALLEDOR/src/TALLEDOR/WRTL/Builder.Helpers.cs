@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace TALLEDOR.WRTL
 {
     /// <summary>
-    /// Shared state and helpers of the service builds in Builder.2 to Builder.5: object field
+    /// Shared state and helpers of the service builds in the other Builder files: object field
     /// tables, recordset roots, configuration and picture lookups, page priorities and tabs, and
     /// the differential object text.
     /// </summary>
