@@ -25,8 +25,8 @@ namespace MRO.CORE
                 MRO_CONTEXT.Working_ATA_DU.CocMarkedElementList.Clear();
             }    
 
-            int leftMargin = MRO_CONTEXT.TextAloneArea.Top;
-            int topMargin = MRO_CONTEXT.TextAloneArea.Left + 20;
+            int topMargin = MRO_CONTEXT.TextAloneArea.Top;
+            int leftMargin = MRO_CONTEXT.TextAloneArea.Left + 20;
             int textWidth = MRO_CONTEXT.TextAloneArea.Width - 40;
             Int32 zOrderText = MRO_CONTEXT.TextAloneArea.Zorder;
 
@@ -34,14 +34,14 @@ namespace MRO.CORE
 
             RecordsetLoads.ResetPosition(TextPadIndexEnum.TextLoad);
             
-            int topPositionPicture = leftMargin + ATA_V6.StylesManager.SpaceBefore;
+            int topPositionPicture = topMargin + ATA_V6.StylesManager.SpaceBefore;
 
             // Each row starts below the previous row's bottom plus twice the style spacing, giving
             // a blank line, the item name, the notice and a blank line.
-            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, "\\n", topPositionPicture, topMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
-            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Bold_Underlined_Centered,  i_FMItem.Name, topPositionPicture, topMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
-            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Bold_Centered, "NOT AVAILABLE", topPositionPicture, topMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
-            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, "\\n", topPositionPicture, topMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
+            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, "\\n", topPositionPicture, leftMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
+            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Bold_Underlined_Centered,  i_FMItem.Name, topPositionPicture, leftMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
+            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Bold_Centered, "NOT AVAILABLE", topPositionPicture, leftMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
+            topPositionPicture = RecordsetText.ATA_AddRow(ATA_V6.StyleEnum.Default, "\\n", topPositionPicture, leftMargin, textWidth, 0).Bottom + ATA_V6.StylesManager.SpaceAfter * 2;
 
                 
             // Writes the rows out so the display can load them.
