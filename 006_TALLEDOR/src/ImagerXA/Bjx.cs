@@ -802,9 +802,9 @@ namespace ImagerXA
             QUANTINT1.Arint = new double[8, 8]; // arrays of quant outputs
             BlocMatrix.BlocArray QUANTINT2 = default(BlocMatrix.BlocArray); // Bloc Array for order of quant
             QUANTINT2.Arint = new double[8, 8]; // arrays of quant outputs
-            int[] ChumChiG = new int[64]; // matrix array 
-            int[] ChumChiG1 = new int[64]; // matrix array 
-            int[] ChumChiG2 = new int[64]; // matrix array 
+            int[] YCoefficients = new int[64]; // matrix array 
+            int[] CbCoefficients = new int[64]; // matrix array 
+            int[] CrCoefficients = new int[64]; // matrix array 
             System.IO.MemoryStream B1 = null;
             System.IO.MemoryStream B2 = null;
             System.IO.MemoryStream B3 = null;
@@ -996,20 +996,20 @@ namespace ImagerXA
                                     PadNum += 1;
                                     ((System.IO.Stream)Rscr1.imStream).Position = 0;
                                     ((System.IO.Stream)Rscr1.imStream).Read(gT, 0, 4);
-                                    ChumChiG[0] = Convert.ToInt32((0.299 * gT[2] + 0.587 * gT[1] + 0.114 * gT[0] - 128) / 2); // Lum
-                                    ChumChiG1[0] = Convert.ToInt32((0.5 * gT[2] - 0.4187 * gT[1] - 0.0813 * gT[0]) / 2); // cb
-                                    ChumChiG2[0] = Convert.ToInt32((-0.1687 * gT[2] - 0.3313 * gT[1] + 0.5 * gT[0]) / 2); // cr
-                                    if (ChumChiG[0] > 63)
+                                    YCoefficients[0] = Convert.ToInt32((0.299 * gT[2] + 0.587 * gT[1] + 0.114 * gT[0] - 128) / 2); // Lum
+                                    CbCoefficients[0] = Convert.ToInt32((0.5 * gT[2] - 0.4187 * gT[1] - 0.0813 * gT[0]) / 2); // cb
+                                    CrCoefficients[0] = Convert.ToInt32((-0.1687 * gT[2] - 0.3313 * gT[1] + 0.5 * gT[0]) / 2); // cr
+                                    if (YCoefficients[0] > 63)
                                     {
-                                        ChumChiG[0] = 63;
+                                        YCoefficients[0] = 63;
                                     }
-                                    else if (ChumChiG[0] < -63)
+                                    else if (YCoefficients[0] < -63)
                                     {
-                                        ChumChiG[0] = -63;
+                                        YCoefficients[0] = -63;
                                     }
-                                    if (ChumChiG[0] != 0)
+                                    if (YCoefficients[0] != 0)
                                     {
-                                        B2 = CodeBJP(ChumChiG[0], ref ReferenceTab);
+                                        B2 = CodeBJP(YCoefficients[0], ref ReferenceTab);
                                         BEnd.WriteTo(B2);
                                     }
                                     else
@@ -1018,35 +1018,35 @@ namespace ImagerXA
                                         // the decoder reads it as 64 zeros.
                                         B2 = BEnd;
                                     }
-                                    if (ChumChiG1[0] > 63)
+                                    if (CbCoefficients[0] > 63)
                                     {
-                                        ChumChiG1[0] = 63;
+                                        CbCoefficients[0] = 63;
                                     }
-                                    else if (ChumChiG1[0] < -63)
+                                    else if (CbCoefficients[0] < -63)
                                     {
-                                        ChumChiG1[0] = -63;
+                                        CbCoefficients[0] = -63;
                                     }
 
-                                    if (ChumChiG1[0] != 0)
+                                    if (CbCoefficients[0] != 0)
                                     {
-                                        B3 = CodeBJP(ChumChiG1[0], ref ReferenceTab);
+                                        B3 = CodeBJP(CbCoefficients[0], ref ReferenceTab);
                                         BEnd.WriteTo(B3);
                                     }
                                     else
                                     {
                                         B3 = BEnd;
                                     }
-                                    if (ChumChiG2[0] > 63)
+                                    if (CrCoefficients[0] > 63)
                                     {
-                                        ChumChiG2[0] = 63;
+                                        CrCoefficients[0] = 63;
                                     }
-                                    else if (ChumChiG2[0] < -63)
+                                    else if (CrCoefficients[0] < -63)
                                     {
-                                        ChumChiG2[0] = -63;
+                                        CrCoefficients[0] = -63;
                                     }
-                                    if (ChumChiG2[0] != 0)
+                                    if (CrCoefficients[0] != 0)
                                     {
-                                        B4 = CodeBJP(ChumChiG2[0], ref ReferenceTab);
+                                        B4 = CodeBJP(CrCoefficients[0], ref ReferenceTab);
                                         BEnd.WriteTo(B4);
                                     }
                                     else
@@ -1084,36 +1084,36 @@ namespace ImagerXA
                                             // TabO puts each (row, column) coefficient at its scan
                                             // index. The decoder uses the same order table to read
                                             // them back.
-                                            ChumChiG[TabO[K, L]] = Convert.ToInt32(QUANTdiv0.Arint[K, L] / QUANTINT0.Arint[K, L]); // Y 
+                                            YCoefficients[TabO[K, L]] = Convert.ToInt32(QUANTdiv0.Arint[K, L] / QUANTINT0.Arint[K, L]); // Y 
                                             // Every coefficient is clamped to ±63. That keeps the
                                             // 3-bit length between 1 and 6, which leaves 0 for
                                             // zero runs and 7 for end of block in the decoder, and
                                             // it keeps x + 63 inside the code table.
-                                            if (ChumChiG[TabO[K, L]] > 63)
+                                            if (YCoefficients[TabO[K, L]] > 63)
                                             {
-                                                ChumChiG[TabO[K, L]] = 63;
+                                                YCoefficients[TabO[K, L]] = 63;
                                             }
-                                            else if (ChumChiG[TabO[K, L]] < -63)
+                                            else if (YCoefficients[TabO[K, L]] < -63)
                                             {
-                                                ChumChiG[TabO[K, L]] = -63;
+                                                YCoefficients[TabO[K, L]] = -63;
                                             }
-                                            ChumChiG1[TabO[K, L]] = Convert.ToInt32(QUANTdiv1.Arint[K, L] / QUANTINT1.Arint[K, L]); // cb
-                                            if (ChumChiG1[TabO[K, L]] > 63)
+                                            CbCoefficients[TabO[K, L]] = Convert.ToInt32(QUANTdiv1.Arint[K, L] / QUANTINT1.Arint[K, L]); // cb
+                                            if (CbCoefficients[TabO[K, L]] > 63)
                                             {
-                                                ChumChiG1[TabO[K, L]] = 63;
+                                                CbCoefficients[TabO[K, L]] = 63;
                                             }
-                                            else if (ChumChiG1[TabO[K, L]] < -63)
+                                            else if (CbCoefficients[TabO[K, L]] < -63)
                                             {
-                                                ChumChiG1[TabO[K, L]] = -63;
+                                                CbCoefficients[TabO[K, L]] = -63;
                                             }
-                                            ChumChiG2[TabO[K, L]] = Convert.ToInt32(QUANTdiv2.Arint[K, L] / QUANTINT1.Arint[K, L]); // cr
-                                            if (ChumChiG2[TabO[K, L]] > 63)
+                                            CrCoefficients[TabO[K, L]] = Convert.ToInt32(QUANTdiv2.Arint[K, L] / QUANTINT1.Arint[K, L]); // cr
+                                            if (CrCoefficients[TabO[K, L]] > 63)
                                             {
-                                                ChumChiG2[TabO[K, L]] = 63;
+                                                CrCoefficients[TabO[K, L]] = 63;
                                             }
-                                            else if (ChumChiG2[TabO[K, L]] < -63)
+                                            else if (CrCoefficients[TabO[K, L]] < -63)
                                             {
-                                                ChumChiG2[TabO[K, L]] = -63;
+                                                CrCoefficients[TabO[K, L]] = -63;
                                             }
                                         }
                                     }
@@ -1122,7 +1122,7 @@ namespace ImagerXA
 
                                     for (K = 0; K <= 63; K++)
                                     {
-                                        if (ChumChiG[K] != 0)
+                                        if (YCoefficients[K] != 0)
                                         {
                                             Slice = false;
                                             break;
@@ -1138,12 +1138,12 @@ namespace ImagerXA
                                         // never coded one by one. BEnd (bits 111) follows the last
                                         // nonzero value, and the decoder fills the rest of the 64
                                         // slots with zero.
-                                        if (ChumChiG[63] == 0)
+                                        if (YCoefficients[63] == 0)
                                         {
-                                            if (ChumChiG[62] != 0)
+                                            if (YCoefficients[62] != 0)
                                             {
                                                 K = 62; // last non-zero index
-                                                B2 = CodeBJP(ChumChiG[K], ref ReferenceTab);
+                                                B2 = CodeBJP(YCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B2);
                                             }
                                             else
@@ -1152,8 +1152,8 @@ namespace ImagerXA
                                                 do
                                                 {
                                                     K += -1;
-                                                } while (ChumChiG[K] == 0); // last non-zero index
-                                                B2 = CodeBJP(ChumChiG[K], ref ReferenceTab);
+                                                } while (YCoefficients[K] == 0); // last non-zero index
+                                                B2 = CodeBJP(YCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B2);
                                             }
                                         }
@@ -1164,7 +1164,7 @@ namespace ImagerXA
                                             // created for this block here, and the decoder stops
                                             // as soon as 64 values are present.
                                             K = 63;
-                                            B1 = CodeBJP(ChumChiG[K], ref ReferenceTab);
+                                            B1 = CodeBJP(YCoefficients[K], ref ReferenceTab);
                                             // Each new code is written first and the codes built
                                             // so far are appended after it, so a block scanned
                                             // from index 63 down to 0 comes out in ascending scan
@@ -1184,14 +1184,14 @@ namespace ImagerXA
                                                 // before the code for index 37.
                                                 K += -1; // decreasing order = reverse order
                                                 outloops += 1;
-                                            } while (ChumChiG[K] == 0 && K > 0);
-                                            if (outloops == 0 && ChumChiG[K] != 0)
+                                            } while (YCoefficients[K] == 0 && K > 0);
+                                            if (outloops == 0 && YCoefficients[K] != 0)
                                             {
-                                                B1 = CodeBJP(ChumChiG[K], ref ReferenceTab);
+                                                B1 = CodeBJP(YCoefficients[K], ref ReferenceTab);
                                                 B2.WriteTo(B1);
                                                 B2 = B1;
                                             }
-                                            else if (ChumChiG[K] == 0)
+                                            else if (YCoefficients[K] == 0)
                                             {
                                                 // Reaching index 0 on a zero means the run covers
                                                 // index 0 as well, so its length is outloops + 1.
@@ -1204,7 +1204,7 @@ namespace ImagerXA
                                                 B1 = CodeZero(outloops);
                                                 B2.WriteTo(B1);
                                                 B2 = B1;
-                                                B1 = CodeBJP(ChumChiG[K], ref ReferenceTab);
+                                                B1 = CodeBJP(YCoefficients[K], ref ReferenceTab);
                                                 B2.WriteTo(B1);
                                                 B2 = B1;
                                             }
@@ -1215,7 +1215,7 @@ namespace ImagerXA
                                     Slice = true;
                                     for (K = 0; K <= 63; K++)
                                     {
-                                        if (ChumChiG1[K] != 0)
+                                        if (CbCoefficients[K] != 0)
                                         {
                                             Slice = false;
                                             break;
@@ -1227,12 +1227,12 @@ namespace ImagerXA
                                     }
                                     else
                                     {
-                                        if (ChumChiG1[63] == 0)
+                                        if (CbCoefficients[63] == 0)
                                         {
-                                            if (ChumChiG1[62] != 0)
+                                            if (CbCoefficients[62] != 0)
                                             {
                                                 K = 62;
-                                                B3 = CodeBJP(ChumChiG1[K], ref ReferenceTab);
+                                                B3 = CodeBJP(CbCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B3);
                                             }
                                             else
@@ -1241,15 +1241,15 @@ namespace ImagerXA
                                                 do
                                                 {
                                                     K += -1;
-                                                } while (ChumChiG1[K] == 0); // last non-zero index
-                                                B3 = CodeBJP(ChumChiG1[K], ref ReferenceTab);
+                                                } while (CbCoefficients[K] == 0); // last non-zero index
+                                                B3 = CodeBJP(CbCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B3);
                                             }
                                         }
                                         else
                                         {
                                             K = 63;
-                                            B1 = CodeBJP(ChumChiG1[K], ref ReferenceTab);
+                                            B1 = CodeBJP(CbCoefficients[K], ref ReferenceTab);
                                             B3.WriteTo(B1);
                                             B3 = B1;
                                         }
@@ -1260,14 +1260,14 @@ namespace ImagerXA
                                             {
                                                 K += -1;
                                                 outloops += 1;
-                                            } while (ChumChiG1[K] == 0 && K > 0);
-                                            if (outloops == 0 && ChumChiG1[K] != 0)
+                                            } while (CbCoefficients[K] == 0 && K > 0);
+                                            if (outloops == 0 && CbCoefficients[K] != 0)
                                             {
-                                                B1 = CodeBJP(ChumChiG1[K], ref ReferenceTab);
+                                                B1 = CodeBJP(CbCoefficients[K], ref ReferenceTab);
                                                 B3.WriteTo(B1);
                                                 B3 = B1;
                                             }
-                                            else if (ChumChiG1[K] == 0)
+                                            else if (CbCoefficients[K] == 0)
                                             {
                                                 B1 = CodeZero(outloops + 1);
                                                 B3.WriteTo(B1);
@@ -1278,7 +1278,7 @@ namespace ImagerXA
                                                 B1 = CodeZero(outloops);
                                                 B3.WriteTo(B1);
                                                 B3 = B1;
-                                                B1 = CodeBJP(ChumChiG1[K], ref ReferenceTab);
+                                                B1 = CodeBJP(CbCoefficients[K], ref ReferenceTab);
                                                 B3.WriteTo(B1);
                                                 B3 = B1;
                                             }
@@ -1288,7 +1288,7 @@ namespace ImagerXA
                                     Slice = true;
                                     for (K = 0; K <= 63; K++)
                                     {
-                                        if (ChumChiG2[K] != 0)
+                                        if (CrCoefficients[K] != 0)
                                         {
                                             Slice = false;
                                             break;
@@ -1300,12 +1300,12 @@ namespace ImagerXA
                                     }
                                     else
                                     {
-                                        if (ChumChiG2[63] == 0)
+                                        if (CrCoefficients[63] == 0)
                                         {
-                                            if (ChumChiG2[62] != 0)
+                                            if (CrCoefficients[62] != 0)
                                             {
                                                 K = 62;
-                                                B4 = CodeBJP(ChumChiG2[K], ref ReferenceTab);
+                                                B4 = CodeBJP(CrCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B4);
                                             }
                                             else
@@ -1314,15 +1314,15 @@ namespace ImagerXA
                                                 do
                                                 {
                                                     K += -1;
-                                                } while (ChumChiG2[K] == 0); // last non-zero index
-                                                B4 = CodeBJP(ChumChiG2[K], ref ReferenceTab);
+                                                } while (CrCoefficients[K] == 0); // last non-zero index
+                                                B4 = CodeBJP(CrCoefficients[K], ref ReferenceTab);
                                                 BEnd.WriteTo(B4);
                                             }
                                         }
                                         else
                                         {
                                             K = 63;
-                                            B1 = CodeBJP(ChumChiG2[K], ref ReferenceTab);
+                                            B1 = CodeBJP(CrCoefficients[K], ref ReferenceTab);
                                             B4.WriteTo(B1);
                                             B4 = B1;
                                         }
@@ -1333,14 +1333,14 @@ namespace ImagerXA
                                             {
                                                 K += -1;
                                                 outloops += 1;
-                                            } while (ChumChiG2[K] == 0 && K > 0);
-                                            if (outloops == 0 && ChumChiG2[K] != 0)
+                                            } while (CrCoefficients[K] == 0 && K > 0);
+                                            if (outloops == 0 && CrCoefficients[K] != 0)
                                             {
-                                                B1 = CodeBJP(ChumChiG2[K], ref ReferenceTab);
+                                                B1 = CodeBJP(CrCoefficients[K], ref ReferenceTab);
                                                 B4.WriteTo(B1);
                                                 B4 = B1;
                                             }
-                                            else if (ChumChiG2[K] == 0)
+                                            else if (CrCoefficients[K] == 0)
                                             {
                                                 B1 = CodeZero(outloops + 1);
                                                 B4.WriteTo(B1);
@@ -1351,7 +1351,7 @@ namespace ImagerXA
                                                 B1 = CodeZero(outloops);
                                                 B4.WriteTo(B1);
                                                 B4 = B1;
-                                                B1 = CodeBJP(ChumChiG2[K], ref ReferenceTab);
+                                                B1 = CodeBJP(CrCoefficients[K], ref ReferenceTab);
                                                 B4.WriteTo(B1);
                                                 B4 = B1;
                                             }
