@@ -22,9 +22,9 @@ namespace MRO.CORE
             // A missing "col" attribute goes through Convert.ToInt32; missing "nbcol" or "nbrow"
             // keep the default span of 1. Row is never read here, so it stays 1 unless set elsewhere.
             this.Column = Convert.ToInt32(TextTools.GetAttribute(i_Node, "col"));
-            string colSpan = Convert.ToString(TextTools.GetAttribute(i_Node, "nbcol"));
+            string colSpan = TextTools.GetAttribute(i_Node, "nbcol");
             if (!String.IsNullOrEmpty(colSpan)) this.ColumnSpan = Convert.ToInt32(colSpan);
-            string rowSpan = Convert.ToString(TextTools.GetAttribute(i_Node, "nbrow"));
+            string rowSpan = TextTools.GetAttribute(i_Node, "nbrow");
             if (!String.IsNullOrEmpty(rowSpan)) this.RowSpan = Convert.ToInt32(rowSpan);
             this.Content.Load(i_Node);
         }
