@@ -232,6 +232,14 @@ namespace Tests.Mcm
         }
 
         [Fact]
+        public void BuildDataErrorKeepsItsOwnCode()
+        {
+            // 7 is the code the building error sends to the server.
+            Assert.Equal(MCM_ERROR_TYPE.BUILD_DATA, (MCM_ERROR_TYPE)7);
+            Assert.NotEqual((int)MCM_ERROR_TYPE.USER_NO_RIGHT, (int)MCM_ERROR_TYPE.BUILD_DATA);
+        }
+
+        [Fact]
         public void DataReadyShowsTheBuildToTheApp()
         {
             MCMManagement.ClearNotif(m_Device.WorkingDir);

@@ -17,7 +17,7 @@ namespace MCMV2
         CATALOG_DELETED = 1,
         FILE_DELETED = 5,
         DRIVE_NO_SPACE_AVAILABLE = 600,
-        USER_NO_RIGHT = 7,
+        USER_NO_RIGHT = 4,
         INVALID_PATHNAME = 8,
         PATH_TOOLONG = 3,
         USER_DELETED = 2,
