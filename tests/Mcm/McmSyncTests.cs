@@ -240,6 +240,14 @@ namespace Tests.Mcm
         }
 
         [Fact]
+        public void UnreadableCatalogIsNotTakenForAnEmptyOne()
+        {
+            string catalog = Path.Combine(m_Device.Root, "not-a-catalog.db3");
+            File.WriteAllText(catalog, "this is not a catalog database, only text written in its place");
+            Assert.False(new MCMCatalogCompare(catalog).isEmpty);
+        }
+
+        [Fact]
         public void DataReadyShowsTheBuildToTheApp()
         {
             MCMManagement.ClearNotif(m_Device.WorkingDir);

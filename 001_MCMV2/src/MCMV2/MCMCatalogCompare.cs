@@ -15,8 +15,9 @@ namespace MCMV2
         /// <summary>
         /// Concatenates idPub, name, relativepath, elemtype and sizebyte for every row, in idPub
         /// then name order, so equal contents give equal strings. Revdate and base are not
-        /// included, so changes to them alone go unnoticed. Errors leave a partial signature, and
-        /// they are only traced.
+        /// included, so changes to them alone go unnoticed. Errors leave a partial signature and
+        /// are traced; they also leave isEmpty false, so a failed read is not taken for an empty
+        /// catalog.
         /// </summary>
         public MCMCatalogCompare(string dbPath)
         {
@@ -72,6 +73,7 @@ namespace MCMV2
                 catch (Exception e)
                 {
                     WTrace.ERROR("MCMCatalogCompare", e.Message);
+                    isEmpty = false;
                     return;
                 }
             }
