@@ -20,7 +20,7 @@ namespace MRO.CORE.ATA_V6
         public CALS_SpanSpec(XmlNode i_Node, List<CALS_ColSpec> i_ColSpecs)
         {
             string l_Start = "", l_End = "";
-            CALS_Table.SetVAlign(i_Node, ref SpanHAlign);
+            CALS_Table.SetHAlign(i_Node, ref SpanHAlign);
             foreach (XmlAttribute l_Attr in i_Node.Attributes)
             {
                 switch (l_Attr.Name)
