@@ -57,6 +57,16 @@ namespace MRO.CORE{
                         l_Header.Load(i_ChildNode);
                         this.Content = l_Header;
                         return;
+                    case "SPLIT":
+                        ISplit l_Split = new ISplit();
+                        l_Split.Level = this.Level;
+                        if (l_CountMarquee){
+                            l_Split.Marquee = this;
+                        }
+                        this.ContentType = l_Name;
+                        l_Split.Load(i_ChildNode);
+                        this.Content = l_Split;
+                        return;
                     case "NLIST":
                         Nlist l_Nlist = new Nlist();
                         l_Nlist.Level = this.Level;

@@ -339,5 +339,23 @@ namespace Tests.MroCore
             Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("CLOSED"));
             Assert.Equal(DisplayTypesEnum.ERROR, Recordsets.GetReference(2));
         }
+
+        /// <summary>
+        /// A split of a split block may come wrapped in a revision marquee; it is laid out as the
+        /// others are.
+        /// </summary>
+        [Fact]
+        public void Text_WithARevisedSplit_LaysOutEverySplit()
+        {
+            Recordsets.GetAllDocuments(m_Fixture.PublicationId("A320"));
+            Recordsets.SetDocumentationType(0);
+            System.Xml.XmlDocument l_Doc = new System.Xml.XmlDocument();
+            l_Doc.LoadXml("<BLOCK><NSPLIT><SPLIT><PARA><VALUE>PACK VALVE</VALUE></PARA></SPLIT>" +
+                "<MARQUEE type=\"1\"><SPLIT><PARA><VALUE>FLOW SENSOR</VALUE></PARA></SPLIT></MARQUEE></NSPLIT></BLOCK>");
+
+            Assert.True(TextManager.PerformDocument(l_Doc.DocumentElement));
+            Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("PACK VALVE"));
+            Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("FLOW SENSOR"));
+        }
     }
 }
