@@ -67,13 +67,14 @@ namespace MRO.CORE
 
         public void Posionate(int l_Left, int l_Top, int l_Width, int i_Height)
         {
-            // The picture is right-aligned in the given width using the bitmap width, without
-            // padding.
-            this.Area.Left = l_Left + l_Width - this.BitmapWidth;
+            // The picture is right-aligned in the given width with its padding; a marquee's
+            // marker and its space go just before it.
+            this.Area.Left = l_Left + l_Width - this.Area.Width;
 
             if (this.Marquee != null)
             {
-                this.Marquee.Posionate(l_Left, l_Top);
+                this.Area.Left -= 8;
+                this.Marquee.Posionate(this.Area.Left, l_Top);
                 this.Area.Left += 8;  // Decaler horizontalement - Taille du marqueur + Espace
             }
 

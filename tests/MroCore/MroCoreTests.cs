@@ -357,5 +357,30 @@ namespace Tests.MroCore
             Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("PACK VALVE"));
             Assert.Contains(Recordsets.RecordsetText.Rows, r => r.Caption.Contains("FLOW SENSOR"));
         }
+
+        /// <summary>
+        /// A picture is right-aligned in the text with its padding; a revision marquee's marker
+        /// goes just before it.
+        /// </summary>
+        [Fact]
+        public void Text_PicturesWithPadding_EndAtTheRightEdge()
+        {
+            Recordsets.GetAllDocuments(m_Fixture.PublicationId("A320"));
+            Recordsets.SetDocumentationType(0);
+            StylesManager_Picture.Styles["padded"] = new Style_Picture { Id = "padded", Align = "0", PadLeft = 4, PadTop = 4, StretchMode = "0", BackColor = "255255255", BackGroundType = "1" };
+            System.Xml.XmlDocument l_Doc = new System.Xml.XmlDocument();
+            l_Doc.LoadXml("<BLOCK><PICTURE source=\"a.apx\"/><PICTURE style=\"padded\" source=\"b.apx\"/></BLOCK>");
+
+            Assert.True(TextManager.PerformDocument(l_Doc.DocumentElement));
+            List<ROW_Text> l_Pictures = Recordsets.RecordsetText.Rows.FindAll(r => r.PictureSubrows.Count > 0);
+            Assert.Equal(2, l_Pictures.Count);
+            Assert.Equal(l_Pictures[0].Left + l_Pictures[0].Width, l_Pictures[1].Left + l_Pictures[1].Width);
+
+            Picture l_Revised = new Picture { Style = StylesManager_Picture.GetStyle("padded"), Marquee = new Marquee() };
+            l_Revised.Perform(100);
+            l_Revised.Posionate(10, 0, 100, l_Revised.Area.Height);
+            Assert.Equal(110, l_Revised.Area.Left + l_Revised.Area.Width);
+            Assert.Equal(l_Revised.Area.Left - 8, l_Revised.Marquee.Area.Left);
+        }
     }
 }
