@@ -78,12 +78,11 @@ namespace MRO.CORE {
         }
         
         /// <summary>
-        /// Always writes the id "picture", not m_ID, so this row's id differs from the one XMLWrite
-        /// uses.
+        /// Writes the area's id, m_ID, marked as not visible.
         /// </summary>
         public void XMLWriteNotVisible(XmlWriter i_Writer) {
             i_Writer.WriteStartElement("row");
-            i_Writer.WriteAttributeString("id", "picture");
+            i_Writer.WriteAttributeString("id", m_ID);
             i_Writer.WriteAttributeString("visible", "0");
             i_Writer.WriteEndElement();
         }

@@ -382,5 +382,19 @@ namespace Tests.MroCore
             Assert.Equal(110, l_Revised.Area.Left + l_Revised.Area.Width);
             Assert.Equal(l_Revised.Area.Left - 8, l_Revised.Marquee.Area.Left);
         }
+
+        /// <summary>
+        /// A picture area written hidden keeps its own id, as it is written shown.
+        /// </summary>
+        [Fact]
+        public void PictureArea_WrittenHidden_KeepsItsId()
+        {
+            System.Text.StringBuilder l_Text = new System.Text.StringBuilder();
+            using (System.Xml.XmlWriter l_Writer = System.Xml.XmlWriter.Create(l_Text, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                new ROW_PictureArea("area2").XMLWriteNotVisible(l_Writer);
+            }
+            Assert.Equal("<row id=\"area2\" visible=\"0\" />", l_Text.ToString());
+        }
     }
 }
