@@ -487,7 +487,7 @@ namespace MRO.CORE
 				{
 					// For FontStyle 2, 4 or 7, the text inside each "\l" … "\l" pair gets a space
 					// before its first backslash. For example, "a\lX\nY\lb" becomes "a\lX \nY\lb".
-					// Each such segment must contain a backslash, or Substring throws.
+					// A segment without a backslash is kept as it is.
 					if (FontStyle == 2 || FontStyle == 7 || FontStyle == 4)
 					{
 						string l_NewCaption = "";
@@ -498,7 +498,7 @@ namespace MRO.CORE
 							if (i + 1 < l_CaptionSplitted.Length)
 							{
 								int l_Carac = l_CaptionSplitted[i + 1].IndexOf(@"\");
-								l_NewCaption += @"\l" + l_CaptionSplitted[i + 1].Substring(0, l_Carac) + " " + l_CaptionSplitted[i + 1].Substring(l_Carac) + @"\l";
+								l_NewCaption += @"\l" + (l_Carac < 0 ? l_CaptionSplitted[i + 1] : l_CaptionSplitted[i + 1].Substring(0, l_Carac) + " " + l_CaptionSplitted[i + 1].Substring(l_Carac)) + @"\l";
 							}
 						}
 						Caption = l_NewCaption;

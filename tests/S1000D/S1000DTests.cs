@@ -357,5 +357,14 @@ namespace Tests.S1000D
             Assert.Equal(l_Item.Width + l_Value.Width, l_Span.Width);
             Assert.Contains("TABLE - Controller data", Captions());
         }
+
+        [Fact]
+        public void BoldCaptionWithAPairAroundPlainTextKeepsItsText()
+        {
+            ROW_Text l_Row = new ROW_Text(S1000D_StyleEnum.Bold, 0, 0, 300);
+            l_Row.SplittedCaption = @"See \lTABLE 1\l for the limits";
+            Assert.Equal(@"See \lTABLE 1\l for the limits", l_Row.Caption);
+            Assert.True(l_Row.Height > 0);
+        }
     }
 }
