@@ -690,10 +690,9 @@ namespace MRO.CORE
                         newCaption += words[i];
                         if ((i + 1) < words.Length)
                         {
-                            // Precondition: every span between \l pairs contains a backslash,
-                            // otherwise IndexOf returns -1 and Substring throws.
+                            // A span without a backslash is kept as it is.
                             int word2StartIdx =  words[i + 1].IndexOf("\\");
-                            newCaption += "\\l" + words[i + 1].Substring(0, word2StartIdx) + " " + words[i + 1].Substring(word2StartIdx) + "\\l"; //inject a space in second string
+                            newCaption += "\\l" + (word2StartIdx < 0 ? words[i + 1] : words[i + 1].Substring(0, word2StartIdx) + " " + words[i + 1].Substring(word2StartIdx)) + "\\l"; //inject a space in second string
                         }
                     }
                     row.Caption = newCaption;

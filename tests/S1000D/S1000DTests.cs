@@ -365,6 +365,9 @@ namespace Tests.S1000D
             l_Row.SplittedCaption = @"See \lTABLE 1\l for the limits";
             Assert.Equal(@"See \lTABLE 1\l for the limits", l_Row.Caption);
             Assert.True(l_Row.Height > 0);
+
+            l_Row = Recordsets.RecordsetText.S1000D_AddRow(S1000D_StyleEnum.Table_Title, @"TABLE - \lController\l data", 0, 0, 300);
+            Assert.Equal(@"TABLE - \lController\l data", l_Row.Caption);
         }
     }
 }
