@@ -1022,7 +1022,7 @@ namespace MRO.CORE
                         if ((i + 1) < words.Length)
                         {
                             int word2StartIdx = words[i + 1].IndexOf("\\");
-                            newCaption += "\\l" + words[i + 1].Substring(0, word2StartIdx) + " " + words[i + 1].Substring(word2StartIdx) + "\\l"; //inject a space in second string
+                            newCaption += "\\l" + (word2StartIdx < 0 ? words[i + 1] : words[i + 1].Substring(0, word2StartIdx) + " " + words[i + 1].Substring(word2StartIdx)) + "\\l"; //inject a space in second string
                         }
                     }
                     row.Caption = newCaption;

@@ -175,6 +175,16 @@ namespace Tests.Ata
         }
 
         [Fact]
+        public void BoldRow_OfALinkWithAPlainPart_KeepsThePlainPart()
+        {
+            OpenOperationalTest();
+            string l_HyperText = new LINK(@"PACK VALVE\l(SHEET 1)\l", (MRO_MANUAL)null, "").HyperText;
+            ROW_Text l_Row = Recordsets.RecordsetText.ATA_CreateRow(StyleEnum.Bold, l_HyperText, 0, 0, 300);
+            Assert.StartsWith(@"\lPACK VALVE \-\", l_Row.Caption);
+            Assert.EndsWith(@"\l \l(SHEET 1)\l", l_Row.Caption);
+        }
+
+        [Fact]
         public void Link_OfTheDataUnit_OpensTheOtherDataUnit()
         {
             OpenOperationalTest();
