@@ -90,12 +90,12 @@ namespace MRO.CORE
 		{
 			Level = i_Source.Level;
 			
-			SelectedKey = i_Source.SelectedKey;
-			
 			foreach(string l_Key in i_Source.Rows.Keys)
 			{
 				m_Rows.Add(l_Key, new ROW_S1000D_TOCItem(i_Source.Rows[l_Key]));
 			}
+			
+			SelectedKey = i_Source.SelectedKey;
 			
 			if (i_WriteXml)
 			{

@@ -130,6 +130,20 @@ namespace Tests.S1000D
         }
 
         [Fact]
+        public void CopyOfTheTocKeepsItsSelectedRow()
+        {
+            Open("0101");
+            S1000D_TocManager.ProcessTocSelect(0, false);
+            RS_S1000D_TOCItems l_Toc = S1000D_TocManager.TocRecordset;
+            l_Toc.SelectedKey = l_Toc.Rows.Keys.First();
+
+            // The copies the history keeps and BACK restores.
+            RS_S1000D_TOCItems l_Copy = new RS_S1000D_TOCItems(l_Toc, false);
+            Assert.Equal("21", l_Toc.SelectedFormattedKey);
+            Assert.Equal(l_Toc.SelectedFormattedKey, l_Copy.SelectedFormattedKey);
+        }
+
+        [Fact]
         public void DataModuleSelectedInTheTocIsDisplayedWithItsWarningBeforeItsStep()
         {
             Open("0101");
