@@ -114,13 +114,13 @@ namespace MRO.CORE
 					RedirectOutputTo("HILIGHTS_CHAPTER_LIST");
 					break;
 			}
-			// The key is set before the rows are copied, so the copied rows keep the source's
-			// colours and the formatted key stays empty, since no row exists yet.
-			SelectedKey = i_Source.SelectedKey;
+			// The key is set once the rows are copied, so the copied rows are coloured by it
+			// and the formatted key is taken from the copied row.
 			foreach (string l_Key in i_Source.Rows.Keys) 
 			{
 				m_Rows.Add(l_Key,new ROW_TOCItem(i_Source.Rows[l_Key]));
 			}
+			SelectedKey = i_Source.SelectedKey;
 			if (i_WriteXml)
 				XMLWrite();
 		}

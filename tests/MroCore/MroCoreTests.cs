@@ -220,6 +220,20 @@ namespace Tests.MroCore
             Directory.CreateDirectory(l_Empty);
             Assert.Equal(GeneralErrorEnum.DataBasesInit, MRO_CONTEXT.Initialize(0, l_Empty));
         }
+
+        [Fact]
+        public void CopyOfATocColumn_KeepsItsSelectedRow()
+        {
+            RS_TOCItems l_Chapters = new RS_TOCItems(DocDataTypeEnum.CHAPTER);
+            l_Chapters.Rows.Add("21", new ROW_TOCItem { Key = "21", Reference = "CHAPTER 21", BackColor = "240240240", BorderColor = "240240240" });
+            l_Chapters.Rows.Add("28", new ROW_TOCItem { Key = "28", Reference = "CHAPTER 28", BackColor = "240240240", BorderColor = "240240240" });
+            l_Chapters.SelectedKey = "28";
+
+            RS_TOCItems l_Copy = new RS_TOCItems(l_Chapters, false);
+            Assert.Equal("28", l_Copy.SelectedFormattedKey);
+            Assert.Equal("255255255", l_Copy.Rows["28"].BackColor);
+            Assert.Equal("240240240", l_Copy.Rows["21"].BackColor);
+        }
     }
 
     [Collection("MroCore")]
