@@ -229,7 +229,7 @@ namespace MRO.CORE
                 XmlNode printNode = i_WPDoc.SelectSingleNode("//AJCPPRINT[@TAGID='" + i_Printnode.Attributes["TAGID"].Value + "']");
                            
                 //can we find DOCNO in index file
-                XmlNode indexNode = printNode.SelectSingleNode("descendant::AJCPINDEX");
+                XmlNode indexNode = printNode != null ? printNode.SelectSingleNode("descendant::AJCPINDEX") : null;
                 if (indexNode != null)
                 {
                     string indexTagID = indexNode.Attributes["TAGID"] != null ? indexNode.Attributes["TAGID"].Value : "";
@@ -324,11 +324,11 @@ namespace MRO.CORE
                 }
 
                 // Parsed with the current culture but always formatted as dd/MM/yyyy. A missing
-                // PRINTDATE throws and abandons the whole load.
-                PRINTDATE = DateTime.Parse(node3.Attributes["PRINTDATE"].Value).ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));
-                PRINTTIME = node3.Attributes["PRINTTIME"].Value;
-                QAF = node1.SelectSingleNode("AJCPFORMAT/QUALITY").Attributes["FORMNO"].Value;
-                QUALITY = node1.SelectSingleNode("AJCPFORMAT/QUALITY").InnerText;
+                // PRINTDATE, PRINTTIME or QUALITY is left empty, like the fields above.
+                PRINTDATE = node3.Attributes["PRINTDATE"] != null ? DateTime.Parse(node3.Attributes["PRINTDATE"].Value).ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-US")) : "";
+                PRINTTIME = node3.Attributes["PRINTTIME"] != null ? node3.Attributes["PRINTTIME"].Value : "";
+                QAF = node1.SelectSingleNode("AJCPFORMAT/QUALITY/@FORMNO") != null ? node1.SelectSingleNode("AJCPFORMAT/QUALITY/@FORMNO").Value : "";
+                QUALITY = node1.SelectSingleNode("AJCPFORMAT/QUALITY") != null ? node1.SelectSingleNode("AJCPFORMAT/QUALITY").InnerText : "";
                 if (LabelAmmRevDate)
                 {
                     AmmRevDate = DateTime.Parse(MRO_CONTEXT.CurrentManual.RevisionDate).ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));

@@ -162,6 +162,30 @@ namespace Tests.Ajcp
         }
 
         [Fact]
+        public void PrintHeaderOfACardWithoutPrintDateIsWritten()
+        {
+            Reset();
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Data("jobcard.xml"));
+            XmlNode print = doc.SelectSingleNode("//AJCPPRINT");
+            RS_AJCP header = new RS_AJCP { LabelAmmRevDate = false };
+
+            // The card as it is (no AJCPFORMAT), then without its print date and time, then looked up in a
+            // work package that does not hold it.
+            header.LoadData(print, doc, Path.GetTempPath());
+            Assert.Equal("15/01/2020", TalledorServiceBuilder.XmlRecordsetCatalog["AJCP"].SelectSingleNode("//row/@PRINTDATE").Value);
+            ((XmlElement)print.SelectSingleNode("DATA")).RemoveAttribute("PRINTDATE");
+            ((XmlElement)print.SelectSingleNode("DATA")).RemoveAttribute("PRINTTIME");
+            header.LoadData(print, doc, Path.GetTempPath());
+            Assert.Equal("", TalledorServiceBuilder.XmlRecordsetCatalog["AJCP"].SelectSingleNode("//row/@PRINTDATE").Value);
+            header.Init();
+            XmlDocument package = new XmlDocument();
+            package.LoadXml("<AJCPPUB/>");
+            header.LoadData(print, package, Path.GetTempPath());
+            Assert.Equal("NO: 281101-01", TalledorServiceBuilder.XmlRecordsetCatalog["AJCP"].SelectSingleNode("//row/@JobCardNumber").Value);
+        }
+
+        [Fact]
         public void ElementNamesMapToTheirClasses()
         {
             Reset();
