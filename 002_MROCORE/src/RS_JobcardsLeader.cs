@@ -29,8 +29,8 @@ namespace MRO.CORE
         }
         public override void Init()
         {
-            // Clean is not called first, so each call to Init appends another set of rows to any
-            // already present.
+            // The list is emptied first, so each call to Init lists the team members once.
+            Clean();
             InitUserList();
             XMLWrite();
         }

@@ -186,6 +186,29 @@ namespace Tests.Ajcp
         }
 
         [Fact]
+        public void TeamListedAgainShowsEachMemberOnce()
+        {
+            string exports = Directory.CreateTempSubdirectory("leader").FullName;
+            string member = Directory.CreateDirectory(Path.Combine(exports, "Team Leader", "Group0", "ANNA@TAB1")).FullName;
+            File.WriteAllText(Path.Combine(member, "JCS_F-WXYZ_ANNA@TAB1_[2024-05-11 (10.00.00)].xml"), "<AJCPPUB/>");
+            string baseFolder = job_UpdateManager.ExportBaseFolder, group = job_UpdateManager.Group;
+            job_UpdateManager.ExportBaseFolder = exports;
+            job_UpdateManager.Group = "Group0";
+            try
+            {
+                RS_JobcardsLeader leader = new RS_JobcardsLeader();
+                leader.Init();
+                leader.Init();
+                Assert.Equal(new[] { "ANNA" }, leader.RowsUsers.Select(u => u.UserName));
+            }
+            finally
+            {
+                job_UpdateManager.ExportBaseFolder = baseFolder;
+                job_UpdateManager.Group = group;
+            }
+        }
+
+        [Fact]
         public void ElementNamesMapToTheirClasses()
         {
             Reset();
