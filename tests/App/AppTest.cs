@@ -103,7 +103,7 @@ namespace Tests.App
             return page;
         }
 
-        void WaitFor(Func<bool> condition)
+        public void WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 600 && !condition(); i++)
             {
@@ -185,12 +185,23 @@ namespace Tests.App
         }
     }
 
+    // The client's own server, named by the URL of the Talledor.cfg put at the top of the device's folder.
+    public sealed class ServerApp : RunningApp
+    {
+        public const string Server = "https://edoc.example.com/talledor";
+
+        public ServerApp() : base(null, data => File.WriteAllText(Path.Combine(data, "..", "..", "Talledor.cfg"),
+            "<TALLEDOR_PARAMS><PARAM Name=\"URL\" Value=\"" + Server + "\"/><PARAM Name=\"EXECUTIONMODE\" Value=\"4\"/></TALLEDOR_PARAMS>"))
+        {
+        }
+    }
+
     [Collection("App")]
-    public class LinkTest : IClassFixture<RunningApp>
+    public class LinkTest : IClassFixture<ServerApp>
     {
         readonly RunningApp m_App;
 
-        public LinkTest(RunningApp i_App)
+        public LinkTest(ServerApp i_App)
         {
             m_App = i_App;
         }
@@ -206,6 +217,18 @@ namespace Tests.App
             Assert.Contains("BRAVO TROUBLESHOOTING MANUAL", page);
             // The log on the device's storage keeps no token value of the link.
             Assert.DoesNotContain("s3cr3t", File.ReadAllText(Directory.GetFiles(Path.Combine(m_App.Work, "LOG"), "PRIRORO_*.log")[0]));
+
+            // A link to another server than the configured one does not start connected: its command runs locally.
+            Directory.Delete(Path.Combine(m_App.Work, "FileObserverSER"), true);
+            m_App.View("smarteredoc://?URL=http://other.example.net/talledor%25BASE=TSM");
+            m_App.WaitForMainActivity();
+            Assert.Contains("BRAVO TROUBLESHOOTING MANUAL", m_App.Request(2, "CONNECTION", 0, ServicePageEnum.WELCOME).OuterXml);
+            Assert.DoesNotContain("other.example.net", File.ReadAllText(Directory.GetFiles(Path.Combine(m_App.Work, "LOG"), "PRIRORO_*.log")[0]));
+
+            // A link to the configured server still starts connected to it.
+            m_App.View("smarteredoc://?URL=" + ServerApp.Server + "%25BASE=TSM");
+            m_App.WaitFor(() => Directory.Exists(Path.Combine(m_App.Work, "FileObserverAuthentError")));
+            Assert.Contains("URL               : [" + ServerApp.Server + "]", File.ReadAllText(Directory.GetFiles(Path.Combine(m_App.Work, "LOG"), "PRIRORO_*.log")[0]));
         }
     }
 

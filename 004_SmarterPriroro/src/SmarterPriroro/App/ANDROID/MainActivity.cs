@@ -696,6 +696,14 @@ namespace SmarterPriroro.App.ANDROID
 
                 }
                 sMyURL = sMyURL.Substring("URL=".Length).Trim();
+
+                //The link connects only to the server of the configuration (Talledor.cfg URL): same scheme, host and port
+                System.Uri linkUri, cfgUri;
+                if (!System.Uri.TryCreate(sMyURL, UriKind.Absolute, out linkUri) || !System.Uri.TryCreate(TalledorContext.Param("URL", ""), UriKind.Absolute, out cfgUri)
+                    || System.Uri.Compare(linkUri, cfgUri, UriComponents.SchemeAndServer, UriFormat.SafeUnescaped, StringComparison.OrdinalIgnoreCase) != 0)
+                {
+                    sMyURL = "";
+                }
             }
 
             //API call tokens, parameters
