@@ -20,7 +20,7 @@ public class VrmlView : global::Android.Opengl.GLSurfaceView {
 	public const int Pinch = (int) 2;
 
 	[global::Android.Runtime.Register ("ROTATE")]
-	public const int Rotate = (int) 2;
+	public const int Rotate = (int) 3;
 
 	[global::Android.Runtime.Register ("SCROLL")]
 	public const int Scroll = (int) 1;
