@@ -76,6 +76,20 @@ namespace Tests.Talledor
         }
 
         [Fact]
+        public void AnImagerCleanedUpOpensAndSavesTheNextPicture()
+        {
+            string png = Path.Combine(Directory.CreateTempSubdirectory("imager").FullName, "picture.png");
+            Imager imager = new Imager("");
+            imager.OpenFile(Data("picture.png"));
+            imager.CleanUp();
+
+            imager.OpenFile(Data("picture.png"));
+            imager.SavePicture(png);
+
+            Assert.Equal(Pixels(Data("picture.png"), out _, out _), Pixels(png, out _, out _));
+        }
+
+        [Fact]
         public void OpeningAFileOfNoPictureFormatThrows()
         {
             string file = Path.Combine(Directory.CreateTempSubdirectory("imager").FullName, "note.png");

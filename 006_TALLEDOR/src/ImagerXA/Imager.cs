@@ -297,8 +297,8 @@ namespace ImagerXA
 
             this.cRetImager = null;
             this.mvarCriticalColors = null;
-            // CleanUp sets cRetImager to null, so no error can be recorded on this instance after
-            // it has run.
+            // CleanUp gives cRetImager a new empty list, so the instance can still record errors
+            // after it has run.
             this.CleanUp();
         }
 
@@ -384,7 +384,7 @@ namespace ImagerXA
             }
 
             ImgMask = new ImageType();
-            cRetImager = null;
+            cRetImager = new List<string>();
         }
                
         /// <summary>
