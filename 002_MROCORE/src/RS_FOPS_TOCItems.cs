@@ -67,13 +67,13 @@ namespace MRO.CORE
     {
       // Level is set first so the sender id base follows the source before any row is written.
       Level = i_Source.Level;
-      // Runs before rows are copied, so it recolours nothing here; the copied rows keep the source
-      // colours.
-      SelectedKey = i_Source.SelectedKey;
       foreach (string key in i_Source.Rows.Keys)
       {
         m_Rows.Add(key, new ROW_FOPS_TOCItem(i_Source.Rows[key]));
       }
+      // Runs once the rows are copied, so the copied rows are coloured by it and the formatted key
+      // is taken from the copied row.
+      SelectedKey = i_Source.SelectedKey;
 
       if (i_WriteXml) XMLWrite();
     }

@@ -233,6 +233,11 @@ namespace Tests.MroCore
             Assert.Equal("28", l_Copy.SelectedFormattedKey);
             Assert.Equal("255255255", l_Copy.Rows["28"].BackColor);
             Assert.Equal("240240240", l_Copy.Rows["21"].BackColor);
+
+            RS_FOPS_TOCItems l_Fops = new RS_FOPS_TOCItems(1);
+            l_Fops.Rows.Add("5", new ROW_FOPS_TOCItem { Key = "5", Reference = "CHAPTER 5" });
+            l_Fops.SelectedKey = "5";
+            Assert.Equal("5", new RS_FOPS_TOCItems(l_Fops, false).SelectedFormattedKey);
         }
     }
 
