@@ -75,11 +75,11 @@ namespace MRO.CORE {
         }
         
         /// <summary>
-        /// Always writes the id "picture", not ItemName.
+        /// Writes the item's id, ItemName, marked as not visible.
         /// </summary>
         public void XMLWriteNotVisible(XmlWriter i_Writer) {
             i_Writer.WriteStartElement("row");
-            i_Writer.WriteAttributeString("id", "picture");
+            i_Writer.WriteAttributeString("id", ItemName);
             i_Writer.WriteAttributeString("visible", "0");
             i_Writer.WriteEndElement();
         }

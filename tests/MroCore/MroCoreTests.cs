@@ -409,11 +409,12 @@ namespace Tests.MroCore
         public void PictureArea_WrittenHidden_KeepsItsId()
         {
             System.Text.StringBuilder l_Text = new System.Text.StringBuilder();
-            using (System.Xml.XmlWriter l_Writer = System.Xml.XmlWriter.Create(l_Text, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+            using (System.Xml.XmlWriter l_Writer = System.Xml.XmlWriter.Create(l_Text, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = System.Xml.ConformanceLevel.Fragment }))
             {
                 new ROW_PictureArea("area2").XMLWriteNotVisible(l_Writer);
+                new ROW_PictureItem("label3").XMLWriteNotVisible(l_Writer);
             }
-            Assert.Equal("<row id=\"area2\" visible=\"0\" />", l_Text.ToString());
+            Assert.Equal("<row id=\"area2\" visible=\"0\" /><row id=\"label3\" visible=\"0\" />", l_Text.ToString());
         }
     }
 }
